@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Prisanor.RENNENEX.Platform;
-using Prisanor.RENNENEX.Controller;
-using Prisanor.RENNENEX.DataAdapter;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Janus.Windows.CalendarCombo;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using NHunspell;
 using System.Data.SqlClient;
 
 using Prisanor.RENNENEX.Common;

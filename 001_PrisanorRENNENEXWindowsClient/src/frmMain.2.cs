@@ -13,13 +13,10 @@ using Janus.Windows.UI.CommandBars;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.Common;
-using NHunspell;
 
 using Prisanor.RENNENEX.Common;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
-using Prisanor.RENNENEX.Views.General;
-using Prisanor.RENNENEX.Views.Retail;
 using Prisanor.RENNENEX.WindowsClient.Views;
 #endregion
 

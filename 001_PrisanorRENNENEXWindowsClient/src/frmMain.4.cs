@@ -22,8 +22,6 @@ using Janus.Windows.EditControls;
 
 using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
-using Prisanor.RENNENEX.WindowsClient.WebReference;
-using Prisanor.RENNENEX.WindowsClient.DAL;
 using Prisanor.RENNENEX.WindowsClient.Controls;
 
 

@@ -7,11 +7,8 @@ using Janus.Windows.UI.Dock;
 using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Localization;
 using Prisanor.RENNENEX.Platform;
-using Prisanor.RENNENEX.Schedule;
 using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
 using Exception = System.Exception;
-using Prisanor.RENNENEX.BusinessComponents;
-using NHunspell;
 using Janus.Windows.GridEX.Export;
 
 namespace Prisanor.RENNENEX.WindowsClient

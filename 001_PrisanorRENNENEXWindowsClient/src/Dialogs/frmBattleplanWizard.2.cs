@@ -12,12 +12,10 @@ using Janus.Windows.Schedule;
 using Janus.Windows.CalendarCombo;
 using Janus.Windows.Ribbon;
 using Prisanor.RENNENEX.Localization;
-using Prisanor.RENNENEX.WindowsClient.GridEXIDataSource;
 using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.DataAccess;
 using Janus.Data;
-using Microsoft.Office.Interop.Word;
 
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {

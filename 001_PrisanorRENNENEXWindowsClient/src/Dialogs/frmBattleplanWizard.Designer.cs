@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 
-using Prisanor.Reporting;
-using Prisanor.Security;
 using Prisanor.RENNENEX;
 using Prisanor.RENNENEX.Common;
 using Prisanor.RENNENEX.Localization;

@@ -3,19 +3,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using Prisanor.RENNENEX.WindowsClient.Helpers;
 using Janus.Windows.GridEX;
-using Prisanor.RENNENEX.WindowsClient.UserControls;
 using Janus.Windows.GridEX.EditControls;
 using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
-using DA;
-using H = Prisanor.RENNENEX.WindowsClient.Helpers.HelperFunctions;
-using Prisanor.RENNENEX.WindowsClient.ProgressBar;
 using Prisanor.RENNENEX.WindowsClient.Controls;
-using PdfSharp;
-using PdfSharp.Pdf;
-using PdfSharp.Drawing;
 
 using App = Prisanor.RENNENEX.WindowsClient.Helpers.Settings;
-using Res = Resources.Resources;
 
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {

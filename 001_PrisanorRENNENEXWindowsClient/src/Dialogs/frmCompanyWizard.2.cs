@@ -1,12 +1,10 @@
 using System;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Prisanor.RENNENEX.WindowsClient.WebService;
 using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Common;
 using Prisanor.RENNENEX.Localization;
 using Prisanor.RENNENEX.Platform;
-using Prisanor.RENNENEX.Platform.Calendar;
 using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Controls;
 using StatPeriodType = Prisanor.RENNENEX.Platform.Statistic.StatPeriodType;

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using Prisanor.RENNENEX.Platform;
-using Prisanor.RENNENEX.Data;
 using Prisanor.RENNENEX.Localization;
 
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs

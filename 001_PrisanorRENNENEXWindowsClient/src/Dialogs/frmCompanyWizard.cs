@@ -4,21 +4,13 @@ using System.Windows.Forms;
 using System.Web;
 using Janus.Windows.GridEX;
 using Janus.Windows.Schedule;
-using NHunspell;
-using WebConnect;
 using NorvoZo;
 using System.Globalization;
 
-using Prisanor.RENNENEX.Core.Constants;
 using Prisanor.RENNENEX.Platform;
-using MTLocalizer;
 using Prisanor.RENNENEX.WindowsClient.Controls;
-using Prisanor.JALVOTIA.CoreUtility.Lib.Extensions;
-using Prisanor.JALVOTIA.CoreUtility.Lib.Singleton.Service;
-using Prisanor.JALVOTIA.CoreUtility.Lib.Utility;
 using Janus.Windows.Common;
 using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
-using Prisanor.JALVOTIA.CoreUtility.Lib;
 
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {

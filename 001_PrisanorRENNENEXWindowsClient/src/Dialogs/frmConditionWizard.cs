@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
-using Prisanor.Dataaccess;
-using NHunspell;
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {
     public partial class frmConditionWizard : Form

@@ -8,15 +8,9 @@ using Janus.Windows.GridEX;
 using Janus.Windows.ExplorerBar;
 using Janus.Windows.UI.Dock;
 using NorvoZo;
-using NorvoZo.DocumentServer;
-using Prisanor.RENNENEX.Platform.ServiceClasses;
 using Prisanor.RENNENEX.Platform;
-using Prisanor.RENNENEX.Platform.Structures;
-using Prisanor.RENNENEX.Platform.Document;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
-using Prisanor.RENNENEX.WindowsClient.Procedures;
 using Prisanor.RENNENEX.Localization;
-using Prisanor.RENNENEX.Platform.Enumerations;
 
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {

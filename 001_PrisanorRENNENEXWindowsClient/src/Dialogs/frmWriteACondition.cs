@@ -1,16 +1,9 @@
 using System.Windows.Forms;
-using NHunspell;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Prisanor.RENNENEX.Common;
-using Prisanor.RENNENEX.DataAccess.DataSources;
 using Prisanor.RENNENEX.DataAccess;
-using Prisanor.RENNENEX.DataAccess.DataSources.Reporting;
-using Prisanor.RENNENEX.Common.Entities;
 using Janus.Windows.UI.Dock;
-using Prisanor.RENNENEX.DataAccess.OfflineImport.Offline;
-using Prisanor.RENNENEX.DataAccess.OfflineImport.Import;
-using Prisanor.RENNENEX.WindowsClient.Utilities;
 
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {

@@ -3,8 +3,6 @@ using Prisanor.RENNENEX.Common;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.Localization;
 using System.ComponentModel; 
-using Prisanor.RENNENEX.Platform.Statistic;
-using Prisanor.RENNENEX.WindowsClient.Forms;
 using Janus.Windows.GridEX;
 using System.Collections;
 

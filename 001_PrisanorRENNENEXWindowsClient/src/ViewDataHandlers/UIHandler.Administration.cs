@@ -7,7 +7,6 @@ using Localize = Prisanor.RENNENEX.Localization.LocalizationFunctions;
 using System.Windows.Forms;
 using Prisanor.RENNENEX.WindowsClient.Properties;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
-using Prisanor.RENNENEX.Reports;
 
 namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
 {

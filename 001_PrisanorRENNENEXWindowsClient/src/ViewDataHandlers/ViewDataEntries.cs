@@ -1,20 +1,14 @@
 using System;
 using System.Windows.Forms;
 using Prisanor.RENNENEX.Common;
-using Prisanor.RENNENEX.Globals;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.DataAccess;
-using Prisanor.RENNENEX.Exceptions;
-using Prisanor.RENNENEX.Reports;
-using Prisanor.RENNENEX.Files;
 using Prisanor.RENNENEX.WindowsClient;
-using Prisanor.RENNENEX.Platform.Statistic;
 using Prisanor.RENNENEX.Localization;
 using Janus.Windows.UI.Dock;
 using Janus.Windows.UI.Tab;
 using NorvoZo;
 using Janus.Windows.GridEX;
-using WebConnect;
 using Janus.Windows.GridEX.EditControls;
 
 namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
