@@ -8,7 +8,9 @@ namespace Prisanor.RENNENEX.Platform
 {
 	public class Company
 	{
-		public long CompanyID { get; private set; }
+		private Calendars mCalendars;
+
+		public long CompanyID { get; set; }
 		public string Name { get; set; } = "";
 		public string Address1 { get; set; } = "";
 		public string Address2 { get; set; } = "";
@@ -22,12 +24,28 @@ namespace Prisanor.RENNENEX.Platform
 		public Employees Employees { get; } = new Employees();
 		public DataProvider myDataProvider { get; set; }
 
-		/// <summary>Reloads the company's row and its employees with the filter.</summary>
+		/// <summary>The company's calendars, loaded on first use.</summary>
+		public Calendars Calendars
+		{
+			get
+			{
+				if (mCalendars == null)
+				{
+					mCalendars = new Calendars();
+					mCalendars.myDataProvider = myDataProvider;
+					if (CompanyID > 0 && myDataProvider != null) mCalendars.Load(CompanyID);
+				}
+				return mCalendars;
+			}
+		}
+
+		/// <summary>Reloads the company's row, its employees with the filter, and its calendars.</summary>
 		public void LoadAll(User user, ProjectConstants.ShowFilterType filter)
 		{
 			DataTable table = Provider(user).GetDataTable("SELECT * FROM companies WHERE company_id = @p0", CompanyID);
 			if (table.Rows.Count == 1) Fill(table.Rows[0]);
 			Employees.GetByCompany(user, this, filter);
+			mCalendars = null;
 		}
 
 		/// <summary>Inserts a new company into the user's account, or updates this one.</summary>
@@ -52,10 +70,10 @@ namespace Prisanor.RENNENEX.Platform
 			user.Companies.Remove(this);
 		}
 
-		/// <summary>True when employees or posts still belong to the company.</summary>
+		/// <summary>True when employees, posts or statistics still belong to the company.</summary>
 		public bool CompanyHasRelationships(User user)
 		{
-			return (bool)Provider(user).ExecuteScalar("SELECT EXISTS (SELECT 1 FROM employees WHERE company_id = @p0) OR EXISTS (SELECT 1 FROM posts WHERE company_id = @p0)", CompanyID);
+			return (bool)Provider(user).ExecuteScalar("SELECT EXISTS (SELECT 1 FROM employees WHERE company_id = @p0) OR EXISTS (SELECT 1 FROM posts WHERE company_id = @p0) OR EXISTS (SELECT 1 FROM statistics WHERE company_id = @p0)", CompanyID);
 		}
 
 		private DataProvider Provider(User user)
