@@ -55,6 +55,6 @@ namespace Prisanor.RENNENEX.Common
 	public static class Contants
 	{
 		/// <summary>Country codes in the order of the language file's keys Country1, Country2, ...</summary>
-		public static readonly string[] Countries = { "US", "CA", "GB", "AU", "NZ", "IE", "ZA", "DE", "FR", "NL", "ES", "IT", "MX" };
+		public static readonly string[] Countries = { "US", "CA", "GB", "IE", "AU", "NZ", "ZA", "DE", "FR", "NL", "IT", "ES", "MX" };
 	}
 }
