@@ -4,153 +4,153 @@ using System.Security;
 
 internal unsafe partial class Module1
 {
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt.dll", EntryPoint = "memset", SetLastError = true, CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern void* MemorySet(void* p0, int p1, uint p2);
-    [DllImport("", EntryPoint = "", SetLastError = true, CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
+    [DllImport("msvcrt.dll", EntryPoint = "memcpy", SetLastError = true, CallingConvention = CallingConvention.Cdecl), SuppressUnmanagedCodeSecurity]
     public static extern void* MemoryCopy(void* p0, void* p1, uint p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "DeleteObject", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int DeleteObject(void* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "HeapFree", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int FreeHeap(void* p0, uint p1, void* p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "HeapAlloc", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* AllocateHeap(void* p0, uint p1, uint p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "HeapReAlloc", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* ReallocateHeap(void* p0, uint p1, void* p2, uint p3);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "GetDC", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeDc* GetDeviceContext(NativeWindow* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "ReleaseDC", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int ReleaseDeviceContext(NativeWindow* p0, NativeDc* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetDeviceCaps", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int GetDeviceCaps(NativeDc* p0, int p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "MulDiv", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int MulDiv(int p0, int p1, int p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "IsClipboardFormatAvailable", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int IsClipboardFormatAvailable(uint p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "OpenClipboard", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int OpenClipboard(int p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "EmptyClipboard", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int EmptyClipboard();
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "CloseClipboard", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int CloseClipboard();
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "SetClipboardData", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* SetClipboardData(uint p0, void* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "GetClipboardData", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* GetClipboardData(uint p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "GetClipboardOwner", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeWindow* GetClipboardOwner();
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GlobalSize", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GlobalSize(void* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GlobalAlloc", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* GlobalAlloc(uint p0, uint p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GlobalLock", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* GlobalLock(void* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GlobalUnlock", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int GlobalUnlock(void* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GlobalFree", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* GlobalFree(void* p0);
     [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig), SuppressUnmanagedCodeSecurity]
     public static extern void IssueComError(int p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetMetaFileBitsEx", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetMetafileBits(NativeMetafile* p0, uint p1, void* p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "SetMetaFileBitsEx", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeMetafile* CreateMetafileFromBits(uint p0, byte* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "DeleteMetaFile", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int DeleteMetafile(NativeMetafile* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "SetEnhMetaFileBits", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeEnhMetafile* CreateEnhMetafileFromBits(uint p0, byte* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetWinMetaFileBits", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetWinMetafileBits(NativeEnhMetafile* p0, uint p1, byte* p2, int p3, NativeDc* p4);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "DeleteEnhMetaFile", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int DeleteEnhMetafile(NativeEnhMetafile* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "GetWindowRect", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int GetClientRect(NativeWindow* p0, NativeRect* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "GetParent", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeWindow* GetParentWindow(NativeWindow* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "ScreenToClient", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int MapPointToWindow(NativeWindow* p0, NativePoint* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "RedrawWindow", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int RedrawWindow(NativeWindow* p0, NativeRect* p1, NativeRegion* p2, uint p3);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "SetErrorMode", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint SetErrorMode(uint p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "LoadLibraryW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeModule* LoadLibraryW(char* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "LoadLibraryA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeModule* LoadLibraryA(sbyte* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "FreeLibrary", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int FreeLibrary(NativeModule* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GetModuleFileNameW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetModuleFileNameW(NativeModule* p0, char* p1, uint p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GetModuleFileNameA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetModuleFileNameA(NativeModule* p0, sbyte* p1, uint p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "lstrlenW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int StringLengthW(char* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "lstrlenA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int StringLengthA(sbyte* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "WideCharToMultiByte", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int WideToMultiByte(uint p0, uint p1, char* p2, int p3, sbyte* p4, int p5, sbyte* p6, int* p7);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "MultiByteToWideChar", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int MultiByteToWide(uint p0, uint p1, sbyte* p2, int p3, char* p4, int p5);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "LocalAlloc", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* LocalAlloc(uint p0, uint p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "LocalFree", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* LocalFree(void* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "CharNextA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern sbyte* NextChar(sbyte* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "RegisterClipboardFormatW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint RegisterFormatW(char* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "RegisterClipboardFormatA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint RegisterFormatA(sbyte* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "UnregisterClassW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int UnregisterClassW(char* p0, NativeModule* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "UnregisterClassA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int UnregisterClassA(sbyte* p0, NativeModule* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "CreateWindowExW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeWindow* CreateWindowW(uint p0, char* p1, char* p2, uint p3, int p4, int p5, int p6, int p7, NativeWindow* p8, NativeMenu* p9, NativeModule* p10, void* p11);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("user32.dll", EntryPoint = "CreateWindowExA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeWindow* CreateWindowA(uint p0, sbyte* p1, sbyte* p2, uint p3, int p4, int p5, int p6, int p7, NativeWindow* p8, NativeMenu* p9, NativeModule* p10, void* p11);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "CreateFileW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* CreateFileW(char* p0, uint p1, uint p2, SecurityAttributes* p3, uint p4, uint p5, void* p6);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "CreateFileA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern void* CreateFileA(sbyte* p0, uint p1, uint p2, SecurityAttributes* p3, uint p4, uint p5, void* p6);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetObjectW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int GetObjectW(void* p0, int p1, void* p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetObjectA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int GetObjectA(void* p0, int p1, void* p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetObjectType", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetObjectType(void* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GetFileAttributesW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetFileAttributesW(char* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GetFileAttributesA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetFileAttributesA(sbyte* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "CreateMetaFileW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeDc* CreateMetafileDcW(char* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "CreateMetaFileA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeDc* CreateMetafileDcA(sbyte* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "CopyMetaFileW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeMetafile* CopyMetafileW(NativeMetafile* p0, char* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "CopyMetaFileA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeMetafile* CopyMetafileA(NativeMetafile* p0, sbyte* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileStringW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetProfileStringW(char* p0, char* p1, char* p2, char* p3, uint p4, char* p5);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "GetPrivateProfileStringA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetProfileStringA(sbyte* p0, sbyte* p1, sbyte* p2, sbyte* p3, uint p4, sbyte* p5);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "CreateDirectoryW", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int CreateDirectoryW(char* p0, SecurityAttributes* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("kernel32.dll", EntryPoint = "CreateDirectoryA", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int CreateDirectoryA(sbyte* p0, SecurityAttributes* p1);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "StretchDIBits", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int StretchDibBits(NativeDc* p0, int p1, int p2, int p3, int p4, int p5, int p6, int p7, int p8, void* p9, BitmapInfo* p10, uint p11, uint p12);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "CreatePalette", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativePalette* CreatePalette(LogPalette* p0);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetSystemPaletteEntries", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetSystemPaletteEntries(NativeDc* p0, uint p1, uint p2, PaletteEntry* p3);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "GetPaletteEntries", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern uint GetPaletteEntries(NativePalette* p0, uint p1, uint p2, PaletteEntry* p3);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "SelectPalette", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativePalette* SelectPalette(NativeDc* p0, NativePalette* p1, int p2);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "CreateDIBSection", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeBitmap* CreateDibSection(NativeDc* p0, BitmapInfo* p1, uint p2, void** p3, void* p4, uint p5);
-    [DllImport("", EntryPoint = "", SetLastError = true), SuppressUnmanagedCodeSecurity]
+    [DllImport("gdi32.dll", EntryPoint = "PlayMetaFileRecord", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int PlayMetafileRecord(NativeDc* p0, HandleTable* p1, MetaRecord* p2, uint p3);
 
     private static ref int IntAt(void* block, int offset)
