@@ -50,7 +50,7 @@ internal unsafe partial class Module1
     {
         ce = GetProcessHeap();
         dl = (GetSystemVersion() & 2147483648u) == 0u ? 1 : 0;
-        fixed (char* location = typeof(Module1).Assembly.Location, fileName = "NorvoZo.ini")
+        fixed (char* location = new System.Uri(typeof(Module1).Assembly.CodeBase).LocalPath, fileName = "NorvoZo.ini")
         {
             libraryModule = LoadLibrarySilently(location);
             configPath = (char*)AllocateHeap(ce, 8u, 1040u);

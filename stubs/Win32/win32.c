@@ -83,15 +83,15 @@ static void *lowalloc(U n)
 	return h + 4;
 }
 static int inheap(void *p) { return (char *)p >= base + 16 && (char *)p < top; }
-static void *lowfree(void *p)
+static int lowfree(void *p)
 {
-	if (!inheap(p)) return p ? fail(6) : 0;
+	if (!inheap(p)) return failed(6);
 	U *h = (U *)p - 4;
 	pthread_mutex_lock(&lock);
 	*(void **)(h + 2) = freed[h[1]];
 	freed[h[1]] = h;
 	pthread_mutex_unlock(&lock);
-	return 0;
+	return 1;
 }
 static void *lowrealloc(void *p, U n)
 {
@@ -114,14 +114,14 @@ void *GetProcessHeap(void)
 }
 void *HeapAlloc(void *heap, U flags, U n) { return get(heap, HEAP) ? lowalloc(n) : fail(6); }
 void *HeapReAlloc(void *heap, U flags, void *p, U n) { return get(heap, HEAP) ? lowrealloc(p, n) : fail(6); }
-int HeapFree(void *heap, U flags, void *p) { return get(heap, HEAP) && inheap(p) && !lowfree(p); }
+int HeapFree(void *heap, U flags, void *p) { return get(heap, HEAP) && lowfree(p); }
 void *GlobalAlloc(U flags, U n) { return lowalloc(n); }
 void *GlobalLock(void *h) { return inheap(h) ? h : fail(6); }
 int GlobalUnlock(void *h) { errno = 0; return 0; }
 U GlobalSize(void *h) { return inheap(h) ? ((U *)h)[-4] : failed(6); }
-void *GlobalFree(void *h) { return lowfree(h) ? h : 0; }
+void *GlobalFree(void *h) { return !h || lowfree(h) ? 0 : h; }
 void *LocalAlloc(U flags, U n) { return lowalloc(n); }
-void *LocalFree(void *h) { return lowfree(h) ? h : 0; }
+void *LocalFree(void *h) { return !h || lowfree(h) ? 0 : h; }
 
 /* Text: the ANSI code page of this stand-in is UTF-8. */
 int WideCharToMultiByte(U cp, U flags, const W *s, int n, char *d, int cap, const char *def, int *usedDef)
@@ -652,7 +652,7 @@ void *CreateDIBSection(void *dc, const int *info, U usage, void **bits, void *se
 {
 	int w = info[1], h = info[2] < 0 ? -info[2] : info[2], bpp = ((const uint16_t *)info)[7];
 	void *data = w > 0 && h > 0 && bpp ? lowalloc((U)((w * bpp + 31) / 32 * 4) * h) : fail(87), *hb = data ? add(BMP) : 0;
-	if (!hb) return lowfree(data), (void *)0;
+	if (!hb) return data && lowfree(data), (void *)0;
 	Obj *o = get(hb, 0);
 	o->cx = w, o->cy = h, o->mode = bpp, o->data = data;
 	if (bits) *bits = data;
