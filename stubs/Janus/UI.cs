@@ -1,0 +1,13 @@
+// Stand-in for the Janus Windows Forms control suite (Janus.Windows.UI enums; UI.Tab, UI.CommandBars and UI.StatusBar are imported with no type used).
+namespace Janus.Windows.UI
+{
+	public enum InheritableBoolean { True, False }
+	public enum Office2007ColorScheme { Blue, Custom }
+	public enum VisualStyle { Office2007, Office2010 }
+	public enum AlphaMode { Custom, GradientColor }
+	public enum BackgroundGradientMode { Rounded }
+}
+
+namespace Janus.Windows.UI.Tab { }
+namespace Janus.Windows.UI.CommandBars { }
+namespace Janus.Windows.UI.StatusBar { }
