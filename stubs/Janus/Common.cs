@@ -93,6 +93,12 @@ namespace Janus.Windows.Common
 			mTip.Show(settings.Text, control, 0, control.Height + 2, AutoPopDelay);
 		}
 
+		internal void SetTip(Control control, string text)
+		{
+			mTip.AutoPopDelay = AutoPopDelay;
+			mTip.SetToolTip(control, text);
+		}
+
 		public void HideActiveToolTip()
 		{
 			if (mShownOn != null) mTip.Hide(mShownOn);
