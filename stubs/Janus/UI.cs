@@ -8,6 +8,7 @@ namespace Janus.Windows.UI
 	public enum BackgroundGradientMode { Rounded }
 }
 
-namespace Janus.Windows.UI.Tab { }
-namespace Janus.Windows.UI.CommandBars { }
-namespace Janus.Windows.UI.StatusBar { }
+// The code imports these namespaces but uses no type from them; a namespace exists only through a type.
+namespace Janus.Windows.UI.Tab { class NamespaceMarker { } }
+namespace Janus.Windows.UI.CommandBars { class NamespaceMarker { } }
+namespace Janus.Windows.UI.StatusBar { class NamespaceMarker { } }
