@@ -48,35 +48,60 @@ namespace Janus.Windows.UI.Dock
 		protected override void InsertItem(int index, UIPanelBase item) { base.InsertItem(index, item); mAdded(item); }
 	}
 
+	/// <summary>The caption of a panel; while an auto-hide panel is collapsed it covers the panel as a narrow strip.</summary>
+	class CaptionBar : Control
+	{
+		readonly UIPanelBase mOwner;
+		public CaptionBar(UIPanelBase owner) { mOwner = owner; Height = 22; SetStyle(ControlStyles.ResizeRedraw, true); }
+
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			e.Graphics.FillRectangle(SystemBrushes.ActiveCaption, ClientRectangle);
+			if (Dock != DockStyle.Top) { e.Graphics.TranslateTransform(Width - 4, 4); e.Graphics.RotateTransform(90); }
+			e.Graphics.DrawString(mOwner.CaptionText, Font, SystemBrushes.ActiveCaptionText, 3, 3);
+		}
+
+		protected override void OnClick(EventArgs e)
+		{
+			base.OnClick(e);
+			mOwner.ToggleAutoHide();
+		}
+	}
+
 	public abstract class UIPanelBase : Control, ISupportInitialize
 	{
-		const int CaptionHeight = 22, StripWidth = 24;
+		const int StripWidth = 24;
+		readonly CaptionBar mBar;
 		bool mClosed, mShown = true, mAutoHide, mPopped;
+		InheritableBoolean mCaptionVisible;
 		internal UIPanelManager mManager;
 		internal int TileLength = -1;
 		protected bool mInit;
 
-		protected UIPanelBase() { SetStyle(ControlStyles.ResizeRedraw | ControlStyles.OptimizedDoubleBuffer, true); }
+		protected UIPanelBase()
+		{
+			mBar = new CaptionBar(this);
+			Controls.Add(mBar);
+		}
 
 		public Guid Id { get; set; }
 		public InheritableBoolean AllowPanelDrag { get; set; }
 		public InheritableBoolean AllowPanelDrop { get; set; }
 		public InheritableBoolean AutoHideButtonVisible { get; set; }
-		public InheritableBoolean CaptionVisible { get { return mCaptionVisible; } set { mCaptionVisible = value; PerformLayout(); Invalidate(); } }
-		InheritableBoolean mCaptionVisible;
+		public InheritableBoolean CaptionVisible { get { return mCaptionVisible; } set { mCaptionVisible = value; UpdateBar(); } }
 		public InheritableBoolean CloseButtonVisible { get; set; }
 		public PanelCaptionStyle CaptionStyle { get; set; }
 		public CaptionDoubleClickAction CaptionDoubleClickAction { get; set; }
 		public Point FloatingLocation { get; set; }
 		public Size FloatingSize { get; set; }
-		public bool AutoHide { get { return mAutoHide; } set { mAutoHide = value; mPopped = false; PerformLayout(); Invalidate(); } }
+		public bool AutoHide { get { return mAutoHide; } set { mAutoHide = value; mPopped = false; UpdateBar(); } }
 		public bool Closed { get { return mClosed; } set { mClosed = value; SetVisibleCore(mShown); } }
 
 		internal bool IsOpen { get { return mShown && !mClosed; } }
 		internal UIPanelGroup Group { get { return Parent as UIPanelGroup; } }
 		internal UIPanelManager Manager { get { return mManager ?? Group?.Manager; } }
 		internal virtual string CaptionText { get { return Text; } }
-		internal virtual bool ShowsCaption { get { return CaptionVisible != InheritableBoolean.False && !(Group?.Paged ?? false); } }
+		internal virtual bool ShowsCaption { get { return mCaptionVisible != InheritableBoolean.False && !(Group?.Paged ?? false); } }
 		bool Collapsed { get { return mAutoHide && !mPopped && Group == null && (Dock == DockStyle.Left || Dock == DockStyle.Right); } }
 
 		protected override void SetVisibleCore(bool value)
@@ -89,42 +114,33 @@ namespace Janus.Windows.UI.Dock
 		protected override void OnTextChanged(EventArgs e)
 		{
 			base.OnTextChanged(e);
-			Invalidate();
+			mBar.Invalidate();
 			Group?.Arrange();
 		}
 
-		protected override void OnLayout(LayoutEventArgs e)
+		protected override void OnParentChanged(EventArgs e)
 		{
-			Padding pad = Collapsed ? new Padding(Dock == DockStyle.Left ? Width : 0, 0, Dock == DockStyle.Right ? Width : 0, 0) : new Padding(0, ShowsCaption ? CaptionHeight : 0, 0, 0);
-			if (Padding != pad) Padding = pad;
-			base.OnLayout(e);
+			base.OnParentChanged(e);
+			UpdateBar();
 		}
 
-		protected override void OnPaint(PaintEventArgs e)
+		internal void UpdateBar()
 		{
-			base.OnPaint(e);
-			if (Collapsed)
-			{
-				using (StringFormat f = new StringFormat(StringFormatFlags.DirectionVertical))
-					e.Graphics.DrawString(CaptionText, Font, SystemBrushes.ControlText, new RectangleF(2, 4, Width - 4, Height - 8), f);
-			}
-			else if (ShowsCaption)
-			{
-				Rectangle r = new Rectangle(0, 0, Width, CaptionHeight);
-				e.Graphics.FillRectangle(SystemBrushes.ActiveCaption, r);
-				TextRenderer.DrawText(e.Graphics, CaptionText, Font, r, SystemColors.ActiveCaptionText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
-			}
+			bool collapsed = Collapsed;
+			mBar.Visible = collapsed || ShowsCaption;
+			mBar.Dock = collapsed ? DockStyle.None : DockStyle.Top;
+			if (collapsed) { mBar.Bounds = ClientRectangle; mBar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right; mBar.BringToFront(); }
+			else mBar.SendToBack();
+			mBar.Invalidate();
 		}
 
-		protected override void OnMouseClick(MouseEventArgs e)
+		internal void ToggleAutoHide()
 		{
-			base.OnMouseClick(e);
-			if (!mAutoHide || Group != null || (!Collapsed && e.Y >= CaptionHeight)) return;
+			if (!mAutoHide || Group != null) return;
 			if (TileLength <= 0) TileLength = Width;
 			mPopped = !mPopped;
 			Width = mPopped ? TileLength : StripWidth;
-			PerformLayout();
-			Invalidate();
+			UpdateBar();
 		}
 
 		public void BeginInit() { mInit = true; }
@@ -136,6 +152,7 @@ namespace Janus.Windows.UI.Dock
 			if (size.Width > 0 && size.Height > 0) Size = size;
 			TileLength = Width;
 			if (mAutoHide) Width = StripWidth;
+			UpdateBar();
 		}
 	}
 
@@ -153,6 +170,7 @@ namespace Janus.Windows.UI.Dock
 				if (mInner != null) Controls.Remove(mInner);
 				mInner = value;
 				if (value != null) { value.Dock = DockStyle.Fill; Controls.Add(value); }
+				UpdateBar();
 			}
 		}
 
@@ -261,7 +279,7 @@ namespace Janus.Windows.UI.Dock
 			foreach (Control c in mStrip.Controls.Cast<Control>().ToList()) c.Dispose();
 			foreach (UIPanelBase p in Enumerable.Reverse(open))
 			{
-				RadioButton b = new RadioButton { Appearance = Appearance.Button, AutoCheck = false, Checked = p == mSelected, Text = p.Text, Enabled = p.Enabled, TextAlign = ContentAlignment.MiddleCenter, Dock = tabs ? DockStyle.Left : DockStyle.Top, Height = 28 };
+				RadioButton b = new RadioButton { Appearance = Appearance.Button, AutoCheck = false, Checked = p == mSelected, Text = p.Text?.Replace("&", "&&"), Enabled = p.Enabled, TextAlign = ContentAlignment.MiddleCenter, Dock = tabs ? DockStyle.Left : DockStyle.Top, Height = 28 };
 				if (tabs) b.Width = TextRenderer.MeasureText(p.Text ?? "", Font).Width + 20;
 				b.Click += (s, e) => Select(p, true);
 				mStrip.Controls.Add(b);
@@ -275,12 +293,13 @@ namespace Janus.Windows.UI.Dock
 				p.Dock = Paged || i == open.Count - 1 ? DockStyle.Fill : DockStyle.Top;
 				if (!Paged && p.Dock == DockStyle.Top && p.TileLength > 0) p.Height = p.TileLength;
 				p.BringToFront();
+				p.UpdateBar();
 			}
 			mSelected?.BringToFront();
 			mStrip.SendToBack();
 			mCaption?.SendToBack();
+			UpdateBar();
 			ResumeLayout();
-			Invalidate();
 			mCaption?.Invalidate();
 		}
 	}
@@ -297,7 +316,7 @@ namespace Janus.Windows.UI.Dock
 		{
 			base.OnPaint(e);
 			e.Graphics.FillRectangle(SystemBrushes.ActiveCaption, ClientRectangle);
-			TextRenderer.DrawText(e.Graphics, Panel?.CaptionText, Font, ClientRectangle, SystemColors.ActiveCaptionText, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+			TextRenderer.DrawText(e.Graphics, Panel?.CaptionText, Font, ClientRectangle, SystemColors.ActiveCaptionText, TextFormatFlags.VerticalCenter | TextFormatFlags.NoPrefix);
 		}
 	}
 
@@ -456,6 +475,7 @@ namespace Janus.Windows.UI.Dock
 			{
 				if (p.Parent == null) ContainerControl?.Controls.Add(p);
 				p.BringToFront();
+				p.UpdateBar();
 			}
 			foreach (UIPanelGroup g in All(Panels).OfType<UIPanelGroup>()) g.Arrange();
 		}

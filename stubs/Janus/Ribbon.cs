@@ -55,7 +55,7 @@ namespace Janus.Windows.Ribbon
 
 		internal virtual void Sync()
 		{
-			foreach (Control v in Views) v.Text = ShownText;
+			foreach (Control v in Views) v.Text = ShownText?.Replace("&", "&&");
 		}
 
 		internal virtual string ShownText { get { return Text; } }
@@ -136,13 +136,22 @@ namespace Janus.Windows.Ribbon
 			large = large && SizeStyle == CommandSizeStyle.Large;
 			Button b = new Button
 			{
-				AutoSize = true, Image = large ? BigImage : SmallImage, FlatStyle = FlatStyle.Flat,
-				TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText,
-				MinimumSize = new Size(large ? 56 : 0, height), MaximumSize = new Size(240, height)
+				Image = large ? BigImage : SmallImage, FlatStyle = FlatStyle.Flat, Height = height, MinimumSize = new Size(large ? 56 : 0, 0),
+				TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText
 			};
 			b.FlatAppearance.BorderSize = 0;
 			b.Click += (s, e) => Clicked(owner, b);
 			return View(b);
+		}
+
+		internal override void Sync()
+		{
+			base.Sync();
+			foreach (Button b in Views.OfType<Button>())
+			{
+				int text = TextRenderer.MeasureText(b.Text, b.Font).Width, image = b.Image?.Width ?? 0;
+				b.Width = Math.Max(b.MinimumSize.Width, (b.TextImageRelation == TextImageRelation.ImageAboveText ? Math.Max(text, image) : text + image) + 14);
+			}
 		}
 
 		internal virtual void Clicked(Ribbon owner, Control view) { PerformClick(owner); }
@@ -261,9 +270,8 @@ namespace Janus.Windows.Ribbon
 
 		internal Control CreateView(Ribbon owner, int height)
 		{
-			GroupBox box = View(new GroupBox { Height = height + 24 });
+			GroupBox box = View(new GroupBox { Height = height + 20 });
 			List<Control> views = Commands.Select(c => c.CreateView(owner, c is ButtonCommand b && b.SizeStyle == CommandSizeStyle.Large ? height : height / owner.ItemRows, true)).ToList();
-			box.Controls.AddRange(views.ToArray());
 			box.Layout += (s, e) =>
 			{
 				int x = 6, y = 0, colWidth = 0;
@@ -272,12 +280,14 @@ namespace Janus.Windows.Ribbon
 					Control v = views[i];
 					if (!Commands[i].Visible) continue;
 					if (y > 0 && y + v.Height > height) { x += colWidth + 2; y = 0; colWidth = 0; }
-					v.Location = new Point(x, 18 + y);
+					v.Location = new Point(x, 16 + y);
 					y += v.Height;
 					colWidth = Math.Max(colWidth, v.Width);
 				}
 				box.Width = Math.Max(x + colWidth + 6, TextRenderer.MeasureText(Text ?? "", box.Font).Width + 16);
 			};
+			box.Controls.AddRange(views.ToArray());
+			box.PerformLayout();
 			return box;
 		}
 	}
@@ -290,13 +300,14 @@ namespace Janus.Windows.Ribbon
 		internal TabPage CreateView(Ribbon owner)
 		{
 			TabPage page = View(new TabPage());
-			List<Control> boxes = Groups.Select(g => g.CreateView(owner, 72)).ToList();
-			page.Controls.AddRange(boxes.ToArray());
+			List<Control> boxes = Groups.Select(g => g.CreateView(owner, 66)).ToList();
 			page.Layout += (s, e) =>
 			{
 				int x = 2;
 				foreach (Control b in boxes) { b.Location = new Point(x, 0); x += b.Width + 2; }
 			};
+			page.Controls.AddRange(boxes.ToArray());
+			page.PerformLayout();
 			return page;
 		}
 	}
