@@ -94,7 +94,7 @@ namespace Janus.Windows.UI.Dock
 		public CaptionDoubleClickAction CaptionDoubleClickAction { get; set; }
 		public Point FloatingLocation { get; set; }
 		public Size FloatingSize { get; set; }
-		public bool AutoHide { get { return mAutoHide; } set { mAutoHide = value; mPopped = false; UpdateBar(); } }
+		public bool AutoHide { get { return mAutoHide; } set { mAutoHide = value; mPopped = false; Collapse(); } }
 		public bool Closed { get { return mClosed; } set { mClosed = value; SetVisibleCore(mShown); } }
 
 		internal bool IsOpen { get { return mShown && !mClosed; } }
@@ -130,17 +130,28 @@ namespace Janus.Windows.UI.Dock
 			mBar.Visible = collapsed || ShowsCaption;
 			mBar.Dock = collapsed ? DockStyle.None : DockStyle.Top;
 			if (collapsed) { mBar.Bounds = ClientRectangle; mBar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right; mBar.BringToFront(); }
-			else mBar.SendToBack();
+			else { mBar.Height = 22; mBar.SendToBack(); }
 			mBar.Invalidate();
 		}
 
 		internal void ToggleAutoHide()
 		{
 			if (!mAutoHide || Group != null) return;
-			if (TileLength <= 0) TileLength = Width;
 			mPopped = !mPopped;
-			Width = mPopped ? TileLength : StripWidth;
+			Width = mPopped ? (TileLength > 0 ? TileLength : 200) : StripWidth;
 			UpdateBar();
+		}
+
+		void Collapse()
+		{
+			if (Collapsed && Width != StripWidth) { TileLength = Width; Width = StripWidth; }
+			UpdateBar();
+		}
+
+		protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+		{
+			if (Collapsed && width != StripWidth) { TileLength = width; width = StripWidth; }
+			base.SetBoundsCore(x, y, width, height, specified);
 		}
 
 		public void BeginInit() { mInit = true; }
@@ -150,9 +161,7 @@ namespace Janus.Windows.UI.Dock
 		{
 			Dock = dock;
 			if (size.Width > 0 && size.Height > 0) Size = size;
-			TileLength = Width;
-			if (mAutoHide) Width = StripWidth;
-			UpdateBar();
+			Collapse();
 		}
 	}
 
