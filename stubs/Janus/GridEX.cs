@@ -184,6 +184,7 @@ namespace Janus.Windows.GridEX
 			mView.AllowUserToAddRows = mView.AllowUserToDeleteRows = mView.RowHeadersVisible = false;
 			mView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
 			mView.MultiSelect = false;
+			mView.BackgroundColor = SystemColors.Window;
 			mView.SelectionChanged += (s, e) => RaiseSelection();
 			mView.CellDoubleClick += (s, e) => { if (e.RowIndex >= 0) RowDoubleClick?.Invoke(this, new RowActionEventArgs()); };
 			mView.CellValueChanged += View_CellValueChanged;
@@ -256,7 +257,7 @@ namespace Janus.Windows.GridEX
 			get { return mView.CurrentCell == null ? -1 : mView.CurrentCell.RowIndex; }
 			set
 			{
-				DataGridViewColumn col = mView.Columns.GetFirstColumn(DataGridViewElementStates.Visible);
+				DataGridViewColumn col = VisibleColumns.FirstOrDefault();
 				if (col != null && value >= 0 && value < RowCount) mView.CurrentCell = mView.Rows[value].Cells[col.Index];
 			}
 		}
@@ -323,7 +324,7 @@ namespace Janus.Windows.GridEX
 
 		internal IEnumerable<DataGridViewRow> PrintRows { get { return mView.Rows.Cast<DataGridViewRow>(); } }
 
-		internal IEnumerable<DataGridViewColumn> PrintColumns { get { return mView.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible); } }
+		internal IEnumerable<DataGridViewColumn> VisibleColumns { get { return mView.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible); } }
 
 		internal static object ValueOf(object row, GridEXColumn column)
 		{
@@ -410,7 +411,7 @@ namespace Janus.Windows.GridEX
 			g.DrawString(PageHeaderCenter ?? "", font, Brushes.Black, new RectangleF(r.Left, top, r.Width, font.Height), center);
 			g.DrawString(PageHeaderRight ?? "", font, Brushes.Black, new RectangleF(r.Left, top, r.Width, font.Height), right);
 			g.DrawString(PageFooterCenter ?? "", font, Brushes.Black, new RectangleF(r.Left, bottom, r.Width, font.Height), center);
-			List<DataGridViewColumn> cols = GridEX.PrintColumns.ToList();
+			List<DataGridViewColumn> cols = GridEX.VisibleColumns.ToList();
 			float total = cols.Sum(c => c.Width), scale = FitColumns == FitColumnsMode.SizingColumns && total > 0 ? r.Width / total : 1f;
 			int y = r.Top;
 			foreach (DataGridViewRow row in new DataGridViewRow[] { null }.Concat(GridEX.PrintRows.Skip(mNextRow).Take(mRowsPerPage)))

@@ -42,6 +42,8 @@ namespace Janus.Windows.GridEX.EditControls
 			}
 		}
 
+		protected override Size DefaultSize { get { return new Size(100, 20); } }
+
 		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); TextBox.Focus(); }
 	}
 
