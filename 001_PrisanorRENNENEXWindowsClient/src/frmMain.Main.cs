@@ -1,0 +1,456 @@
+using System;
+using System.Windows.Forms;
+using Janus.Windows.EditControls;
+using Janus.Windows.GridEX;
+using Janus.Windows.UI.Dock;
+using Prisanor.RENNENEX.Common;
+using Prisanor.RENNENEX.Localization;
+using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
+using Prisanor.RENNENEX.WindowsClient.Views;
+
+namespace Prisanor.RENNENEX.WindowsClient
+{
+	public partial class frmMain : Form
+	{
+		private UICompanyList mUICompanyListAdminArea;
+		private UIListBoxList muiContentsList;
+		private long langID = 1;
+		private bool mboolAdminDontUpdate;
+		private string selectedAdminCompanyName;
+		private ViewController mViewController;
+
+		public frmMain()
+		{
+			if (Program.Settings != null) langID = Program.Settings.LanguageID;
+			mUICompanyListAdminArea = new UICompanyList();
+			muiContentsList = new UIListBoxList();
+			InitializeComponent();
+			timerStartup.Interval = 100;
+			timerDateTime.Interval = 1000;
+			timerConnection.Interval = 30000;
+			mViewController = new ViewController(ribbon1);
+			foreach (ViewControl view in new ViewControl[] { graphsViewDashboard, graphComparisonView1, reportsViewDashboard, battlePlanViewDashboard,
+				conditionsviewDashboard, documentsViewDashboard, changesLogViewDashboard, statisticEntryView1, helpAndSupportView1, helpSearchView1,
+				helpGlossaryView1, adminUsersView1, adminCompaniesView1, adminEmployeesView1, adminPostsView1, adminStatisticsView1, adminGroupsView1, adminLogsView1 })
+				mViewController.Add(view);
+			mViewController.User = Program.SignInUser;
+			if (Program.Settings != null) visualStyleManager1.DefaultColorScheme = Program.Settings.ColorScheme;
+		}
+
+		#region Start and close
+
+		private void frmMain_Load(object sender, EventArgs e)
+		{
+			try
+			{
+				GetLocalizedText();
+				HideAllPanelsAtStartup();
+				timerStartup.Enabled = true;
+			}
+			catch (Exception ex)
+			{
+				EventLog.SaveExceptionEntry(ex, "Main Window", "frmMain_Load", Program.SignInUser);
+				ExceptionDialog(ex);
+			}
+		}
+
+		/// <summary>
+		/// Runs once after the window shows: the first data load, then the status-bar timers.
+		/// </summary>
+		private void timerStartup_Tick(object sender, EventArgs e)
+		{
+			timerStartup.Enabled = false;
+			try
+			{
+				LoadUserCompanies();
+				SetPanelTabVisibility();
+			}
+			catch (Exception ex)
+			{
+				EventLog.SaveExceptionEntry(ex, "Main Window", "timerStartup_Tick", Program.SignInUser);
+				ExceptionDialog(ex);
+			}
+			timerDateTime_Tick(this, EventArgs.Empty);
+			timerConnection_Tick(this, EventArgs.Empty);
+			timerDateTime.Enabled = true;
+			timerConnection.Enabled = true;
+		}
+
+		private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
+		{
+			if (!mViewController.AppIsClosing())
+			{
+				e.Cancel = true;
+				return;
+			}
+			timerDateTime.Enabled = false;
+			timerConnection.Enabled = false;
+			Program.Settings.ColorScheme = visualStyleManager1.DefaultColorScheme;
+			Program.Settings.Save();
+		}
+
+		#endregion
+
+		#region Status bar
+
+		private void timerDateTime_Tick(object sender, EventArgs e)
+		{
+			lblStatusDate.Text = DateTime.Now.ToLongDateString() + "  " + DateTime.Now.ToShortTimeString();
+		}
+
+		/// <summary>
+		/// Shows the database server's version, or that there is no connection.
+		/// </summary>
+		private void timerConnection_Tick(object sender, EventArgs e)
+		{
+			try
+			{
+				lblConnectionVersion.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, "lblConnectionVersion") + " " + Program.SignInUser.myDataProvider.GetServerVersion();
+			}
+			catch (Exception)
+			{
+				lblConnectionVersion.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, "lblConnectionVersion.None");
+			}
+		}
+
+		private void UpdateLoadingProgressBar(int percent)
+		{
+			uiProgressBarRefresh.Value = percent;
+			uiProgressBarRefresh.Refresh();
+		}
+
+		#endregion
+
+		#region Helpers
+
+		private void ExceptionDialog(Exception ex)
+		{
+			Dialogs.frmException frmEx = new Dialogs.frmException(Program.SignInUser, ex);
+			frmEx.Office2007CustomColor = this.visualStyleManager1.ColorSchemes[this.visualStyleManager1.DefaultColorScheme].Office2007CustomColor;
+			frmEx.Office2007ColorScheme = this.visualStyleManager1.DefaultColorScheme;
+			frmEx.ShowDialog(this);
+			frmEx.Dispose();
+		}
+
+		private bool CheckUserSignIn()
+		{
+			return Program.SignInUser != null && Program.SignInUser.UserID > 0;
+		}
+
+		/// <summary>
+		/// Fills the dashboard's company selector with the signed-in user's companies; empty when
+		/// nobody is signed in.
+		/// </summary>
+		private void LoadUserCompanies()
+		{
+			uicomboDashboardCompanies.Items.Clear();
+			if (!CheckUserSignIn()) return;
+			Program.SignInUser.Companies.LoadByUser(Program.SignInUser);
+			foreach (Company company in Program.SignInUser.Companies)
+				uicomboDashboardCompanies.Items.Add(new UIComboBoxItem(company.Name, company));
+			if (uicomboDashboardCompanies.Items.Count > 0) uicomboDashboardCompanies.SelectedIndex = 0;
+		}
+
+		/// <summary>
+		/// Opens the centre and side panels of the outlook bar's section and the chosen options, and
+		/// closes the rest.
+		/// </summary>
+		private void SetPanelTabVisibility()
+		{
+			string section = uiPanelOutlookBar.SelectedPanel.Name;
+			bool dashboard = section == "uiDashboard", comparison = uiradioDashboardStatisticComparison.Checked;
+			bool help = section == "uipHelpAndSupport", admin = section == "uipAdministration" && CheckUserSignIn();
+			uipanelDashboardStatistics.Closed = !dashboard || comparison;
+			uipanelDashboardReports.Closed = !dashboard || comparison;
+			uiPanelStatisticComparison.Closed = !dashboard || !comparison;
+			uiPanelEntryPanel2.Closed = !dashboard || comparison;
+			uiPanelMyBattleplans.Closed = uiPanelMyConditions.Closed = uiPanelDocuments.Closed = uiPanelChangesLog.Closed = !dashboard;
+			uiPanelHelpAndSupport.Closed = uipanelHelpSearchView.Closed = uipanelHelpGlossary.Closed = !help;
+			uipanelAdminUsers.Closed = !admin || !uiRadioAdminUsers.Checked;
+			uipanelAdminCompanies.Closed = !admin || !uiRadioAdminCompanies.Checked;
+			uipanelAdminEmployees.Closed = !admin || !uiRadioAdminEmployees.Checked;
+			uipanelAdminPosts.Closed = !admin || !uiRadioAdminPosts.Checked;
+			uipanelAdminStatistics.Closed = !admin || !uiRadioAdminStatistics.Checked;
+			uipanelAdminStatisticGroups.Closed = !admin || !uiRadioAdminGroups.Checked;
+			uipanelAdminLogs.Closed = !admin || !uiRadioAdminViewLogs.Checked;
+			UIPanel selected = dashboard ? (comparison ? uiPanelStatisticComparison : uipanelDashboardStatistics) : help ? uiPanelHelpAndSupport : null;
+			if (selected != null) SelectCentrePanel(selected);
+		}
+
+		/// <summary>
+		/// Gives the admin views the admin company and shows the view of the chosen admin option.
+		/// </summary>
+		private void DisplayAdminSelection()
+		{
+			adminEmployeesView1.Company = Program.AdminCompany;
+			adminPostsView1.Company = Program.AdminCompany;
+			adminStatisticsView1.Company = Program.AdminCompany;
+			adminGroupsView1.Company = Program.AdminCompany;
+			if (Program.AdminCompany != null) selectedAdminCompanyName = Program.AdminCompany.Name;
+			SelectCentrePanel(uiRadioAdminUsers.Checked ? uipanelAdminUsers : uiRadioAdminEmployees.Checked ? uipanelAdminEmployees
+				: uiRadioAdminPosts.Checked ? uipanelAdminPosts : uiRadioAdminStatistics.Checked ? uipanelAdminStatistics
+				: uiRadioAdminGroups.Checked ? uipanelAdminStatisticGroups : uiRadioAdminViewLogs.Checked ? uipanelAdminLogs : uipanelAdminCompanies);
+		}
+
+		private void SelectCentrePanel(UIPanel panel)
+		{
+			uiPanelGroupMain.SelectedPanel = panel;
+			mViewController.ActivateViewByPanel(panel.Name);
+		}
+
+		private void BuildColumnsGridListControls()
+		{
+		}
+
+		private void BuildContentsColumns()
+		{
+		}
+
+		#endregion
+
+		#region Navigation
+
+		private void uiPanelOutlookBar_SelectedPanelChanged(object sender, PanelActionEventArgs e)
+		{
+			if (uiPanelOutlookBar.SelectedPanel.Name == "uipAdministration" && CheckUserSignIn()) PopulateAdminData();
+			SetPanelTabVisibility();
+		}
+
+		private void uiPanelManager1_PanelActivated(object sender, PanelActionEventArgs e)
+		{
+			mViewController.ActivateViewByPanel(e.Panel.Name);
+		}
+
+		private void uiPanelManager1_GroupSelectedPanelChanging(object sender, GroupSelectedPanelChangingEventArgs e)
+		{
+		}
+
+		private void uiPanelGroupMain_Click(object sender, EventArgs e)
+		{
+			if (uiPanelGroupMain.SelectedPanel != null) mViewController.ActivateViewByPanel(uiPanelGroupMain.SelectedPanel.Name);
+		}
+
+		private void uiPanelOutlookBar_Resize(object sender, EventArgs e)
+		{
+		}
+
+		private void uiPanelGroupRightDocked_DockChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void uiPanelMyBattleplansContainer_VisibleChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void uiPanelDocuments_DockChanged(object sender, EventArgs e)
+		{
+		}
+
+		#endregion
+
+		#region Dashboard
+
+		/// <summary>
+		/// Shows the list grid and filter box of the chosen dashboard option, or the comparison
+		/// controls, and the centre panels that go with it.
+		/// </summary>
+		private void uiDashboardOption_CheckChanged(object sender, EventArgs e)
+		{
+			if (!((UIRadioButton)sender).Checked) return;
+			ShowListControls(uiradioDashboardMyPosts.Checked, gridMyPostsList);
+			ShowListControls(uiradioDashboardMyJuniors.Checked, gridMyJuniorsPostList, panelDashboardMyJuniorsControls);
+			ShowListControls(uiradioDashboardAllPosts.Checked, gridAllPostList, panelDashboardPostControls);
+			ShowListControls(uiradioDashboardAllGroups.Checked, gridGroupsList, panelDashboardGroupControls);
+			ShowListControls(uiradioDashboardAllEmployees.Checked, gridAllEmployeesList, panelDashboardEmployeeControls);
+			ShowListControls(uiradioDashboardAllStatistics.Checked, gridAllStatisticsList, panelDashboardStatisticControls);
+			ShowListControls(uiradioDashboardStatisticComparison.Checked, graphComparisonControls1);
+			SetPanelTabVisibility();
+		}
+
+		private static void ShowListControls(bool visible, params Control[] controls)
+		{
+			foreach (Control control in controls)
+			{
+				control.Visible = visible;
+				if (control is GridEX) control.Dock = DockStyle.Fill;
+			}
+		}
+
+		private void uicomboDashboardCompanies_SelectedIndexChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void gridMyPostsList_SelectionChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void gridMyJuniorsPostList_SelectionChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void gridAllPostList_SelectionChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void gridGroupsList_SelectionChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void gridAllEmployeesList_SelectionChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void gridAllStatisticsList_SelectionChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void editBoxMyJuniorsListFilter_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void editBoxMyJuniorsListFilter_ButtonClick(object sender, EventArgs e)
+		{
+			editBoxMyJuniorsListFilter.Text = "";
+		}
+
+		private void editBoxPostListFilter_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void editBoxPostListFilter_ButtonClick(object sender, EventArgs e)
+		{
+			editBoxPostListFilter.Text = "";
+		}
+
+		private void editBoxGroupListFilter_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void editBoxGroupListFilter_ButtonClick(object sender, EventArgs e)
+		{
+			editBoxGroupListFilter.Text = "";
+		}
+
+		private void editBoxEmployeeListFilter_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void editBoxEmployeeListFilter_ButtonClick(object sender, EventArgs e)
+		{
+			editBoxEmployeeListFilter.Text = "";
+		}
+
+		private void editBoxStatisticListFilter_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void editBoxStatisticListFilter_ButtonClick(object sender, EventArgs e)
+		{
+			editBoxStatisticListFilter.Text = "";
+		}
+
+		private void uiDashboardNewGroup_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void uiDashboardEditGroup_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void uiDashboardDeleteGroup_Click(object sender, EventArgs e)
+		{
+		}
+
+		private void graphComparisonView1_PeriodChanged(Platform.Statistic.StatPeriodType period)
+		{
+		}
+
+		#endregion
+
+		#region Help and administration lists
+
+		private void gridHelpContents_SelectionChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void helpAndSupportView1_onPageChangeEvent(string page)
+		{
+		}
+
+		private void helpSearchView1_onPageSelectEvent(string page)
+		{
+		}
+
+		private void editBoxAdminCompanyFilter_TextChanged(object sender, EventArgs e)
+		{
+		}
+
+		private void editBoxAdminCompanyFilter_ButtonClick(object sender, EventArgs e)
+		{
+			editBoxAdminCompanyFilter.Text = "";
+		}
+
+		#endregion
+
+		#region Ribbon
+
+		private void ribbon1_CommandClick(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void cmdRefresh_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void cmdPrint_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void cmdWebAccess_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void btncmdSignIn_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void btncmdSignOut_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void cmdExit_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void btncmdWriteACondition_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void btncmdWriteABattlePlan_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void btncmdWriteADocument_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void btncmdChangePassphrase_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void btncmdDatabaseConnectionSetup_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void checkBox3RibbonRows_CheckedChanged(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
+		{
+		}
+
+		private void visualStyleManager1_ColorSchemeChanged(object sender, Janus.Windows.Common.ColorSchemeChangedEventArgs e)
+		{
+		}
+
+		#endregion
+	}
+}
