@@ -1,0 +1,100 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.Localization;
+
+namespace Prisanor.RENNENEX.WindowsClient.Dialogs
+{
+    /// <summary>
+    /// Message box whose text is the localized section/key text with {0}..{2} replaced by the
+    /// three arguments; the six flags show the Ok, Yes, No, Cancel, Retry and Ignore buttons.
+    /// </summary>
+    public class frmMessageBox : Form
+    {
+        public enum DefaultButtonType
+        {
+            Ok,
+            Yes,
+            No
+        }
+
+        private Label lblMessage;
+        private FlowLayoutPanel panelButtons;
+        private Color office2007CustomColor;
+
+        public frmMessageBox(User user, string section, string key, bool ok, bool yes, bool no, bool cancel, bool retry, bool ignore, string arg1, string arg2, string arg3, DefaultButtonType defaultButton)
+        {
+            long langID = 1;
+            if (user != null && user.UserID != 0)
+                langID = user.Language;
+            else if (Program.Settings != null)
+                langID = Program.Settings.LanguageID;
+
+            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", section);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.MinimizeBox = false;
+            this.MaximizeBox = false;
+            this.ShowInTaskbar = false;
+            this.AutoSize = true;
+            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+            this.Padding = new Padding(12);
+
+            lblMessage = new Label();
+            lblMessage.AutoSize = true;
+            lblMessage.MaximumSize = new Size(420, 0);
+            lblMessage.Dock = DockStyle.Top;
+            lblMessage.Padding = new Padding(0, 0, 0, 12);
+            lblMessage.Text = string.Format(LocalizationFunctions.GetLocalizedText(langID, section, key), arg1, arg2, arg3);
+
+            panelButtons = new FlowLayoutPanel();
+            panelButtons.AutoSize = true;
+            panelButtons.Dock = DockStyle.Bottom;
+            panelButtons.FlowDirection = FlowDirection.RightToLeft;
+
+            // Added right to left, so they read Ok Yes No Cancel Retry Ignore.
+            AddButton(ignore, "btnIgnore", DialogResult.Ignore, langID, false);
+            AddButton(retry, "btnRetry", DialogResult.Retry, langID, false);
+            Button btnCancel = AddButton(cancel, "btnCancel", DialogResult.Cancel, langID, false);
+            Button btnNo = AddButton(no, "btnNo", DialogResult.No, langID, defaultButton == DefaultButtonType.No);
+            AddButton(yes, "btnYes", DialogResult.Yes, langID, defaultButton == DefaultButtonType.Yes);
+            Button btnOk = AddButton(ok, "btnOk", DialogResult.OK, langID, defaultButton == DefaultButtonType.Ok);
+            // Escape answers Cancel, else No, else Ok.
+            this.CancelButton = btnCancel ?? btnNo ?? btnOk;
+
+            this.Controls.Add(panelButtons);
+            this.Controls.Add(lblMessage);
+        }
+
+        private Button AddButton(bool visible, string name, DialogResult result, long langID, bool isDefault)
+        {
+            if (!visible)
+                return null;
+            Button btn = new Button();
+            btn.Name = name;
+            btn.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", name);
+            btn.DialogResult = result;
+            panelButtons.Controls.Add(btn);
+            if (isDefault)
+            {
+                this.AcceptButton = btn;
+                this.ActiveControl = btn;
+            }
+            return btn;
+        }
+
+        public string Office2007ColorScheme { get; set; }
+
+        public Color Office2007CustomColor
+        {
+            get { return office2007CustomColor; }
+            set
+            {
+                office2007CustomColor = value;
+                if (!value.IsEmpty)
+                    this.BackColor = ControlPaint.LightLight(value);
+            }
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
+{
+	public class ViewDataHandler
+	{
+		public string ViewDataHandlerName { get; set; }
+	}
+}

@@ -1,0 +1,6 @@
+namespace Prisanor.RENNENEX.WindowsClient.Views
+{
+    public class AdminUsersView : ViewControl
+    {
+    }
+}
