@@ -22,7 +22,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             else if (Program.Settings != null)
                 langID = Program.Settings.LanguageID;
 
-            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmException", "frmException");
+            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmException", "Error");
             this.StartPosition = FormStartPosition.CenterParent;
             this.ShowInTaskbar = false;
             this.MinimizeBox = false;
@@ -44,7 +44,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             textDetails.Text = ex.ToString();
 
             Button btnOk = new Button();
-            btnOk.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "btnOk");
+            btnOk.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "OK");
             btnOk.DialogResult = DialogResult.OK;
             btnOk.Dock = DockStyle.Bottom;
             this.AcceptButton = btnOk;

@@ -54,12 +54,12 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             panelButtons.FlowDirection = FlowDirection.RightToLeft;
 
             // Added right to left, so they read Ok Yes No Cancel Retry Ignore.
-            AddButton(ignore, "btnIgnore", DialogResult.Ignore, langID, false);
-            AddButton(retry, "btnRetry", DialogResult.Retry, langID, false);
-            Button btnCancel = AddButton(cancel, "btnCancel", DialogResult.Cancel, langID, false);
-            Button btnNo = AddButton(no, "btnNo", DialogResult.No, langID, defaultButton == DefaultButtonType.No);
-            AddButton(yes, "btnYes", DialogResult.Yes, langID, defaultButton == DefaultButtonType.Yes);
-            Button btnOk = AddButton(ok, "btnOk", DialogResult.OK, langID, defaultButton == DefaultButtonType.Ok);
+            AddButton(ignore, "Ignore", DialogResult.Ignore, langID, false);
+            AddButton(retry, "Retry", DialogResult.Retry, langID, false);
+            Button btnCancel = AddButton(cancel, "Cancel", DialogResult.Cancel, langID, false);
+            Button btnNo = AddButton(no, "No", DialogResult.No, langID, defaultButton == DefaultButtonType.No);
+            AddButton(yes, "Yes", DialogResult.Yes, langID, defaultButton == DefaultButtonType.Yes);
+            Button btnOk = AddButton(ok, "OK", DialogResult.OK, langID, defaultButton == DefaultButtonType.Ok);
             // Escape answers Cancel, else No, else Ok.
             this.CancelButton = btnCancel ?? btnNo ?? btnOk;
 
@@ -67,13 +67,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             this.Controls.Add(lblMessage);
         }
 
-        private Button AddButton(bool visible, string name, DialogResult result, long langID, bool isDefault)
+        private Button AddButton(bool visible, string key, DialogResult result, long langID, bool isDefault)
         {
             if (!visible)
                 return null;
             Button btn = new Button();
-            btn.Name = name;
-            btn.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", name);
+            btn.Name = "btn" + key;
+            btn.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", key);
             btn.DialogResult = result;
             panelButtons.Controls.Add(btn);
             if (isDefault)
