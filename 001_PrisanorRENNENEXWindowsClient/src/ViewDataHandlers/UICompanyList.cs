@@ -1,5 +1,6 @@
 using System;
 using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.Localization;
 
 namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
 {
@@ -9,9 +10,12 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
   class UICompanyItem
   {
     private Company mCompany;
+    private User mUser;
+    private Calendar mCalendar;
 
     public UICompanyItem(UICompanyList list, User user, Company company)
     {
+      mUser = user;
       mCompany = company;
     }
 
@@ -26,6 +30,44 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
     public string Country { get { return mCompany.Country; } }
     public string Phone { get { return mCompany.Phone; } }
     public bool IsActive { get { return mCompany.IsActive; } }
+
+    /// <summary>Number of open days a week of the calendar in force today.</summary>
+    public int DaysOpen
+    {
+      get
+      {
+        int days = 0;
+        for (int bit = 0; bit < 7; bit++)
+          if ((CurrentCalendar.DaysOpen & (1 << bit)) != 0) days++;
+        return days;
+      }
+    }
+
+    public string WeekendingDay
+    {
+      get { return LocalizationFunctions.GetLocalizedText(mUser != null ? mUser.Language : 1, "Common", "WeekDay." + CurrentCalendar.WeekEndingDay.ToString()); }
+    }
+
+    /// <summary>The company's calendar in force today (its last one, or a default), read once.</summary>
+    private Calendar CurrentCalendar
+    {
+      get
+      {
+        if (mCalendar == null)
+        {
+          mCalendar = new Calendar();
+          if (mCompany.CompanyID != 0 && (mCompany.myDataProvider != null || mUser != null))
+          {
+            Calendars calendars = new Calendars();
+            calendars.myDataProvider = mCompany.myDataProvider ?? mUser.myDataProvider;
+            calendars.Load(mCompany.CompanyID);
+            foreach (Calendar cal in calendars)
+              if (cal.CalendarStart <= DateTime.Today) mCalendar = cal;
+          }
+        }
+        return mCalendar;
+      }
+    }
   }
 
   /// <summary>
