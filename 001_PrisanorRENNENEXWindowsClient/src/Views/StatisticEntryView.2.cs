@@ -7,8 +7,8 @@ using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
 namespace Prisanor.RENNENEX.WindowsClient.Views
 {
     /// <summary>
-    /// The members the paste methods and the host's designer use; the entry grids' layout and
-    /// saving belong to the entry view's own work.
+    /// The members the paste methods and the host's designer use. The entry grid and the date
+    /// controls are created and laid out with the entry view's own work.
     /// </summary>
     public partial class StatisticEntryView : ViewControl
     {
@@ -29,9 +29,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
         {
             if (Program.Settings != null)
                 langID = Program.Settings.LanguageID;
-            gridEntries = new GridEX();
-            calEntryDate = new MyCalendarDropDown();
-            calEntryDateRealtime = new MyCalendarDropDown();
             ViewType = ViewDataHandlerType.Entries;
         }
 
