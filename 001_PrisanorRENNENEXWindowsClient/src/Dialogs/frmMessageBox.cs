@@ -75,12 +75,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             btn.Name = "btn" + key;
             btn.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", key);
             btn.DialogResult = result;
+            // The default button comes first in the tab order, so it has the focus when shown.
+            btn.TabIndex = isDefault ? 0 : 1 + panelButtons.Controls.Count;
             panelButtons.Controls.Add(btn);
             if (isDefault)
-            {
                 this.AcceptButton = btn;
-                this.ActiveControl = btn;
-            }
             return btn;
         }
 
