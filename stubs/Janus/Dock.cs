@@ -76,7 +76,7 @@ namespace Janus.Windows.UI.Dock
 		InheritableBoolean mCaptionVisible;
 		internal UIPanelManager mManager;
 		internal int TileLength = -1;
-		protected bool mInit;
+		internal bool mInit;
 
 		protected UIPanelBase()
 		{
