@@ -18,7 +18,7 @@ namespace Janus.Windows.CalendarCombo
 
 	public class CalendarCombo : DateTimePicker
 	{
-		object mNullValue;
+		bool mIsNull;
 		public CalendarCombo() { DropDownCalendar = new DropDownCalendar(); Format = DateTimePickerFormat.Short; }
 		public DropDownCalendar DropDownCalendar { get; private set; }
 		public string TodayButtonText { get; set; }
@@ -26,13 +26,25 @@ namespace Janus.Windows.CalendarCombo
 		public Office2007ColorScheme Office2007ColorScheme { get; set; }
 		public VisualStyle VisualStyle { get; set; }
 		public Common.VisualStyleManager VisualStyleManager { get; set; }
-		public object NullValue { get { return mNullValue; } set { mNullValue = value; ShowNull(); } }
+		public object NullValue { get; set; }
 
-		protected override void OnValueChanged(EventArgs e) { ShowNull(); base.OnValueChanged(e); }
-
-		void ShowNull()
+		// A Value equal to NullValue shows an empty box and may lie outside MinDate/MaxDate.
+		public new DateTime Value
 		{
-			bool isNull = Equals(Value, mNullValue);
+			get { return mIsNull ? (DateTime)NullValue : base.Value; }
+			set
+			{
+				bool wasNull = mIsNull;
+				if (Equals(value, NullValue)) { ShowNull(true); if (!wasNull) base.OnValueChanged(EventArgs.Empty); }
+				else { ShowNull(false); base.Value = value; }
+			}
+		}
+
+		protected override void OnValueChanged(EventArgs e) { ShowNull(false); base.OnValueChanged(e); }
+
+		void ShowNull(bool isNull)
+		{
+			mIsNull = isNull;
 			Format = isNull ? DateTimePickerFormat.Custom : DateTimePickerFormat.Short;
 			CustomFormat = isNull ? " " : null;
 		}
