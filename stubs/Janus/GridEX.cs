@@ -318,6 +318,8 @@ namespace Janus.Windows.GridEX
 
 		public void AutoSizeColumns() { mView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells); }
 
+		protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); mView.Focus(); }
+
 		public void BeginInit() { }
 
 		public void EndInit() { Refetch(); }
