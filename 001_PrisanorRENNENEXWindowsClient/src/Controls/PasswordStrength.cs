@@ -11,7 +11,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
     {
         #region Private Data Members
         private VisualStyleManager mVisualStyleManager;
-        private Settings settings;
+        private Helpers.Settings settings;
         private long langID;
         private string numericChars = "0123456789";
         private string nonAlphaNumeric = @"`~!@#$%^&*()-_=+{}[]:;""'\|<>,./?";
@@ -40,7 +40,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
         public PasswordStrength()
         {
             InitializeComponent();
-            settings = new Settings();
+            settings = Program.Settings ?? new Helpers.Settings();
             langID = settings.LanguageID;
             supertipSettings.ToolTipStyle = ToolTipStyle.Office2007;
             supertipSettings.WordWrap = true;
