@@ -21,8 +21,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {
 	public partial class frmBattleplanWizard : System.Windows.Forms.Form
 	{
-		private System.ComponentModel.IContainer components = null;
-
         private string office2007ColorScheme = "CornflowerBlue";
         private Color office2007CustomColor = System.Drawing.Color.CornflowerBlue;
 
@@ -112,7 +110,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             spellChecking1.User = mUser;
 
             // the Word spell check button is only available when Word is installed
-            Type typ = Type.GetTypeFromProgID("Word.Application");
+            Type typ = null;
+            try { typ = Type.GetTypeFromProgID("Word.Application"); } catch (NotImplementedException) { }
             // The Word spell-check button is enabled only when a ProgID "Word.Application" is
             // registered. The check happens once, when the dialog is built.
             if (typ == null) uiSpellCheckWord.Enabled = false; else uiSpellCheckWord.Enabled = true;
