@@ -15,9 +15,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 	/// </summary>
 	public partial class frmConditionWizard
 	{
-		private TextBox txtName = new TextBox(), txtAction = new TextBox();
+		private TextBox txtName = new TextBox { Name = "txtName" }, txtAction = new TextBox { Name = "txtAction" };
 		private Label lblInformation = new Label(), lblStep = new Label(), lblMessage = new Label();
-		private ListBox listSteps = new ListBox();
+		private ListBox listSteps = new ListBox { Name = "listSteps" };
 		private SpellChecking spellChecking1 = new SpellChecking();
 		private UIConditionSteps muiSteps = new UIConditionSteps();
 		private SpellCheckMode mSpellCheckMode;
@@ -191,7 +191,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 					if (line == step.LocalizedName) next = step;
 				if (next == null)
 				{
-					action.AppendLine(line);
+					action.Append(line).Append("\r\n");
 					continue;
 				}
 				SetAction(current, action);
@@ -215,7 +215,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 		{
 			StringBuilder text = new StringBuilder();
 			foreach (UIConditionStep step in steps)
-				text.AppendLine(step.LocalizedName).AppendLine(step.Action.Trim()).AppendLine();
+				text.Append(step.LocalizedName).Append("\r\n").Append(step.Action.Trim()).Append("\r\n\r\n");
 			return text.ToString();
 		}
 	}
