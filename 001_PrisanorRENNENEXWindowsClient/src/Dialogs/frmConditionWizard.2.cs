@@ -31,7 +31,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			langID = user.Language;
 			this.Name = "frmConditionWizard";
 			this.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, this.Name);
-			this.StartPosition = FormStartPosition.CenterParent;
+			this.StartPosition = FormStartPosition.CenterScreen;
 			this.MinimizeBox = false;
 			this.ClientSize = new Size(720, 470);
 			this.MinimumSize = this.Size;
