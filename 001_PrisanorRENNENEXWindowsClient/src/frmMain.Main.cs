@@ -46,6 +46,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			{
 				GetLocalizedText();
 				HideAllPanelsAtStartup();
+				uiDashboardOption_CheckChanged(uiradioDashboardMyPosts, EventArgs.Empty);
 				timerStartup.Enabled = true;
 			}
 			catch (Exception ex)
@@ -146,9 +147,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			uicomboDashboardCompanies.Items.Clear();
 			if (!CheckUserSignIn()) return;
-			Program.SignInUser.Companies.LoadByUser(Program.SignInUser);
+			Program.SignInUser.Companies.LoadForUser(Program.SignInUser);
 			foreach (Company company in Program.SignInUser.Companies)
-				uicomboDashboardCompanies.Items.Add(new UIComboBoxItem(company.Name, company));
+				uicomboDashboardCompanies.Items.Add(company.Name, company);
 			if (uicomboDashboardCompanies.Items.Count > 0) uicomboDashboardCompanies.SelectedIndex = 0;
 		}
 
@@ -161,21 +162,30 @@ namespace Prisanor.RENNENEX.WindowsClient
 			string section = uiPanelOutlookBar.SelectedPanel.Name;
 			bool dashboard = section == "uiDashboard", comparison = uiradioDashboardStatisticComparison.Checked;
 			bool help = section == "uipHelpAndSupport", admin = section == "uipAdministration" && CheckUserSignIn();
-			uipanelDashboardStatistics.Closed = !dashboard || comparison;
-			uipanelDashboardReports.Closed = !dashboard || comparison;
-			uiPanelStatisticComparison.Closed = !dashboard || !comparison;
-			uiPanelEntryPanel2.Closed = !dashboard || comparison;
-			uiPanelMyBattleplans.Closed = uiPanelMyConditions.Closed = uiPanelDocuments.Closed = uiPanelChangesLog.Closed = !dashboard;
-			uiPanelHelpAndSupport.Closed = uipanelHelpSearchView.Closed = uipanelHelpGlossary.Closed = !help;
-			uipanelAdminUsers.Closed = !admin || !uiRadioAdminUsers.Checked;
-			uipanelAdminCompanies.Closed = !admin || !uiRadioAdminCompanies.Checked;
-			uipanelAdminEmployees.Closed = !admin || !uiRadioAdminEmployees.Checked;
-			uipanelAdminPosts.Closed = !admin || !uiRadioAdminPosts.Checked;
-			uipanelAdminStatistics.Closed = !admin || !uiRadioAdminStatistics.Checked;
-			uipanelAdminStatisticGroups.Closed = !admin || !uiRadioAdminGroups.Checked;
-			uipanelAdminLogs.Closed = !admin || !uiRadioAdminViewLogs.Checked;
+			OpenPanels(dashboard && !comparison, uipanelDashboardStatistics, uipanelDashboardReports, uiPanelEntryPanel2);
+			OpenPanels(dashboard && comparison, uiPanelStatisticComparison);
+			OpenPanels(dashboard, uiPanelMyBattleplans, uiPanelMyConditions, uiPanelDocuments, uiPanelChangesLog);
+			uiPanelGroupRightDocked.Closed = !dashboard;
+			OpenPanels(help, uiPanelHelpAndSupport, uipanelHelpSearchView, uipanelHelpGlossary);
+			OpenPanels(admin && uiRadioAdminUsers.Checked, uipanelAdminUsers);
+			OpenPanels(admin && uiRadioAdminCompanies.Checked, uipanelAdminCompanies);
+			OpenPanels(admin && uiRadioAdminEmployees.Checked, uipanelAdminEmployees);
+			OpenPanels(admin && uiRadioAdminPosts.Checked, uipanelAdminPosts);
+			OpenPanels(admin && uiRadioAdminStatistics.Checked, uipanelAdminStatistics);
+			OpenPanels(admin && uiRadioAdminGroups.Checked, uipanelAdminStatisticGroups);
+			OpenPanels(admin && uiRadioAdminViewLogs.Checked, uipanelAdminLogs);
 			UIPanel selected = dashboard ? (comparison ? uiPanelStatisticComparison : uipanelDashboardStatistics) : help ? uiPanelHelpAndSupport : null;
 			if (selected != null) SelectCentrePanel(selected);
+			PerformLayout();
+		}
+
+		private static void OpenPanels(bool open, params UIPanel[] panels)
+		{
+			foreach (UIPanel panel in panels)
+			{
+				panel.Visible = open;
+				panel.Closed = !open;
+			}
 		}
 
 		/// <summary>
