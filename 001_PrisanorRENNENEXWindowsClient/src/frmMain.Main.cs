@@ -209,12 +209,30 @@ namespace Prisanor.RENNENEX.WindowsClient
 			mViewController.ActivateViewByPanel(panel.Name);
 		}
 
+		/// <summary>
+		/// One text column for each dashboard list grid (rows are UIListBoxItems) and the company
+		/// name column of the admin company list, bound to its list.
+		/// </summary>
 		private void BuildColumnsGridListControls()
 		{
+			foreach (GridEX grid in new GridEX[] { gridMyPostsList, gridMyJuniorsPostList, gridAllPostList, gridGroupsList, gridAllEmployeesList, gridAllStatisticsList })
+				BuildListColumn(grid, "Text");
+			BuildListColumn(gridAdminCompanyList, "CompanyName");
+			gridAdminCompanyList.DataSource = mUICompanyListAdminArea;
 		}
 
 		private void BuildContentsColumns()
 		{
+			BuildListColumn(gridHelpContents, "Text");
+			gridHelpContents.DataSource = muiContentsList;
+		}
+
+		private static void BuildListColumn(GridEX grid, string dataMember)
+		{
+			GridEXTable table = new GridEXTable();
+			table.Columns.Add(new GridEXColumn(dataMember, ColumnType.Text, EditType.NoEdit));
+			grid.ColumnAutoResize = true;
+			grid.RootTable = table;
 		}
 
 		#endregion
