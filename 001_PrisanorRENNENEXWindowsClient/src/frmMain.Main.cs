@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
@@ -198,6 +200,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			adminStatisticsView1.Company = Program.AdminCompany;
 			adminGroupsView1.Company = Program.AdminCompany;
 			if (Program.AdminCompany != null) selectedAdminCompanyName = Program.AdminCompany.Name;
+			if (uiPanelOutlookBar.SelectedPanel != uipAdministration) return;
 			SelectCentrePanel(uiRadioAdminUsers.Checked ? uipanelAdminUsers : uiRadioAdminEmployees.Checked ? uipanelAdminEmployees
 				: uiRadioAdminPosts.Checked ? uipanelAdminPosts : uiRadioAdminStatistics.Checked ? uipanelAdminStatistics
 				: uiRadioAdminGroups.Checked ? uipanelAdminStatisticGroups : uiRadioAdminViewLogs.Checked ? uipanelAdminLogs : uipanelAdminCompanies);
@@ -425,30 +428,62 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void ribbon1_CommandClick(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (e.Command == galleryColor && galleryColor.SelectedItem != null)
+				visualStyleManager1.DefaultColorScheme = galleryColor.SelectedItem.Key;
 		}
 
 		private void cmdRefresh_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (!CheckUserSignIn()) return;
+			mViewController.User = Program.SignInUser;
+			if (uipAdministration.Visible) PopulateAdminData();
+			else LoadUserCompanies();
 		}
 
 		private void cmdPrint_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			try
+			{
+				mViewController.Print();
+			}
+			catch (Exception ex)
+			{
+				EventLog.SaveExceptionEntry(ex, "Main Window", "cmdPrint_Click", Program.SignInUser);
+				ExceptionDialog(ex);
+			}
 		}
 
 		private void cmdWebAccess_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			try
+			{
+				System.Diagnostics.Process.Start(Program.Settings.WebAccessAddress);
+			}
+			catch (Exception ex)
+			{
+				ExceptionDialog(ex);
+			}
 		}
 
 		private void btncmdSignIn_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			using (Dialogs.frmSignIn signIn = new Dialogs.frmSignIn(Program.SignInUser.myDataProvider, langID))
+			{
+				if (signIn.ShowDialog(this) != DialogResult.OK) return;
+				SignInAs(signIn.User);
+			}
 		}
 
 		private void btncmdSignOut_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			User nobody = new User();
+			nobody.myDataProvider = Program.SignInUser.myDataProvider;
+			SignInAs(nobody);
 		}
 
 		private void cmdExit_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			this.Close();
 		}
 
 		private void btncmdWriteACondition_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
@@ -473,10 +508,43 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void checkBox3RibbonRows_CheckedChanged(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			ribbon1.ItemRows = checkBox3RibbonRows.Checked ? 3 : 2;
+			mViewController.RibbonRowChange(ribbon1.ItemRows);
 		}
 
 		private void visualStyleManager1_ColorSchemeChanged(object sender, Janus.Windows.Common.ColorSchemeChangedEventArgs e)
 		{
+			string scheme = e.ColorScheme.Office2007ColorScheme.ToString();
+			Color color = e.ColorScheme.Office2007CustomColor;
+			ribbon1.Office2007ColorScheme = officeFormAdornerMain.Office2007ColorScheme = ribbonStatusBar1.Office2007ColorScheme =
+				(Janus.Windows.Ribbon.Office2007ColorScheme)Enum.Parse(typeof(Janus.Windows.Ribbon.Office2007ColorScheme), scheme);
+			ribbon1.Office2007CustomColor = officeFormAdornerMain.Office2007CustomColor = ribbonStatusBar1.Office2007CustomColor = color;
+			mViewController.Office2007ColorScheme = scheme;
+			mViewController.Office2007CustomColor = color;
+			Program.HelpDisplay.Office2007ColorScheme = scheme;
+			Program.HelpDisplay.Office2007CustomColor = color;
+			Program.Settings.ColorScheme = e.ColorScheme.Name;
+		}
+
+		/// <summary>
+		/// Makes the user the signed-in one (UserID 0 signs out): the views, captions and lists follow,
+		/// and the Administration section shows only for an administrator.
+		/// </summary>
+		private void SignInAs(User user)
+		{
+			Program.SignInUser = user;
+			Program.AdminCompany = null;
+			langID = user.UserID > 0 ? user.Language : Program.Settings.LanguageID;
+			mViewController.User = user;
+			if (user.UserID == 0) mViewController.DeactivateAllViews();
+			GetLocalizedText();
+			mUICompanyListAdminArea.ClearCompanyList();
+			bool admin = user.UserID > 0 && (user.IsAccountAdmin() || user.Companies.Cast<Company>().Any(c => user.IsCompanyAdmin(c)));
+			uipAdministration.Visible = uipAdministration.Enabled = admin;
+			if (!admin && uiPanelOutlookBar.SelectedPanel == uipAdministration) uiPanelOutlookBar.SelectedPanel = uiDashboard;
+			if (admin) PopulateAdminData();
+			else LoadUserCompanies();
+			SetPanelTabVisibility();
 		}
 
 		#endregion

@@ -34,8 +34,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			txtPassphrase.UseSystemPasswordChar = true;
 			lblMessage.ForeColor = Color.Firebrick;
 			lblMessage.SetBounds(12, 76, 296, 20);
-			Button btnOK = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "OK"), DialogResult = DialogResult.None };
-			Button btnCancel = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "Cancel"), DialogResult = DialogResult.Cancel };
+			Button btnOK = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "OK"), DialogResult = DialogResult.None };
+			Button btnCancel = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "Cancel"), DialogResult = DialogResult.Cancel };
 			btnOK.SetBounds(152, 110, 75, 26);
 			btnCancel.SetBounds(233, 110, 75, 26);
 			btnOK.Click += new EventHandler(btnOK_Click);
