@@ -3227,7 +3227,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							if (period == Statistic.StatPeriodType.PerHour ||
 								period == Statistic.StatPeriodType.PerDay ||
 								period == Statistic.StatPeriodType.PerWeek ||
-								period == Statistic.StatPeriodType.PerMonth)
+								period == Statistic.StatPeriodType.PerMonth || period < Statistic.StatPeriodType.Rolling3Months)
 							{
 								sizeStringDate = g.MeasureString(graphDate0[returnI].Day.ToString() + " " + graphDate0[returnI].ToString("MMM"), fontDates);
 
@@ -3246,7 +3246,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									fontDates, brushDate, dateRectangle, formatRight);
 							}
 							else if (period == Statistic.StatPeriodType.PerQuarter ||
-								period == Statistic.StatPeriodType.PerYear)
+								period == Statistic.StatPeriodType.PerYear || period >= Statistic.StatPeriodType.Rolling3Months)
 							{
 								if (graphDate0[returnI] > ProjectConstants.SQL_SERVER_MINIMUM_DATE)
 								{
@@ -3448,7 +3448,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								if (period == Statistic.StatPeriodType.PerHour ||
 									period == Statistic.StatPeriodType.PerDay ||
 									period == Statistic.StatPeriodType.PerWeek ||
-									period == Statistic.StatPeriodType.PerMonth)
+									period == Statistic.StatPeriodType.PerMonth || period < Statistic.StatPeriodType.Rolling3Months)
 								{
 									sizeStringDate = g.MeasureString(graphDate0[returnI].Day.ToString() + " " + graphDate0[returnI].ToString("MMM"), fontDates);
 
@@ -3467,7 +3467,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 										fontDates, brushDate, dateRectangle, formatRight);
 								}
 								else if (period == Statistic.StatPeriodType.PerQuarter ||
-									period == Statistic.StatPeriodType.PerYear)
+									period == Statistic.StatPeriodType.PerYear || period >= Statistic.StatPeriodType.Rolling3Months)
 								{
 									if (graphDate0[returnI] > ProjectConstants.SQL_SERVER_MINIMUM_DATE)
 									{
@@ -3603,7 +3603,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								if (period == Statistic.StatPeriodType.PerHour ||
 									period == Statistic.StatPeriodType.PerDay ||
 									period == Statistic.StatPeriodType.PerWeek ||
-									period == Statistic.StatPeriodType.PerMonth)
+									period == Statistic.StatPeriodType.PerMonth || period < Statistic.StatPeriodType.Rolling3Months)
 								{
 									sizeStringDate = g.MeasureString(graphDate1[returnI].Day.ToString() + " " + graphDate1[returnI].ToString("MMM"), fontDates);
 
@@ -3622,7 +3622,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 										fontDates, brushDate, dateRectangle, formatRight);
 								}
 								else if (period == Statistic.StatPeriodType.PerQuarter ||
-									period == Statistic.StatPeriodType.PerYear)
+									period == Statistic.StatPeriodType.PerYear || period >= Statistic.StatPeriodType.Rolling3Months)
 								{
 									if (graphDate1[returnI] > ProjectConstants.SQL_SERVER_MINIMUM_DATE)
 									{
@@ -3746,7 +3746,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								if (period == Statistic.StatPeriodType.PerHour ||
 									period == Statistic.StatPeriodType.PerDay ||
 									period == Statistic.StatPeriodType.PerWeek ||
-									period == Statistic.StatPeriodType.PerMonth)
+									period == Statistic.StatPeriodType.PerMonth || period < Statistic.StatPeriodType.Rolling3Months)
 								{
 									sizeStringDate = g.MeasureString(graphDate2[returnI].Day.ToString() + " " + graphDate2[returnI].ToString("MMM"), fontDates);
 
@@ -3765,7 +3765,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 										fontDates, brushDate, dateRectangle, formatRight);
 								}
 								else if (period == Statistic.StatPeriodType.PerQuarter ||
-									period == Statistic.StatPeriodType.PerYear)
+									period == Statistic.StatPeriodType.PerYear || period >= Statistic.StatPeriodType.Rolling3Months)
 								{
 									if (graphDate2[returnI] > ProjectConstants.SQL_SERVER_MINIMUM_DATE)
 									{
@@ -3886,7 +3886,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								if (period == Statistic.StatPeriodType.PerHour ||
 									period == Statistic.StatPeriodType.PerDay ||
 									period == Statistic.StatPeriodType.PerWeek ||
-									period == Statistic.StatPeriodType.PerMonth)
+									period == Statistic.StatPeriodType.PerMonth || period < Statistic.StatPeriodType.Rolling3Months)
 								{
 									sizeStringDate = g.MeasureString(graphDate3[returnI].Day.ToString() + " " + graphDate3[returnI].ToString("MMM"), fontDates);
 
@@ -3905,7 +3905,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 										fontDates, brushDate, dateRectangle, formatRight);
 								}
 								else if (period == Statistic.StatPeriodType.PerQuarter ||
-									period == Statistic.StatPeriodType.PerYear)
+									period == Statistic.StatPeriodType.PerYear || period >= Statistic.StatPeriodType.Rolling3Months)
 								{
 									if (graphDate3[returnI] > ProjectConstants.SQL_SERVER_MINIMUM_DATE)
 									{

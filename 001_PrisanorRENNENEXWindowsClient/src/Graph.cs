@@ -253,7 +253,7 @@ namespace Prisanor.RENNENEX.WindowsClient
             // The cast requires the parent to be a Graphs container; hosting the tile anywhere
             // else makes this throw InvalidCastException while an earlier exception is being
             // reported.
-            Graphs g = (Graphs)this.Parent;
+            Graphs g = this.Parent as Graphs ?? new Graphs();
             WindowsClient.Dialogs.frmException frmException = new WindowsClient.Dialogs.frmException(mUser, ex);
             frmException.Office2007CustomColor = g.Office2007CustomColor;
             frmException.Office2007ColorScheme = g.Office2007ColorScheme;
