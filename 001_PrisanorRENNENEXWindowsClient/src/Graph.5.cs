@@ -30,7 +30,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 		Calendars mCalendars;
 		long langID = 1;
 		bool bDontRedrawNow, showBasePeriodIn7RGraph, showLastPeriodIn7RGraph;
-		int numOfPeriods, numOf7RPeriods, oldTop, oldLeft, oldWidth, oldHeight, graphCount, scaleCount, dateRowCount;
+		int numOfPeriods, numOf7RPeriods, oldTop, oldLeft, oldWidth, oldHeight, graphCount, scaleCount, dateRowCount = 1;
 		Statistic.StatPeriodType period, period7RBase, period7RGraph;
 		Statistic.Stat7RPeriodType period7R;
 		Statistic.GraphOrientation orientation;
@@ -191,10 +191,10 @@ namespace Prisanor.RENNENEX.WindowsClient
 			mUser.UserViewSettings.Save("GraphScales");
 		}
 
-		/// <summary>The font at the size (at most the current font's) shrunk by half points until the text fits the width.</summary>
+		/// <summary>The current font shrunk by half points until the text fits the width (size: the configured size, which the current font already scales).</summary>
 		private Font AutoFitFont(Graphics g, Font current, string fontName, float size, FontStyle style, string text, float maxWidth)
 		{
-			size = Math.Min(size, current.Size);
+			size = current.Size;
 			Font font = new Font(fontName, size, style);
 			while (size > 2F && g.MeasureString(text ?? "", font).Width > maxWidth)
 			{
@@ -427,7 +427,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			if (mCalendars == null) return;
 			int days = sender == menuRecalculateLast30Days ? 30 : sender == menuRecalculate3Months ? 91 : sender == menuRecalculateLast6Months ? 182 : sender == menuRecalculateLastYear ? 365 : 0;
-			DateTime from = days == 0 ? ProjectConstants.SQL_SERVER_MINIMUM_DATE : DateTime.Today.AddDays(-days);
+			DateTime from = days == 0 ? ProjectConstants.SQL_SERVER_MINIMUM_DATE : mCalendars.ThisPeriodStartDate(DateTime.Today.AddDays(-days), period);
 			foreach (Statistic s in Members())
 			{
 				if (s == null) continue;
@@ -462,8 +462,12 @@ namespace Prisanor.RENNENEX.WindowsClient
 				m_printDoc.DefaultPageSettings.Landscape = true;
 				m_printDoc.PrintPage += m_printDoc_PrintPage;
 			}
-			using (PrintDialog dlg = new PrintDialog { Document = m_printDoc, UseEXDialog = true })
-				if (dlg.ShowDialog(this) == DialogResult.OK) m_printDoc.Print();
+			try
+			{
+				using (PrintDialog dlg = new PrintDialog { Document = m_printDoc, UseEXDialog = true })
+					if (dlg.ShowDialog(this) == DialogResult.OK) m_printDoc.Print();
+			}
+			catch (Exception exc) { ExceptionDialog(exc); }
 		}
 
 		private void m_printDoc_PrintPage(object sender, PrintPageEventArgs e)
@@ -484,6 +488,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			using (PdfSharp.Pdf.PdfDocument doc = new PdfSharp.Pdf.PdfDocument())
 			{
+				// Mono's deflate leaves PDFsharp's streams unfinished; JPEG images need none.
+				doc.Options.CompressContentStreams = false;
 				foreach (Graph graph in graphs)
 				{
 					PdfSharp.Pdf.PdfPage page = doc.AddPage();
@@ -492,7 +498,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 					using (Bitmap b = graph.Render(2232, 1584, true))
 					using (MemoryStream stream = new MemoryStream())
 					{
-						b.Save(stream, ImageFormat.Png);
+						b.Save(stream, ImageFormat.Jpeg);
 						stream.Position = 0;
 						using (PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page))
 						using (PdfSharp.Drawing.XImage image = PdfSharp.Drawing.XImage.FromStream(stream))
