@@ -6,6 +6,6 @@ cd "$(dirname "$0")"
 db_create rennenex
 dotnet build 001_PrisanorRENNENEXWindowsClient/WindowsClient.csproj -v q -nologo
 export MONO_IOMAP=all
-run=""
-[ -n "${DISPLAY:-}" ] || run="xvfb-run -a"
-exec $run mono 001_PrisanorRENNENEXWindowsClient/bin/Debug/net48/Prisanor.RENNENEX.WindowsClient.exe "$@"
+run=()
+[ -n "${DISPLAY:-}" ] || run=(xvfb-run -a -s "-screen 0 1600x1000x24")
+exec "${run[@]}" mono 001_PrisanorRENNENEXWindowsClient/bin/Debug/net48/Prisanor.RENNENEX.WindowsClient.exe "$@"

@@ -1,0 +1,113 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.Common;
+using Janus.Windows.Ribbon;
+using Janus.Windows.UI.Dock;
+using Prisanor.RENNENEX.DataAccess;
+using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.WindowsClient;
+using Prisanor.RENNENEX.WindowsClient.Dialogs;
+using Xunit;
+
+public class MainWindowTests
+{
+	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+	static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+	static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+
+	/// <summary>Starts the main window as Program.Main does, against the test database.</summary>
+	static frmMain Start()
+	{
+		Prisanor.RENNENEX.WindowsClient.Helpers.Settings.FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
+		Program.Settings.Database = Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test";
+		Program.SignInUser = new User { myDataProvider = new DataProvider(Program.Settings.ConnectionString) };
+		FieldInfo help = typeof(Program).GetField("HelpDisplay", Any);
+		help.SetValue(null, Activator.CreateInstance(help.FieldType, true));
+		frmMain form = new frmMain();
+		form.Show();
+		Call(form, "timerStartup_Tick", form, EventArgs.Empty);
+		return form;
+	}
+
+	static User SignIn(string passphrase)
+	{
+		using (frmSignIn signIn = new frmSignIn(Program.SignInUser.myDataProvider, 1))
+		{
+			signIn.Controls["UserName"].Text = "admin";
+			signIn.Controls["Passphrase"].Text = passphrase;
+			Call(signIn, "btnOK_Click", signIn, EventArgs.Empty);
+			return signIn.DialogResult == DialogResult.OK ? signIn.User : null;
+		}
+	}
+
+	[Fact]
+	public void StartsWithCaptionsFromTheLanguageFileAndNobodySignedIn()
+	{
+		using (frmMain form = Start())
+		{
+			Assert.Equal("Prisanor Management by Statistics", form.Text);
+			Assert.Equal("User: None", Get<LabelCommand>(form, "lblUserName").Text);
+			Assert.StartsWith("PostgreSQL ", Get<LabelCommand>(form, "lblConnectionVersion").Text);
+			Assert.False(Get<UIPanelGroup>(form, "uipAdministration").Enabled);
+		}
+	}
+
+	[Fact]
+	public void SigningInShowsTheUserAndAdministrationAndSigningOutHidesThem()
+	{
+		using (frmMain form = Start())
+		{
+			Assert.Null(SignIn("wrong"));
+			Call(form, "SignInAs", SignIn("admin"));
+			Assert.Equal("User: admin", Get<LabelCommand>(form, "lblUserName").Text);
+			Assert.True(Get<UIPanelGroup>(form, "uipAdministration").Enabled);
+			Call(form, "btncmdSignOut_Click", form, null);
+			Assert.Equal(0, Program.SignInUser.UserID);
+			Assert.Equal("User: None", Get<LabelCommand>(form, "lblUserName").Text);
+			Assert.False(Get<UIPanelGroup>(form, "uipAdministration").Enabled);
+		}
+	}
+
+	[Fact]
+	public void RefreshLoadsCompaniesAddedSinceSignIn()
+	{
+		using (frmMain form = Start())
+		{
+			User admin = SignIn("admin");
+			Call(form, "SignInAs", admin);
+			Company company = new Company { Name = "Refreshed " + Guid.NewGuid() };
+			company.myDataProvider = admin.myDataProvider;
+			company.Save(admin);
+			try
+			{
+				Call(form, "cmdRefresh_Click", form, null);
+				Assert.Contains(company.Name, Get<Janus.Windows.EditControls.UIComboBox>(form, "uicomboDashboardCompanies").Items.Cast<Janus.Windows.EditControls.UIComboBoxItem>().Select(i => i.Text));
+			}
+			finally
+			{
+				company.Delete(admin);
+			}
+		}
+	}
+
+	[Fact]
+	public void ColourSchemeAndRibbonRowsReachTheRibbonAndTheSchemeIsKeptOnExit()
+	{
+		using (frmMain form = Start())
+		{
+			VisualStyleManager styles = Get<VisualStyleManager>(form, "visualStyleManager1");
+			Ribbon ribbon = Get<Ribbon>(form, "ribbon1");
+			styles.DefaultColorScheme = "Maroon";
+			Assert.Equal(styles.ColorSchemes["Maroon"].Office2007CustomColor, ribbon.Office2007CustomColor);
+			Get<CheckBoxCommand>(form, "checkBox3RibbonRows").Checked = false;
+			Assert.Equal(2, ribbon.ItemRows);
+			Call(form, "cmdExit_Click", form, null);
+			Assert.Equal("Maroon", new Prisanor.RENNENEX.WindowsClient.Helpers.Settings().ColorScheme);
+		}
+	}
+}
