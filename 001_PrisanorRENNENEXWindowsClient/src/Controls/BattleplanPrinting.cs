@@ -57,12 +57,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 					using (Bitmap bitmap = new Bitmap(1700, 2200))
 					using (MemoryStream stream = new MemoryStream())
 					{
-						bitmap.SetResolution(200, 200);
+						bitmap.SetResolution(100, 100);
 						using (Graphics g = Graphics.FromImage(bitmap))
 						{
 							g.Clear(Color.White);
-							g.PageUnit = GraphicsUnit.Inch;
-							g.PageScale = 0.01f;
+							g.ScaleTransform(2f, 2f);
 							more = DrawPage(g, new Rectangle(75, 75, 700, 950));
 						}
 						bitmap.Save(stream, ImageFormat.Png);

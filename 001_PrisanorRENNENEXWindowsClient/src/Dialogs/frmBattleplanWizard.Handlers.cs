@@ -22,13 +22,14 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			uiPanelPage1.Closed = page != 0;
 			uiPanelPage2.Closed = page != 1;
 			uiPanelPastGroup.Closed = page != 1;
-			uiPanelPastGroup.Width = uiPanelPastGroup.AutoHide ? 24 : mPastBattleplanPanelWidth;
+			if (!uiPanelPastGroup.AutoHide) uiPanelPastGroup.Width = PastGroupWidth;
 			uiBack.Enabled = page == 1 && !mboolPreselectedBP;
 			uiNext.Enabled = page == 0;
 			uiFinish.Enabled = page == 1;
 			myCalendarPeriod.Language = langID;
 			lblBPDate.Text = LocalizationFunctions.GetLocalizedText(langID, "BattleplanWizard", "lblBPDate");
 			lblInstructions.Text = LocalizationFunctions.GetLocalizedText(langID, "BattleplanWizard", "Instructions" + page);
+			PerformLayout();
 		}
 
 		protected override void OnLoad(EventArgs e)
@@ -169,12 +170,12 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			grid.DataSource = null;
 			grid.BorderStyle = Janus.Windows.GridEX.BorderStyle.Flat;
 			grid.AllowEdit = InheritableBoolean.True;
-			grid.ColumnAutoResize = true;
+			grid.ColumnAutoResize = false;
 			grid.GroupByBoxVisible = false;
 			grid.SelectionMode = Janus.Windows.GridEX.SelectionMode.SingleSelection;
 			table.Columns.Clear();
 			string[] members = { "Section", "TargetNumber", "Target", "Status" };
-			int[] widths = { 120, 30, grid.Width, 45 };
+			int[] widths = { 140, 35, grid.Width - 265, 50 };
 			for (int i = 0; i < members.Length; i++)
 			{
 				GridEXColumn col = new GridEXColumn(members[i], i == 3 ? ColumnType.Bool : ColumnType.Text, i == 3 ? EditType.CheckBox : i == 2 ? EditType.MultiLine : EditType.NoEdit);

@@ -10,6 +10,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {
 	public partial class frmBattleplanWizard
 	{
+		private const int PastGroupWidth = 450;
+
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
@@ -24,13 +26,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 			// page 0: the posts
 			this.uiPanelPage1 = NewPanel("uiPanelPage1", out this.uiPanelPage1Container);
-			this.gridPostList = new GridEX { Name = "gridPostList", Dock = DockStyle.Fill };
+			this.gridPostList = new GridEX { Size = new Size(700, 400), Name = "gridPostList", Dock = DockStyle.Fill };
 			this.gridPostList.RowDoubleClick += (s, e) => uiNext_Click(s, e);
 			this.uiPanelPage1Container.Controls.Add(this.gridPostList);
 
 			// page 1: name, period, targets
 			this.uiPanelPage2 = NewPanel("uiPanelPage2", out this.uiPanelPage2Container);
-			this.gridNewBattleplan = new GridEX { Name = "gridNewBattleplan", Dock = DockStyle.Fill };
+			this.gridNewBattleplan = new GridEX { Size = new Size(700, 400), Name = "gridNewBattleplan", Dock = DockStyle.Fill };
 			this.gridNewBattleplan.SelectionChanged += new EventHandler(this.gridNewBattleplan_SelectionChanged);
 			Panel top = new Panel { Dock = DockStyle.Top, Height = 116 };
 			this.lblUserNameForBattleplan = new Label { Name = "lblUserNameForBattleplan", Bounds = new Rectangle(8, 11, 110, 20) };
@@ -64,21 +66,21 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.uiPanelPage2Container.Controls.Add(this.gridNewBattleplan);
 			this.uiPanelPage2Container.Controls.Add(top);
 
-			this.uiPanelGroup = new UIPanelGroup { Name = "uiPanelGroup", Dock = DockStyle.Fill, CaptionVisible = Janus.Windows.UI.InheritableBoolean.False };
+			this.uiPanelGroup = new UIPanelGroup { Name = "uiPanelGroup", Size = new Size(760, 560), Dock = DockStyle.Fill, CaptionVisible = Janus.Windows.UI.InheritableBoolean.False };
 			this.uiPanelGroup.Panels.Add(this.uiPanelPage1);
 			this.uiPanelGroup.Panels.Add(this.uiPanelPage2);
 
 			// the copy sources and the spell check beside page 1
 			this.uiPanelPastConditions = NewPanel("uiPanelPastConditions", out this.uiPanelPastConditionsContainer);
-			this.gridPastConditionsList = new GridEX { Name = "gridPastConditionsList" };
-			this.gridPastCondition = new GridEX { Name = "gridPastCondition" };
+			this.gridPastConditionsList = new GridEX { Size = new Size(440, 300), Name = "gridPastConditionsList" };
+			this.gridPastCondition = new GridEX { Size = new Size(440, 300), Name = "gridPastCondition" };
 			this.gridPastConditionsList.SelectionChanged += new EventHandler(this.gridPastConditionsList_SelectionChanged);
 			this.uiCopyCondition = NewSideButton("uiCopyCondition", this.uiCopyCondition_Click);
 			FillSidePanel(this.uiPanelPastConditionsContainer, this.gridPastConditionsList, this.gridPastCondition, this.uiCopyCondition);
 
 			this.uiPanelPastBattleplans = NewPanel("uiPanelPastBattleplans", out this.uiPanelPastBattleplansContainer);
-			this.gridPastBattleplansList = new GridEX { Name = "gridPastBattleplansList" };
-			this.gridPastBattleplan = new GridEX { Name = "gridPastBattleplan" };
+			this.gridPastBattleplansList = new GridEX { Size = new Size(440, 300), Name = "gridPastBattleplansList" };
+			this.gridPastBattleplan = new GridEX { Size = new Size(440, 300), Name = "gridPastBattleplan" };
 			this.gridPastBattleplansList.SelectionChanged += new EventHandler(this.gridPastBattleplansList_SelectionChanged);
 			this.uiCopyBPSection = NewSideButton("uiCopyBPSection", this.uiCopyBPSection_Click);
 			this.uiCopyBPTarget = NewSideButton("uiCopyBPTarget", this.uiCopyBPTarget_Click);
@@ -86,8 +88,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			FillSidePanel(this.uiPanelPastBattleplansContainer, this.gridPastBattleplansList, this.gridPastBattleplan, this.uiCopyBPSection, this.uiCopyBPTarget, this.uiSavePastBPChanges);
 
 			this.uiPanelJuniorsBPs = NewPanel("uiPanelJuniorsBPs", out this.uiPanelPastJuniorsBPsContainer);
-			this.gridJuniorBPList = new GridEX { Name = "gridJuniorBPList" };
-			this.gridJuniorBP = new GridEX { Name = "gridJuniorBP" };
+			this.gridJuniorBPList = new GridEX { Size = new Size(440, 300), Name = "gridJuniorBPList" };
+			this.gridJuniorBP = new GridEX { Size = new Size(440, 300), Name = "gridJuniorBP" };
 			this.gridJuniorBPList.SelectionChanged += new EventHandler(this.gridJuniorBPList_SelectionChanged);
 			this.uiCopyJuniorBPSection = NewSideButton("uiCopyJuniorBPSection", this.uiCopyJuniorBPSection_Click);
 			this.uiCopyJuniorBPTarget = NewSideButton("uiCopyJuniorBPTarget", this.uiCopyJuniorBPTarget_Click);
@@ -99,7 +101,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.spellChecking1.CheckFinished += new EventHandler(this.spellChecking1_CheckFinished);
 			this.uiPanelSpellCheckContainer.Controls.Add(this.spellChecking1);
 
-			this.uiPanelPastGroup = new UIPanelGroup { Name = "uiPanelPastGroup", Id = Guid.NewGuid() };
+			this.uiPanelPastGroup = new UIPanelGroup { Name = "uiPanelPastGroup", Size = new Size(PastGroupWidth, 560), Id = Guid.NewGuid() };
 			this.uiPanelPastGroup.Panels.Add(this.uiPanelPastConditions);
 			this.uiPanelPastGroup.Panels.Add(this.uiPanelPastBattleplans);
 			this.uiPanelPastGroup.Panels.Add(this.uiPanelJuniorsBPs);
@@ -132,7 +134,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 			this.battleplanPrinting1 = new Prisanor.RENNENEX.WindowsClient.Controls.BattleplanPrinting(this.components);
 
-			this.ClientSize = new Size(1100, 680);
+			this.ClientSize = new Size(1180, 700);
 			this.MinimumSize = new Size(900, 560);
 			this.StartPosition = FormStartPosition.Manual;
 			this.ShowInTaskbar = false;
@@ -144,7 +146,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.uiPanelManager1.ContainerControl = this;
 			this.uiPanelManager1.Panels.Add(this.uiPanelPastGroup);
 			this.uiPanelManager1.BeginPanelInfo();
-			this.uiPanelManager1.AddDockPanelInfo(this.uiPanelPastGroup.Id, PanelGroupStyle.Tab, PanelDockStyle.Right, false, new Size(mPastBattleplanPanelWidth, 500), true);
+			this.uiPanelManager1.AddDockPanelInfo(this.uiPanelPastGroup.Id, PanelGroupStyle.Tab, PanelDockStyle.Right, false, new Size(PastGroupWidth, 500), true);
 			this.uiPanelManager1.EndPanelInfo();
 			this.uiPanelGroup.BringToFront();
 			this.officeFormAdorner1.Form = this;
@@ -157,7 +159,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 		private static UIPanel NewPanel(string name, out UIPanelInnerContainer container)
 		{
 			container = new UIPanelInnerContainer { Name = name + "Container" };
-			UIPanel panel = new UIPanel { Name = name, Id = Guid.NewGuid(), CaptionVisible = Janus.Windows.UI.InheritableBoolean.False };
+			UIPanel panel = new UIPanel { Name = name, Size = new Size(760, 560), Id = Guid.NewGuid(), CaptionVisible = Janus.Windows.UI.InheritableBoolean.False };
 			panel.InnerContainer = container;
 			return panel;
 		}
