@@ -1,0 +1,65 @@
+using System;
+using System.Collections;
+using System.Reflection;
+using System.Windows.Forms;
+using Prisanor.RENNENEX.DataAccess;
+using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.WindowsClient;
+using Prisanor.RENNENEX.WindowsClient.Controls;
+using Prisanor.RENNENEX.WindowsClient.Dialogs;
+using Xunit;
+using StatPeriodType = Prisanor.RENNENEX.Platform.Statistic.StatPeriodType;
+
+public class BattleplanTests
+{
+	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
+
+	static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
+
+	static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
+
+	[Fact]
+	public void WizardFinishSavesThePlanOfTheChosenPost()
+	{
+		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
+		User user = User.SignIn(Provider, "admin", "admin");
+		Company company = new Company { Name = "Plans " + Guid.NewGuid() };
+		company.Save(user);
+		Provider.ExecuteNonQuery("INSERT INTO posts (company_id, title) VALUES (@p0, 'Director')", company.CompanyID);
+		using (frmBattleplanWizard wizard = new frmBattleplanWizard(user, company, null))
+		{
+			Click(wizard, "uiNext_Click");
+			((Control)Field(wizard, "editUsersNameForBattleplan")).Text = "Week 50";
+			object target = ((IList)Field(wizard, "muiNewBattleplan"))[0];
+			target.GetType().GetProperty("Target").SetValue(target, "Hire a clerk");
+			Click(wizard, "uiFinish_Click");
+			Assert.Equal(DialogResult.OK, wizard.DialogResult);
+		}
+		Posts posts = new Posts();
+		posts.GetByCompanyEmployee(user, company, null);
+		BattlePlans plans = new BattlePlans();
+		plans.Load(user, (Post)((IList)posts)[0], DateTime.Today, DateTime.Today.AddDays(7));
+		BattlePlan plan = (BattlePlan)((IList)plans)[0];
+		Assert.Equal("Week 50", plan.Name);
+		Assert.Equal(StatPeriodType.Weekly, plan.Period);
+		Assert.Contains("Text=\"Hire a clerk\"", plan.Targets);
+	}
+
+	[Fact]
+	public void CalendarDropDownSnapsToThePeriodEndAndStepsByPeriods()
+	{
+		using (MyCalendarDropDown picker = new MyCalendarDropDown())
+		{
+			DateTime changed = DateTime.MinValue;
+			picker.ValueChanged += (s, date) => changed = date;
+			picker.Period = StatPeriodType.Weekly;
+			picker.Calendar = new Calendars { new Calendar { WeekEndingDay = DayOfWeek.Thursday } };
+			picker.Value = new DateTime(2024, 3, 16);
+			Assert.Equal(new DateTime(2024, 3, 21), picker.Value);
+			Assert.Equal(new DateTime(2024, 3, 21), changed);
+			((NumericUpDown)Field(picker, "integerUpDown1")).Value = 50001;
+			Assert.Equal(new DateTime(2024, 3, 28), changed);
+			Assert.Contains(new DateTime(2024, 3, 22), ((Janus.Windows.CalendarCombo.CalendarCombo)Field(picker, "calendarCombo1")).DropDownCalendar.BoldedDates);
+		}
+	}
+}
