@@ -6,7 +6,7 @@ using Prisanor.RENNENEX.DataAccess;
 
 namespace Prisanor.RENNENEX.Platform
 {
-	public class Employee
+	public partial class Employee
 	{
 		public long EmployeeID { get; private set; }
 		public long CompanyID { get; private set; }

@@ -6,7 +6,7 @@ using Prisanor.RENNENEX.DataAccess;
 
 namespace Prisanor.RENNENEX.Platform
 {
-	public class Post
+	public partial class Post
 	{
 		private PostedEmployees mPostedEmployees;
 

@@ -8,7 +8,7 @@ namespace Prisanor.RENNENEX.Platform
 	/// <summary>
 	/// A statistic of a post: its settings, the formatting of its values and the loading of its entries by period.
 	/// </summary>
-	public class Statistic
+	public partial class Statistic
 	{
 		// Every period name the client uses; the values are distinct because callers switch on them.
 		public enum StatPeriodType { Day, Daily, PerDay, CustomDay, ThreeDay, OneHour, PerHour, Week, Weekly, PerWeek, Last7Days, TwoWeeks, BiWeekly, ThreeWeeks, FourWeeks, SemiMonthly, Month, Monthly, PerMonth, Rolling3Months, Rolling6Months, Quarter, Quarterly, PerQuarter, Yearly, PerYear }

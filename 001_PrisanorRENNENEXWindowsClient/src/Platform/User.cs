@@ -8,7 +8,7 @@ using Prisanor.RENNENEX.DataAccess;
 namespace Prisanor.RENNENEX.Platform
 {
 	/// <summary>A user of an account. A user whose UserID is 0 is nobody (not signed in).</summary>
-	public class User
+	public partial class User
 	{
 		private const int HashIterations = 10000;
 
