@@ -492,6 +492,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void btncmdWriteABattlePlan_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			Company company = uicomboDashboardCompanies.SelectedItem == null ? null : uicomboDashboardCompanies.SelectedItem.Value as Company;
+			if (!CheckUserSignIn() || company == null) return;
+			using (Dialogs.frmBattleplanWizard wizard = new Dialogs.frmBattleplanWizard(Program.SignInUser, company, null))
+			{
+				wizard.Office2007CustomColor = visualStyleManager1.ColorSchemes[visualStyleManager1.DefaultColorScheme].Office2007CustomColor;
+				wizard.Office2007ColorScheme = visualStyleManager1.DefaultColorScheme;
+				wizard.ShowDialog(this);
+			}
 		}
 
 		private void btncmdWriteADocument_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
