@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+
+namespace NorvoZo
+{
+	public enum PageSizes { A3, A4, A5, Executive, Legal, Letter, Statement, Tabloid, Custom }
+
+	/// <summary>Rich text editor for documents: page setup in hundredths of an inch, pages laid out for printing and PDF.</summary>
+	public class TextControl : RichTextBox
+	{
+		private Size mPageSize = new Size(850, 1100);
+		private Margins mMargins = new Margins(100, 100, 100, 100);
+
+		public TextControl() { AcceptsTab = true; HideSelection = false; }
+
+		public Size PageSize { get { return mPageSize; } set { mPageSize = value; FitWidth(); } }
+		public Margins PageMargins { get { return mMargins; } set { mMargins = value; FitWidth(); } }
+		public bool Landscape { get { return mPageSize.Width > mPageSize.Height; } }
+		public float LineSpacing { get; set; } = 1f;
+
+		public static Size SizeOf(PageSizes size)
+		{
+			switch (size)
+			{
+				case PageSizes.A3: return new Size(1169, 1654);
+				case PageSizes.A4: return new Size(827, 1169);
+				case PageSizes.A5: return new Size(583, 827);
+				case PageSizes.Executive: return new Size(725, 1050);
+				case PageSizes.Legal: return new Size(850, 1400);
+				case PageSizes.Statement: return new Size(550, 850);
+				case PageSizes.Tabloid: return new Size(1100, 1700);
+				default: return new Size(850, 1100);
+			}
+		}
+
+		/// <summary>The document as RTF with its page setup (twips) and line spacing; page breaks are \page.</summary>
+		public string DocumentRtf
+		{
+			get
+			{
+				string head = string.Format("\\paperw{0}\\paperh{1}\\margl{2}\\margr{3}\\margt{4}\\margb{5}{6}{{\\*\\linespacing {7}}}", mPageSize.Width * 144 / 10, mPageSize.Height * 144 / 10,
+					mMargins.Left * 144 / 10, mMargins.Right * 144 / 10, mMargins.Top * 144 / 10, mMargins.Bottom * 144 / 10, Landscape ? "\\landscape" : "", (int)(LineSpacing * 100));
+				string rtf = Rtf.Replace("\f", "\\page ");
+				return rtf.Insert(rtf.IndexOf("{\\fonttbl", StringComparison.Ordinal) is int i && i > 0 ? i : 6, head);
+			}
+			set
+			{
+				Func<string, int, int> twips = (word, def) => { Match m = Regex.Match(value, "\\\\" + word + "(-?\\d+)"); return m.Success ? int.Parse(m.Groups[1].Value) * 10 / 144 : def; };
+				mMargins = new Margins(twips("margl", 100), twips("margr", 100), twips("margt", 100), twips("margb", 100));
+				Match s = Regex.Match(value, "\\{\\\\\\*\\\\linespacing (\\d+)\\}");
+				LineSpacing = s.Success ? int.Parse(s.Groups[1].Value) / 100f : 1f;
+				PageSize = new Size(twips("paperw", 850), twips("paperh", 1100));
+				Rtf = Regex.Replace(value, "\\\\page(?![a-z])", "\\'0c");
+			}
+		}
+
+		private void FitWidth()
+		{
+			using (Graphics g = CreateGraphics())
+				RightMargin = Math.Max(50, (int)((mPageSize.Width - mMargins.Left - mMargins.Right) * g.DpiX / 100));
+		}
+
+		private class Piece { public string Text; public Font Font; public Color Fore, Back; public float X, Width; }
+		private class Line { public List<Piece> Pieces = new List<Piece>(); public float Height; public bool Break; }
+
+		/// <summary>Lays the text out on pages of the page size: lines wrap at words, '\f' starts a new page. Units are hundredths of an inch.</summary>
+		private List<List<Line>> Paginate(Graphics g)
+		{
+			int start = SelectionStart, length = SelectionLength;
+			float width = mPageSize.Width - mMargins.Left - mMargins.Right, height = mPageSize.Height - mMargins.Top - mMargins.Bottom;
+			List<Line> lines = new List<Line>();
+			Line line = new Line();
+			HorizontalAlignment align = HorizontalAlignment.Left;
+			string text = Text;
+			Action close = () =>
+			{
+				float used = line.Pieces.Count == 0 ? 0 : line.Pieces[line.Pieces.Count - 1].X + g.MeasureString(line.Pieces[line.Pieces.Count - 1].Text.TrimEnd(), line.Pieces[line.Pieces.Count - 1].Font, PointF.Empty, StringFormat.GenericTypographic).Width;
+				float shift = align == HorizontalAlignment.Center ? (width - used) / 2 : align == HorizontalAlignment.Right ? width - used : 0;
+				foreach (Piece p in line.Pieces) { p.X += shift; line.Height = Math.Max(line.Height, p.Font.GetHeight(g)); }
+				if (line.Height == 0) line.Height = Font.GetHeight(g);
+				lines.Add(line);
+				line = new Line();
+			};
+			for (int i = 0; i < text.Length;)
+			{
+				if (text[i] == '\n' || text[i] == '\f') { close(); if (text[i++] == '\f') lines[lines.Count - 1].Break = true; continue; }
+				Select(i, 1);
+				if (line.Pieces.Count == 0) align = SelectionAlignment;
+				Font font = SelectionFont ?? Font;
+				Color fore = SelectionColor, back = SelectionBackColor;
+				int end = i + 1;
+				while (text[i] != '\t' && end < text.Length && text[end] != '\n' && text[end] != '\f' && text[end] != '\t' && !(text[end - 1] == ' ' && text[end] != ' ')) end++;
+				for (int k = i + 1; k < end; k++) { Select(k, 1); if (!font.Equals(SelectionFont) || SelectionColor != fore || SelectionBackColor != back) { end = k; break; } }
+				string word = text[i] == '\t' ? "        " : text.Substring(i, end - i);
+				float w = g.MeasureString(word, font, PointF.Empty, StringFormat.GenericTypographic).Width;
+				float x = line.Pieces.Count == 0 ? 0 : line.Pieces[line.Pieces.Count - 1].X + line.Pieces[line.Pieces.Count - 1].Width;
+				if (x > 0 && x + g.MeasureString(word.TrimEnd(), font, PointF.Empty, StringFormat.GenericTypographic).Width > width) { close(); x = 0; }
+				line.Pieces.Add(new Piece { Text = word, Font = font, Fore = fore, Back = back, X = x, Width = w });
+				i = end;
+			}
+			if (line.Pieces.Count > 0) close();
+			Select(start, length);
+			List<List<Line>> pages = new List<List<Line>> { new List<Line>() };
+			float y = 0;
+			foreach (Line l in lines)
+			{
+				float h = l.Height * LineSpacing;
+				if (y + h > height && pages[pages.Count - 1].Count > 0) { pages.Add(new List<Line>()); y = 0; }
+				pages[pages.Count - 1].Add(l);
+				y += h;
+				if (l.Break) { pages.Add(new List<Line>()); y = 0; }
+			}
+			return pages;
+		}
+
+		private static void Hundredths(Graphics g) { g.PageUnit = GraphicsUnit.Inch; g.PageScale = 0.01f; }
+
+		private void DrawPage(Graphics g, List<Line> page)
+		{
+			float y = mMargins.Top;
+			foreach (Line l in page)
+			{
+				foreach (Piece p in l.Pieces)
+				{
+					RectangleF r = new RectangleF(mMargins.Left + p.X, y + l.Height - p.Font.GetHeight(g), p.Width, p.Font.GetHeight(g));
+					if (p.Back.ToArgb() != SystemColors.Control.ToArgb() && p.Back.ToArgb() != BackColor.ToArgb())
+						using (Brush b = new SolidBrush(p.Back)) g.FillRectangle(b, r);
+					using (Brush b = new SolidBrush(p.Fore)) g.DrawString(p.Text, p.Font, b, r.Location, StringFormat.GenericTypographic);
+				}
+				y += l.Height * LineSpacing;
+			}
+		}
+
+		/// <summary>A print document that prints the pages on paper of the page size.</summary>
+		public PrintDocument CreatePrintDocument()
+		{
+			PrintDocument doc = new PrintDocument();
+			List<List<Line>> pages = null;
+			int next = 0;
+			doc.DefaultPageSettings.PaperSize = new PaperSize("Document", Math.Min(mPageSize.Width, mPageSize.Height), Math.Max(mPageSize.Width, mPageSize.Height));
+			doc.DefaultPageSettings.Landscape = Landscape;
+			doc.DefaultPageSettings.Margins = mMargins;
+			doc.BeginPrint += (s, e) => { pages = null; next = 0; };
+			doc.PrintPage += (s, e) =>
+			{
+				Hundredths(e.Graphics);
+				if (pages == null) pages = Paginate(e.Graphics);
+				DrawPage(e.Graphics, pages[next++]);
+				e.HasMorePages = next < pages.Count;
+			};
+			return doc;
+		}
+
+		/// <summary>Writes the pages to a PDF file, each page drawn as a 150 dpi picture.</summary>
+		public void SaveAsPdf(string path)
+		{
+			using (PdfSharp.Pdf.PdfDocument pdf = new PdfSharp.Pdf.PdfDocument())
+			using (Bitmap measure = new Bitmap(1, 1))
+			using (Graphics mg = Graphics.FromImage(measure))
+			{
+				Hundredths(mg);
+				foreach (List<Line> page in Paginate(mg))
+				{
+					using (Bitmap bmp = new Bitmap(mPageSize.Width * 3 / 2, mPageSize.Height * 3 / 2))
+					using (MemoryStream ms = new MemoryStream())
+					{
+						bmp.SetResolution(150, 150);
+						using (Graphics g = Graphics.FromImage(bmp))
+						{
+							g.Clear(Color.White);
+							Hundredths(g);
+							g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+							DrawPage(g, page);
+						}
+						bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+						ms.Position = 0;
+						PdfSharp.Pdf.PdfPage p = pdf.AddPage();
+						p.Width = PdfSharp.Drawing.XUnit.FromInch(mPageSize.Width / 100.0);
+						p.Height = PdfSharp.Drawing.XUnit.FromInch(mPageSize.Height / 100.0);
+						using (PdfSharp.Drawing.XGraphics xg = PdfSharp.Drawing.XGraphics.FromPdfPage(p))
+						using (PdfSharp.Drawing.XImage img = PdfSharp.Drawing.XImage.FromStream(ms))
+							xg.DrawImage(img, 0, 0, p.Width.Point, p.Height.Point);
+					}
+				}
+				pdf.Save(path);
+			}
+		}
+	}
+}
