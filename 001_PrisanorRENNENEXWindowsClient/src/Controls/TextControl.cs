@@ -62,24 +62,26 @@ namespace NorvoZo
 		private void FitWidth()
 		{
 			using (Graphics g = CreateGraphics())
-				RightMargin = Math.Max(50, (int)((mPageSize.Width - mMargins.Left - mMargins.Right) * g.DpiX / 100));
+				Width = RightMargin = Math.Max(50, (int)((mPageSize.Width - mMargins.Left - mMargins.Right) * g.DpiX / 100));
 		}
 
-		private class Piece { public string Text; public Font Font; public Color Fore, Back; public float X, Width; }
+		private static readonly StringFormat Typographic = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces };
+
+		private class Piece { public string Text; public Font Font; public Color Fore; public float X, Width; }
 		private class Line { public List<Piece> Pieces = new List<Piece>(); public float Height; public bool Break; }
 
-		/// <summary>Lays the text out on pages of the page size: lines wrap at words, '\f' starts a new page. Units are hundredths of an inch.</summary>
+		/// <summary>Lays the text out on pages of the page size, in pixels of g: lines wrap at words, '\f' starts a new page.</summary>
 		private List<List<Line>> Paginate(Graphics g)
 		{
 			int start = SelectionStart, length = SelectionLength;
-			float width = mPageSize.Width - mMargins.Left - mMargins.Right, height = mPageSize.Height - mMargins.Top - mMargins.Bottom;
+			float scale = g.DpiX / 100f, width = (mPageSize.Width - mMargins.Left - mMargins.Right) * scale, height = (mPageSize.Height - mMargins.Top - mMargins.Bottom) * scale;
 			List<Line> lines = new List<Line>();
 			Line line = new Line();
 			HorizontalAlignment align = HorizontalAlignment.Left;
 			string text = Text;
 			Action close = () =>
 			{
-				float used = line.Pieces.Count == 0 ? 0 : line.Pieces[line.Pieces.Count - 1].X + g.MeasureString(line.Pieces[line.Pieces.Count - 1].Text.TrimEnd(), line.Pieces[line.Pieces.Count - 1].Font, PointF.Empty, StringFormat.GenericTypographic).Width;
+				float used = line.Pieces.Count == 0 ? 0 : line.Pieces[line.Pieces.Count - 1].X + g.MeasureString(line.Pieces[line.Pieces.Count - 1].Text.TrimEnd(), line.Pieces[line.Pieces.Count - 1].Font, PointF.Empty, Typographic).Width;
 				float shift = align == HorizontalAlignment.Center ? (width - used) / 2 : align == HorizontalAlignment.Right ? width - used : 0;
 				foreach (Piece p in line.Pieces) { p.X += shift; line.Height = Math.Max(line.Height, p.Font.GetHeight(g)); }
 				if (line.Height == 0) line.Height = Font.GetHeight(g);
@@ -92,15 +94,15 @@ namespace NorvoZo
 				Select(i, 1);
 				if (line.Pieces.Count == 0) align = SelectionAlignment;
 				Font font = SelectionFont ?? Font;
-				Color fore = SelectionColor, back = SelectionBackColor;
+				Color fore = SelectionColor;
 				int end = i + 1;
 				while (text[i] != '\t' && end < text.Length && text[end] != '\n' && text[end] != '\f' && text[end] != '\t' && !(text[end - 1] == ' ' && text[end] != ' ')) end++;
-				for (int k = i + 1; k < end; k++) { Select(k, 1); if (!font.Equals(SelectionFont) || SelectionColor != fore || SelectionBackColor != back) { end = k; break; } }
+				for (int k = i + 1; k < end; k++) { Select(k, 1); if (!font.Equals(SelectionFont) || SelectionColor != fore) { end = k; break; } }
 				string word = text[i] == '\t' ? "        " : text.Substring(i, end - i);
-				float w = g.MeasureString(word, font, PointF.Empty, StringFormat.GenericTypographic).Width;
+				float w = g.MeasureString(word, font, PointF.Empty, Typographic).Width;
 				float x = line.Pieces.Count == 0 ? 0 : line.Pieces[line.Pieces.Count - 1].X + line.Pieces[line.Pieces.Count - 1].Width;
-				if (x > 0 && x + g.MeasureString(word.TrimEnd(), font, PointF.Empty, StringFormat.GenericTypographic).Width > width) { close(); x = 0; }
-				line.Pieces.Add(new Piece { Text = word, Font = font, Fore = fore, Back = back, X = x, Width = w });
+				if (x > 0 && x + g.MeasureString(word.TrimEnd(), font, PointF.Empty, Typographic).Width > width) { close(); x = 0; }
+				line.Pieces.Add(new Piece { Text = word, Font = font, Fore = fore, X = x, Width = w });
 				i = end;
 			}
 			if (line.Pieces.Count > 0) close();
@@ -118,19 +120,14 @@ namespace NorvoZo
 			return pages;
 		}
 
-		private static void Hundredths(Graphics g) { g.PageUnit = GraphicsUnit.Inch; g.PageScale = 0.01f; }
-
 		private void DrawPage(Graphics g, List<Line> page)
 		{
-			float y = mMargins.Top;
+			float scale = g.DpiX / 100f, y = mMargins.Top * scale;
 			foreach (Line l in page)
 			{
 				foreach (Piece p in l.Pieces)
 				{
-					RectangleF r = new RectangleF(mMargins.Left + p.X, y + l.Height - p.Font.GetHeight(g), p.Width, p.Font.GetHeight(g));
-					if (p.Back.ToArgb() != SystemColors.Control.ToArgb() && p.Back.ToArgb() != BackColor.ToArgb())
-						using (Brush b = new SolidBrush(p.Back)) g.FillRectangle(b, r);
-					using (Brush b = new SolidBrush(p.Fore)) g.DrawString(p.Text, p.Font, b, r.Location, StringFormat.GenericTypographic);
+					using (Brush b = new SolidBrush(p.Fore)) g.DrawString(p.Text, p.Font, b, mMargins.Left * scale + p.X, y + l.Height - p.Font.GetHeight(g), Typographic);
 				}
 				y += l.Height * LineSpacing;
 			}
@@ -148,7 +145,7 @@ namespace NorvoZo
 			doc.BeginPrint += (s, e) => { pages = null; next = 0; };
 			doc.PrintPage += (s, e) =>
 			{
-				Hundredths(e.Graphics);
+				e.Graphics.PageUnit = GraphicsUnit.Pixel;
 				if (pages == null) pages = Paginate(e.Graphics);
 				DrawPage(e.Graphics, pages[next++]);
 				e.HasMorePages = next < pages.Count;
@@ -156,24 +153,24 @@ namespace NorvoZo
 			return doc;
 		}
 
-		/// <summary>Writes the pages to a PDF file, each page drawn as a 150 dpi picture.</summary>
+		/// <summary>Writes the pages to a PDF file, each page drawn as a picture at twice the screen resolution.</summary>
 		public void SaveAsPdf(string path)
 		{
 			using (PdfSharp.Pdf.PdfDocument pdf = new PdfSharp.Pdf.PdfDocument())
 			using (Bitmap measure = new Bitmap(1, 1))
-			using (Graphics mg = Graphics.FromImage(measure))
 			{
-				Hundredths(mg);
-				foreach (List<Line> page in Paginate(mg))
+				List<List<Line>> pages;
+				float dpi;
+				using (Graphics mg = Graphics.FromImage(measure)) { pages = Paginate(mg); dpi = mg.DpiX; }
+				foreach (List<Line> page in pages)
 				{
-					using (Bitmap bmp = new Bitmap(mPageSize.Width * 3 / 2, mPageSize.Height * 3 / 2))
+					using (Bitmap bmp = new Bitmap((int)(mPageSize.Width * dpi / 50), (int)(mPageSize.Height * dpi / 50)))
 					using (MemoryStream ms = new MemoryStream())
 					{
-						bmp.SetResolution(150, 150);
 						using (Graphics g = Graphics.FromImage(bmp))
 						{
 							g.Clear(Color.White);
-							Hundredths(g);
+							g.ScaleTransform(2, 2);
 							g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
 							DrawPage(g, page);
 						}

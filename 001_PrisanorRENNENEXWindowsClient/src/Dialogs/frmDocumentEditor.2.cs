@@ -152,10 +152,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			int start = t.SelectionStart, length = t.SelectionLength;
 			Font first = t.SelectionFont ?? t.Font;
 			bool add = on ?? !first.Style.HasFlag(style);
-			for (int i = start; i < start + Math.Max(length, 1) && i <= t.TextLength; i++)
+			if (length == 0) t.SelectionFont = new Font(first, add ? first.Style | style : first.Style & ~style);
+			for (int i = start, j; i < start + length; i = j)
 			{
-				t.Select(i, length == 0 ? 0 : 1);
+				t.Select(i, 1);
 				Font f = t.SelectionFont ?? t.Font;
+				for (j = i + 1; j < start + length; j++) { t.Select(j, 1); if (!f.Equals(t.SelectionFont)) break; }
+				t.Select(i, j - i);
 				t.SelectionFont = new Font(f, add ? f.Style | style : f.Style & ~style);
 			}
 			t.Select(start, length);

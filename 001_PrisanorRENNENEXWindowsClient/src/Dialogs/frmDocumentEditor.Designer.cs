@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Janus.Windows.Ribbon;
@@ -23,6 +24,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 		private Janus.Windows.EditControls.UIComboBox uiComboPaperSize;
 		private Janus.Windows.EditControls.UIRadioButton uiRadioInches, uiRadioMM;
 		private MenuStrip menuStrip1;
+		private Panel panelPage;
 		private ContextMenuStrip contextMenu1;
 		private ToolStripMenuItem menuCut, menuCopy, menuPaste, menuUndo, menuRedo, menuPrint, menuDocumentProperties, menuImageProperties,
 			menuFile, menuNewDocument, menuFileSave, menuFileSaveAs, menuFileSaveAsPDF, menuFileSaveAsWord, menuFilePrint, menuFileExit;
@@ -73,7 +75,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.visualStyleManager1 = new Janus.Windows.Common.VisualStyleManager(this.components);
 			this.visualStyleManager1.ColorSchemes.Add(new Janus.Windows.Common.JanusColorScheme { Name = "Office2007", VisualStyle = Janus.Windows.Common.VisualStyle.Office2007, Office2007ColorScheme = Janus.Windows.Common.Office2007ColorScheme.Blue });
 			this.visualStyleManager1.DefaultColorScheme = "Office2007";
-			this.textDocument = new NorvoZo.TextControl { Name = "textDocument", Dock = DockStyle.Fill, Font = new Font("DejaVu Sans", 11f) };
+			this.textDocument = new NorvoZo.TextControl { Name = "textDocument", Font = new Font("DejaVu Sans", 11f) };
+			this.panelPage = new Panel { Dock = DockStyle.Fill, BackColor = Color.DarkGray };
+			this.panelPage.Controls.Add(this.textDocument);
+			this.panelPage.Layout += (s, e) => this.textDocument.SetBounds(Math.Max(0, (this.panelPage.ClientSize.Width - this.textDocument.Width) / 2), 0, 0, this.panelPage.ClientSize.Height, BoundsSpecified.X | BoundsSpecified.Y | BoundsSpecified.Height);
+			this.textDocument.SizeChanged += (s, e) => this.panelPage.PerformLayout();
 			this.ribbon1 = new Ribbon { Name = "ribbon1", ItemRows = 3 };
 
 			this.btncmdNewDocument = Command<ButtonCommand>("btncmdNewDocument", "New");
@@ -189,7 +195,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.menuStrip1 = new MenuStrip();
 			this.menuStrip1.Items.Add(this.menuFile);
 
-			this.Controls.Add(this.textDocument);
+			this.Controls.Add(this.panelPage);
 			this.Controls.Add(this.ribbon1);
 			this.Controls.Add(this.menuStrip1);
 			this.MainMenuStrip = this.menuStrip1;
