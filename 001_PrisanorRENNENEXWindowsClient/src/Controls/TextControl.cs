@@ -43,14 +43,15 @@ namespace NorvoZo
 		{
 			get
 			{
-				string head = string.Format("\\paperw{0}\\paperh{1}\\margl{2}\\margr{3}\\margt{4}\\margb{5}{6}{{\\*\\linespacing {7}}}", mPageSize.Width * 144 / 10, mPageSize.Height * 144 / 10,
-					mMargins.Left * 144 / 10, mMargins.Right * 144 / 10, mMargins.Top * 144 / 10, mMargins.Bottom * 144 / 10, Landscape ? "\\landscape" : "", (int)(LineSpacing * 100));
+				Func<int, int> twips = h => (int)Math.Round(h * 14.4);
+				string head = string.Format("\\paperw{0}\\paperh{1}\\margl{2}\\margr{3}\\margt{4}\\margb{5}{6}{{\\*\\linespacing {7}}}", twips(mPageSize.Width), twips(mPageSize.Height),
+					twips(mMargins.Left), twips(mMargins.Right), twips(mMargins.Top), twips(mMargins.Bottom), Landscape ? "\\landscape" : "", (int)(LineSpacing * 100));
 				string rtf = Rtf.Replace("\f", "\\page ");
 				return rtf.Insert(rtf.IndexOf("{\\fonttbl", StringComparison.Ordinal) is int i && i > 0 ? i : 6, head);
 			}
 			set
 			{
-				Func<string, int, int> twips = (word, def) => { Match m = Regex.Match(value, "\\\\" + word + "(-?\\d+)"); return m.Success ? int.Parse(m.Groups[1].Value) * 10 / 144 : def; };
+				Func<string, int, int> twips = (word, def) => { Match m = Regex.Match(value, "\\\\" + word + "(-?\\d+)"); return m.Success ? (int)Math.Round(int.Parse(m.Groups[1].Value) / 14.4) : def; };
 				mMargins = new Margins(twips("margl", 100), twips("margr", 100), twips("margt", 100), twips("margb", 100));
 				Match s = Regex.Match(value, "\\{\\\\\\*\\\\linespacing (\\d+)\\}");
 				LineSpacing = s.Success ? int.Parse(s.Groups[1].Value) / 100f : 1f;

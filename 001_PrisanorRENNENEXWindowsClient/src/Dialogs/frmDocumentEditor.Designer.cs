@@ -47,7 +47,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			return group;
 		}
 
-		private ContainerControlCommand Container(string name, Control control, int width)
+		private ContainerControlCommand HostCommand(string name, Control control, int width)
 		{
 			return new ContainerControlCommand { Key = name, Name = name, Control = control, ControlWidth = width };
 		}
@@ -59,10 +59,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			panel.Controls.Add(new NumericUpDown { Dock = DockStyle.Fill, DecimalPlaces = 2, Increment = 0.1m, Maximum = 500 });
 			panel.Controls.Add(new Label { Dock = DockStyle.Left, Width = 50, TextAlign = ContentAlignment.MiddleLeft });
 			((NumericUpDown)panel.Controls[0]).ValueChanged += this.margin_ValueChanged;
-			return Container(name, panel, 120);
+			return HostCommand(name, panel, 120);
 		}
 
-		private ToolStripMenuItem Menu(string name, CommandBase command, Keys keys = Keys.None)
+		private ToolStripMenuItem MenuEntry(string name, CommandBase command, Keys keys = Keys.None)
 		{
 			ToolStripMenuItem item = new ToolStripMenuItem { Name = name, Tag = command, ShortcutKeys = keys };
 			if (command != null) item.Click += (s, e) => this.RunCommand((CommandBase)((ToolStripItem)s).Tag);
@@ -106,8 +106,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.uiColorBack = new Janus.Windows.EditControls.UIButton { Name = "uiColorBack", Text = "ab", BackColor = Color.Yellow };
 			this.uiColorFore.Click += this.uiColor_Click;
 			this.uiColorBack.Click += this.uiColor_Click;
-			this.containerColorFore = Container("containerColorFore", this.uiColorFore, 30);
-			this.containerColorBack = Container("containerColorBack", this.uiColorBack, 30);
+			this.containerColorFore = HostCommand("containerColorFore", this.uiColorFore, 30);
+			this.containerColorBack = HostCommand("containerColorBack", this.uiColorBack, 30);
 			this.btncmdAlignLeft = Command<ButtonCommand>("btncmdAlignLeft", "Left");
 			this.btncmdAlignCenter = Command<ButtonCommand>("btncmdAlignCenter", "Center");
 			this.btncmdAlignRight = Command<ButtonCommand>("btncmdAlignRight", "Right");
@@ -125,16 +125,17 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.btncmdInsertPageBreak = Command<ButtonCommand>("btncmdInsertPageBreak", "Page Break");
 			this.btncmdInsertPicture = Command<ButtonCommand>("btncmdInsertPicture", "Picture");
 			this.btncmdInsertGraph = Command<ButtonCommand>("btncmdInsertGraph", "Graph");
+			this.btncmdInsertGraph.Enabled = false;
 			this.btncmdPortrait = Command<ButtonCommand>("btncmdPortrait", "Portrait");
 			this.btncmdLandscape = Command<ButtonCommand>("btncmdLandscape", "Landscape");
 			this.uiComboPaperSize = new Janus.Windows.EditControls.UIComboBox { Name = "uiComboPaperSize", ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList };
 			this.uiComboPaperSize.SelectedIndexChanged += this.uiComboPaperSize_SelectedIndexChanged;
-			this.containerPaperSize = Container("containerPaperSize", this.uiComboPaperSize, 170);
+			this.containerPaperSize = HostCommand("containerPaperSize", this.uiComboPaperSize, 170);
 			this.uiRadioInches = new Janus.Windows.EditControls.UIRadioButton { Name = "uiRadioInches", Checked = true };
 			this.uiRadioMM = new Janus.Windows.EditControls.UIRadioButton { Name = "uiRadioMM" };
 			this.uiRadioInches.CheckedChanged += this.uiRadioUnits_CheckedChanged;
-			this.containerInches = Container("containerInches", this.uiRadioInches, 90);
-			this.containerMM = Container("containerMM", this.uiRadioMM, 90);
+			this.containerInches = HostCommand("containerInches", this.uiRadioInches, 90);
+			this.containerMM = HostCommand("containerMM", this.uiRadioMM, 90);
 			this.containerMarginTop = MarginBox("containerMarginTop");
 			this.containerMarginLeft = MarginBox("containerMarginLeft");
 			this.containerMarginRight = MarginBox("containerMarginRight");
@@ -169,27 +170,27 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.ribbon1.ControlBoxMenu.BottomCommands.Add(this.cmdDocumentExit);
 			this.ribbon1.CommandClick += this.ribbon1_CommandClick;
 
-			this.menuCut = Menu("menuCut", this.btncmdCut);
-			this.menuCopy = Menu("menuCopy", this.btncmdCopy);
-			this.menuPaste = Menu("menuPaste", this.btncmdPaste);
-			this.menuUndo = Menu("menuUndo", this.btncmdUndo);
-			this.menuRedo = Menu("menuRedo", this.btncmdRedo);
-			this.menuPrint = Menu("menuPrint", this.btncmdPrint);
-			this.menuDocumentProperties = Menu("menuDocumentProperties", this.btncmdDocumentProperties);
-			this.menuImageProperties = Menu("menuImageProperties", null);
+			this.menuCut = MenuEntry("menuCut", this.btncmdCut);
+			this.menuCopy = MenuEntry("menuCopy", this.btncmdCopy);
+			this.menuPaste = MenuEntry("menuPaste", this.btncmdPaste);
+			this.menuUndo = MenuEntry("menuUndo", this.btncmdUndo);
+			this.menuRedo = MenuEntry("menuRedo", this.btncmdRedo);
+			this.menuPrint = MenuEntry("menuPrint", this.btncmdPrint);
+			this.menuDocumentProperties = MenuEntry("menuDocumentProperties", this.btncmdDocumentProperties);
+			this.menuImageProperties = MenuEntry("menuImageProperties", null);
 			this.menuImageProperties.Enabled = false;
 			this.contextMenu1 = new ContextMenuStrip(this.components);
 			this.contextMenu1.Items.AddRange(new ToolStripItem[] { this.menuCut, this.menuCopy, this.menuPaste, new ToolStripSeparator(), this.menuUndo, this.menuRedo, new ToolStripSeparator(),
 				this.menuPrint, this.menuDocumentProperties, this.menuImageProperties });
 			this.textDocument.ContextMenuStrip = this.contextMenu1;
-			this.menuNewDocument = Menu("menuNewDocument", this.cmdNewDocument, Keys.Control | Keys.N);
-			this.menuFileSave = Menu("menuFileSave", this.cmdSaveDocument, Keys.Control | Keys.S);
-			this.menuFileSaveAs = Menu("menuFileSaveAs", this.cmdSaveDocumentAs);
-			this.menuFileSaveAsPDF = Menu("menuFileSaveAsPDF", this.cmdSaveDocumentAsPDF);
-			this.menuFileSaveAsWord = Menu("menuFileSaveAsWord", this.cmdSaveDocumentAsWord);
-			this.menuFilePrint = Menu("menuFilePrint", this.cmdDocumentPrint, Keys.Control | Keys.P);
-			this.menuFileExit = Menu("menuFileExit", this.cmdDocumentExit);
-			this.menuFile = Menu("menuFile", null);
+			this.menuNewDocument = MenuEntry("menuNewDocument", this.cmdNewDocument, Keys.Control | Keys.N);
+			this.menuFileSave = MenuEntry("menuFileSave", this.cmdSaveDocument, Keys.Control | Keys.S);
+			this.menuFileSaveAs = MenuEntry("menuFileSaveAs", this.cmdSaveDocumentAs);
+			this.menuFileSaveAsPDF = MenuEntry("menuFileSaveAsPDF", this.cmdSaveDocumentAsPDF);
+			this.menuFileSaveAsWord = MenuEntry("menuFileSaveAsWord", this.cmdSaveDocumentAsWord);
+			this.menuFilePrint = MenuEntry("menuFilePrint", this.cmdDocumentPrint, Keys.Control | Keys.P);
+			this.menuFileExit = MenuEntry("menuFileExit", this.cmdDocumentExit);
+			this.menuFile = MenuEntry("menuFile", null);
 			this.menuFile.DropDownItems.AddRange(new ToolStripItem[] { this.menuNewDocument, this.menuFileSave, this.menuFileSaveAs, this.menuFileSaveAsPDF, this.menuFileSaveAsWord,
 				new ToolStripSeparator(), this.menuFilePrint, new ToolStripSeparator(), this.menuFileExit });
 			this.menuStrip1 = new MenuStrip();
