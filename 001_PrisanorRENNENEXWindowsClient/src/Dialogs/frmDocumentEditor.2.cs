@@ -171,7 +171,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			string text = t.Text;
 			int start = t.SelectionStart == 0 ? 0 : text.LastIndexOf('\n', t.SelectionStart - 1) + 1, end = t.SelectionStart + t.SelectionLength;
 			List<Tuple<int, int, string>> edits = new List<Tuple<int, int, string>>();
-			for (int p = start, n = 0; p >= 0 && (p <= end || n == 0) && p <= text.Length; n++)
+			for (int p = start, n = 0; p >= 0 && (p < end || n == 0) && p <= text.Length; n++)
 			{
 				int stop = text.IndexOf('\n', p);
 				string para = stop < 0 ? text.Substring(p) : text.Substring(p, stop - p);
