@@ -502,8 +502,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 			}
 		}
 
+		/// <summary>
+		/// Opens the document editor on a new document of the dashboard's selected post.
+		/// </summary>
 		private void btncmdWriteADocument_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (!CheckUserSignIn()) return;
+			Dialogs.frmDocumentEditor editor = new Dialogs.frmDocumentEditor(Program.SignInUser, documentsViewDashboard.Post, null);
+			editor.Show(this);
 		}
 
 		private void btncmdChangePassphrase_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
