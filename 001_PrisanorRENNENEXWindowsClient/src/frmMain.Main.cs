@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
@@ -46,6 +48,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			{
 				GetLocalizedText();
 				HideAllPanelsAtStartup();
+				uiDashboardOption_CheckChanged(uiradioDashboardMyPosts, EventArgs.Empty);
 				timerStartup.Enabled = true;
 			}
 			catch (Exception ex)
@@ -146,9 +149,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			uicomboDashboardCompanies.Items.Clear();
 			if (!CheckUserSignIn()) return;
-			Program.SignInUser.Companies.LoadByUser(Program.SignInUser);
+			Program.SignInUser.Companies.LoadForUser(Program.SignInUser);
 			foreach (Company company in Program.SignInUser.Companies)
-				uicomboDashboardCompanies.Items.Add(new UIComboBoxItem(company.Name, company));
+				uicomboDashboardCompanies.Items.Add(company.Name, company);
 			if (uicomboDashboardCompanies.Items.Count > 0) uicomboDashboardCompanies.SelectedIndex = 0;
 		}
 
@@ -161,21 +164,30 @@ namespace Prisanor.RENNENEX.WindowsClient
 			string section = uiPanelOutlookBar.SelectedPanel.Name;
 			bool dashboard = section == "uiDashboard", comparison = uiradioDashboardStatisticComparison.Checked;
 			bool help = section == "uipHelpAndSupport", admin = section == "uipAdministration" && CheckUserSignIn();
-			uipanelDashboardStatistics.Closed = !dashboard || comparison;
-			uipanelDashboardReports.Closed = !dashboard || comparison;
-			uiPanelStatisticComparison.Closed = !dashboard || !comparison;
-			uiPanelEntryPanel2.Closed = !dashboard || comparison;
-			uiPanelMyBattleplans.Closed = uiPanelMyConditions.Closed = uiPanelDocuments.Closed = uiPanelChangesLog.Closed = !dashboard;
-			uiPanelHelpAndSupport.Closed = uipanelHelpSearchView.Closed = uipanelHelpGlossary.Closed = !help;
-			uipanelAdminUsers.Closed = !admin || !uiRadioAdminUsers.Checked;
-			uipanelAdminCompanies.Closed = !admin || !uiRadioAdminCompanies.Checked;
-			uipanelAdminEmployees.Closed = !admin || !uiRadioAdminEmployees.Checked;
-			uipanelAdminPosts.Closed = !admin || !uiRadioAdminPosts.Checked;
-			uipanelAdminStatistics.Closed = !admin || !uiRadioAdminStatistics.Checked;
-			uipanelAdminStatisticGroups.Closed = !admin || !uiRadioAdminGroups.Checked;
-			uipanelAdminLogs.Closed = !admin || !uiRadioAdminViewLogs.Checked;
+			OpenPanels(dashboard && !comparison, uipanelDashboardStatistics, uipanelDashboardReports, uiPanelEntryPanel2);
+			OpenPanels(dashboard && comparison, uiPanelStatisticComparison);
+			OpenPanels(dashboard, uiPanelMyBattleplans, uiPanelMyConditions, uiPanelDocuments, uiPanelChangesLog);
+			uiPanelGroupRightDocked.Closed = !dashboard;
+			OpenPanels(help, uiPanelHelpAndSupport, uipanelHelpSearchView, uipanelHelpGlossary);
+			OpenPanels(admin && uiRadioAdminUsers.Checked, uipanelAdminUsers);
+			OpenPanels(admin && uiRadioAdminCompanies.Checked, uipanelAdminCompanies);
+			OpenPanels(admin && uiRadioAdminEmployees.Checked, uipanelAdminEmployees);
+			OpenPanels(admin && uiRadioAdminPosts.Checked, uipanelAdminPosts);
+			OpenPanels(admin && uiRadioAdminStatistics.Checked, uipanelAdminStatistics);
+			OpenPanels(admin && uiRadioAdminGroups.Checked, uipanelAdminStatisticGroups);
+			OpenPanels(admin && uiRadioAdminViewLogs.Checked, uipanelAdminLogs);
 			UIPanel selected = dashboard ? (comparison ? uiPanelStatisticComparison : uipanelDashboardStatistics) : help ? uiPanelHelpAndSupport : null;
 			if (selected != null) SelectCentrePanel(selected);
+			PerformLayout();
+		}
+
+		private static void OpenPanels(bool open, params UIPanel[] panels)
+		{
+			foreach (UIPanel panel in panels)
+			{
+				panel.Visible = open;
+				panel.Closed = !open;
+			}
 		}
 
 		/// <summary>
@@ -188,6 +200,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			adminStatisticsView1.Company = Program.AdminCompany;
 			adminGroupsView1.Company = Program.AdminCompany;
 			if (Program.AdminCompany != null) selectedAdminCompanyName = Program.AdminCompany.Name;
+			if (uiPanelOutlookBar.SelectedPanel != uipAdministration) return;
 			SelectCentrePanel(uiRadioAdminUsers.Checked ? uipanelAdminUsers : uiRadioAdminEmployees.Checked ? uipanelAdminEmployees
 				: uiRadioAdminPosts.Checked ? uipanelAdminPosts : uiRadioAdminStatistics.Checked ? uipanelAdminStatistics
 				: uiRadioAdminGroups.Checked ? uipanelAdminStatisticGroups : uiRadioAdminViewLogs.Checked ? uipanelAdminLogs : uipanelAdminCompanies);
@@ -199,12 +212,30 @@ namespace Prisanor.RENNENEX.WindowsClient
 			mViewController.ActivateViewByPanel(panel.Name);
 		}
 
+		/// <summary>
+		/// One text column for each dashboard list grid (rows are UIListBoxItems) and the company
+		/// name column of the admin company list, bound to its list.
+		/// </summary>
 		private void BuildColumnsGridListControls()
 		{
+			foreach (GridEX grid in new GridEX[] { gridMyPostsList, gridMyJuniorsPostList, gridAllPostList, gridGroupsList, gridAllEmployeesList, gridAllStatisticsList })
+				BuildListColumn(grid, "Text");
+			BuildListColumn(gridAdminCompanyList, "CompanyName");
+			gridAdminCompanyList.DataSource = mUICompanyListAdminArea;
 		}
 
 		private void BuildContentsColumns()
 		{
+			BuildListColumn(gridHelpContents, "Text");
+			gridHelpContents.DataSource = muiContentsList;
+		}
+
+		private static void BuildListColumn(GridEX grid, string dataMember)
+		{
+			GridEXTable table = new GridEXTable();
+			table.Columns.Add(new GridEXColumn(dataMember, ColumnType.Text, EditType.NoEdit));
+			grid.ColumnAutoResize = true;
+			grid.RootTable = table;
 		}
 
 		#endregion
@@ -397,30 +428,62 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void ribbon1_CommandClick(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (e.Command == galleryColor && galleryColor.SelectedItem != null)
+				visualStyleManager1.DefaultColorScheme = galleryColor.SelectedItem.Key;
 		}
 
 		private void cmdRefresh_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (!CheckUserSignIn()) return;
+			mViewController.User = Program.SignInUser;
+			if (uipAdministration.Visible) PopulateAdminData();
+			else LoadUserCompanies();
 		}
 
 		private void cmdPrint_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			try
+			{
+				mViewController.Print();
+			}
+			catch (Exception ex)
+			{
+				EventLog.SaveExceptionEntry(ex, "Main Window", "cmdPrint_Click", Program.SignInUser);
+				ExceptionDialog(ex);
+			}
 		}
 
 		private void cmdWebAccess_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			try
+			{
+				System.Diagnostics.Process.Start(Program.Settings.WebAccessAddress);
+			}
+			catch (Exception ex)
+			{
+				ExceptionDialog(ex);
+			}
 		}
 
 		private void btncmdSignIn_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			using (Dialogs.frmSignIn signIn = new Dialogs.frmSignIn(Program.SignInUser.myDataProvider, langID))
+			{
+				if (signIn.ShowDialog(this) != DialogResult.OK) return;
+				SignInAs(signIn.User);
+			}
 		}
 
 		private void btncmdSignOut_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			User nobody = new User();
+			nobody.myDataProvider = Program.SignInUser.myDataProvider;
+			SignInAs(nobody);
 		}
 
 		private void cmdExit_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			this.Close();
 		}
 
 		private void btncmdWriteACondition_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
@@ -429,10 +492,24 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void btncmdWriteABattlePlan_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			Company company = uicomboDashboardCompanies.SelectedItem == null ? null : uicomboDashboardCompanies.SelectedItem.Value as Company;
+			if (!CheckUserSignIn() || company == null) return;
+			using (Dialogs.frmBattleplanWizard wizard = new Dialogs.frmBattleplanWizard(Program.SignInUser, company, null))
+			{
+				wizard.Office2007CustomColor = visualStyleManager1.ColorSchemes[visualStyleManager1.DefaultColorScheme].Office2007CustomColor;
+				wizard.Office2007ColorScheme = visualStyleManager1.DefaultColorScheme;
+				wizard.ShowDialog(this);
+			}
 		}
 
+		/// <summary>
+		/// Opens the document editor on a new document of the dashboard's selected post.
+		/// </summary>
 		private void btncmdWriteADocument_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (!CheckUserSignIn()) return;
+			Dialogs.frmDocumentEditor editor = new Dialogs.frmDocumentEditor(Program.SignInUser, documentsViewDashboard.Post, null);
+			editor.Show(this);
 		}
 
 		private void btncmdChangePassphrase_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
@@ -445,10 +522,43 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void checkBox3RibbonRows_CheckedChanged(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			ribbon1.ItemRows = checkBox3RibbonRows.Checked ? 3 : 2;
+			mViewController.RibbonRowChange(ribbon1.ItemRows);
 		}
 
 		private void visualStyleManager1_ColorSchemeChanged(object sender, Janus.Windows.Common.ColorSchemeChangedEventArgs e)
 		{
+			string scheme = e.ColorScheme.Office2007ColorScheme.ToString();
+			Color color = e.ColorScheme.Office2007CustomColor;
+			ribbon1.Office2007ColorScheme = officeFormAdornerMain.Office2007ColorScheme = ribbonStatusBar1.Office2007ColorScheme =
+				(Janus.Windows.Ribbon.Office2007ColorScheme)Enum.Parse(typeof(Janus.Windows.Ribbon.Office2007ColorScheme), scheme);
+			ribbon1.Office2007CustomColor = officeFormAdornerMain.Office2007CustomColor = ribbonStatusBar1.Office2007CustomColor = color;
+			mViewController.Office2007ColorScheme = scheme;
+			mViewController.Office2007CustomColor = color;
+			Program.HelpDisplay.Office2007ColorScheme = scheme;
+			Program.HelpDisplay.Office2007CustomColor = color;
+			Program.Settings.ColorScheme = e.ColorScheme.Name;
+		}
+
+		/// <summary>
+		/// Makes the user the signed-in one (UserID 0 signs out): the views, captions and lists follow,
+		/// and the Administration section shows only for an administrator.
+		/// </summary>
+		private void SignInAs(User user)
+		{
+			Program.SignInUser = user;
+			Program.AdminCompany = null;
+			langID = user.UserID > 0 ? user.Language : Program.Settings.LanguageID;
+			mViewController.User = user;
+			if (user.UserID == 0) mViewController.DeactivateAllViews();
+			GetLocalizedText();
+			mUICompanyListAdminArea.ClearCompanyList();
+			bool admin = user.UserID > 0 && (user.IsAccountAdmin() || user.Companies.Cast<Company>().Any(c => user.IsCompanyAdmin(c)));
+			uipAdministration.Visible = uipAdministration.Enabled = admin;
+			if (!admin && uiPanelOutlookBar.SelectedPanel == uipAdministration) uiPanelOutlookBar.SelectedPanel = uiDashboard;
+			if (admin) PopulateAdminData();
+			else LoadUserCompanies();
+			SetPanelTabVisibility();
 		}
 
 		#endregion
