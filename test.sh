@@ -4,7 +4,7 @@ set -euo pipefail
 cd "$(dirname "$0")"
 . ./setup.sh
 # The tests use their own database, made fresh from the schema.
-db_create rennenex_test fresh
-export RENNENEX_TEST_DATABASE=rennenex_test
+export RENNENEX_TEST_DATABASE=${RENNENEX_TEST_DATABASE:-rennenex_test}
+db_create "$RENNENEX_TEST_DATABASE" fresh
 export MONO_IOMAP=all
 xvfb-run -a dotnet test tests/Tests.csproj "$@"

@@ -352,8 +352,29 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			bool inGraphs = Parent is Graphs;
 			menuPrintAll.Enabled = menuPrintAllToPDF.Enabled = inGraphs;
-			menuWriteACondition.Enabled = menuEditMostRecentCondition.Enabled = menuStatisticProperties.Enabled = false;
+			menuWriteACondition.Enabled = menuEditMostRecentCondition.Enabled = mUser != null && mUser.UserID != 0 && m_statistic.AssignedPost != null;
+			menuStatisticProperties.Enabled = false;
 			menuExportExcel.Enabled = ExcelInstalled();
+		}
+
+		private void menuWriteACondition_Click(object sender, EventArgs e)
+		{
+			using (Dialogs.frmWriteACondition write = new Dialogs.frmWriteACondition(mUser, mUser.Companies.Find(m_statistic.CompanyID), m_statistic.AssignedPost, m_statistic))
+				write.ShowDialog(FindForm());
+		}
+
+		/// <summary>Opens the newest condition write-up of the statistic's post in the condition wizard.</summary>
+		private void menuEditMostRecentCondition_Click(object sender, EventArgs e)
+		{
+			ConditionWriteups writeups = new ConditionWriteups();
+			writeups.myDataProvider = mUser.myDataProvider;
+			writeups.Load(mUser, m_statistic.AssignedPost, ProjectConstants.SQL_SERVER_MINIMUM_DATE, DateTime.Today.AddDays(1));
+			foreach (ConditionWriteup writeup in writeups)
+			{
+				using (Dialogs.frmConditionWizard wizard = new Dialogs.frmConditionWizard(mUser, writeup))
+					wizard.ShowDialog(FindForm());
+				return;
+			}
 		}
 
 		// Excel's automation host; there is none where GetTypeFromProgID is not implemented (Mono).

@@ -48,8 +48,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 			this.menuPrintThisGraphToPDF = NewMenuItem("menuPrintThisGraphToPDF", menuPrintToPDF_Click);
 			this.menuPrintAllToPDF = NewMenuItem("menuPrintAllToPDF", menuPrintToPDF_Click);
 			this.menuSaveToJpgFile = NewMenuItem("menuSaveToJpgFile", menuSaveToJpgFile_Click);
-			this.menuWriteACondition = NewMenuItem("menuWriteACondition", null);
-			this.menuEditMostRecentCondition = NewMenuItem("menuEditMostRecentCondition", null);
+			this.menuWriteACondition = NewMenuItem("menuWriteACondition", menuWriteACondition_Click);
+			this.menuEditMostRecentCondition = NewMenuItem("menuEditMostRecentCondition", menuEditMostRecentCondition_Click);
 			this.menuStatisticProperties = NewMenuItem("menuStatisticProperties", null);
 			this.menuExcelLineGraph = NewMenuItem("menuExcelLineGraph", null);
 			this.menuExcel3DLineGraph = NewMenuItem("menuExcel3DLineGraph", null);

@@ -488,6 +488,10 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void btncmdWriteACondition_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (!CheckUserSignIn()) return;
+			Company company = uicomboDashboardCompanies.SelectedItem == null ? null : uicomboDashboardCompanies.SelectedItem.Value as Company;
+			using (Dialogs.frmWriteACondition write = new Dialogs.frmWriteACondition(Program.SignInUser, company, documentsViewDashboard.Post, null))
+				write.ShowDialog(this);
 		}
 
 		private void btncmdWriteABattlePlan_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
@@ -514,10 +518,21 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void btncmdChangePassphrase_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			if (!CheckUserSignIn()) return;
+			using (Dialogs.frmChangePassphrase change = new Dialogs.frmChangePassphrase(Program.SignInUser))
+				change.ShowDialog(this);
 		}
 
 		private void btncmdDatabaseConnectionSetup_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
+			using (Dialogs.frmDatabaseConnection connection = new Dialogs.frmDatabaseConnection(Program.Settings))
+			{
+				if (connection.ShowDialog(this) != DialogResult.OK) return;
+			}
+			User nobody = new User();
+			nobody.myDataProvider = new DataAccess.DataProvider(Program.Settings.ConnectionString);
+			SignInAs(nobody);
+			timerConnection_Tick(this, EventArgs.Empty);
 		}
 
 		private void checkBox3RibbonRows_CheckedChanged(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
