@@ -141,9 +141,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			lblStep2a = StepLabel(c, "lblStep2a");
 			uiListBoxCalendars = Put(c, new GridEX(), "uiListBoxCalendars", 12, 34, 250, 112);
 			uiListBoxCalendars.SelectionChanged += uiListBoxCalendars_SelectionChanged;
-			editBoxCalendarInfo = Put(c, new EditBox(), "editBoxCalendarInfo", 270, 34, 358, 142);
+			editBoxCalendarInfo = new EditBox();
 			editBoxCalendarInfo.TextBox.Multiline = editBoxCalendarInfo.TextBox.ReadOnly = true;
 			editBoxCalendarInfo.TextBox.ScrollBars = ScrollBars.Vertical;
+			Put(c, editBoxCalendarInfo, "editBoxCalendarInfo", 270, 34, 358, 142);
+			editBoxCalendarInfo.TextBox.Height = 142;
 			uiChangeCalendar = Put(c, NewButton("uiChangeCalendar", uiChangeCalendar_Click), "uiChangeCalendar", 12, 152, 122, 24);
 			uiChangeCalendarNew = Put(c, NewButton("uiChangeCalendarNew", uiChangeCalendarNew_Click), "uiChangeCalendarNew", 140, 152, 122, 24);
 			uiGroupStartingDate = Put(c, new UIGroupBox(), "uiGroupStartingDate", 12, 184, 250, 84);
@@ -194,7 +196,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			uiCalendarNext = Put(uiGroupBox1, NewButton("uiCalendarNext", uiCalendarNext_Click), "uiCalendarNext", 246, 21, 40, 24);
 			uiCalendarPrevious.Text = "<";
 			uiCalendarNext.Text = ">";
-			calendarReview = Put(uiGroupBox1, new Janus.Windows.Schedule.Calendar { MaxSelectionCount = 1 }, "calendarReview", 10, 54, 290, 180);
+			calendarReview = new Janus.Windows.Schedule.Calendar { MaxSelectionCount = 1 };
+			Put(uiGroupBox1, calendarReview, "calendarReview", 10, 54, calendarReview.Width, calendarReview.Height);
 
 			// Steps 3-6: employees, posts, statistics, users
 			uiPanelStep3 = Page("uiPanelStep3", out uiPanelStep3Container);
