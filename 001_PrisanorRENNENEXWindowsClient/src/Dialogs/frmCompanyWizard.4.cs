@@ -257,6 +257,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			mTempCompany.Calendars.ChangeCalendarStartDate(calendar, DateTime.Today);
 			EditCalendar(calendar, true);
 			DisplayCalendarData();
+			uiListBoxCalendars.Row = mTempCompany.Calendars.IndexOf(calendar);
 		}
 
 		/// <summary>The biweekly ending is one of the next two week endings.</summary>

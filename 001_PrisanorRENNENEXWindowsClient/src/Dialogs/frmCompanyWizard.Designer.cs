@@ -153,6 +153,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			lblStartDate = Put(uiGroupStartingDate, new Label(), "lblStartDate", 10, 50, 80, 20);
 			calCalendarStartDate = Put(uiGroupStartingDate, new Janus.Windows.CalendarCombo.CalendarCombo(), "calCalendarStartDate", 95, 48, 140, 22);
 			calCalendarStartDate.ValueChanged += calCalendarStartDate_ValueChanged;
+			calCalendarStartDate.ValueChanged += (s, e) => uiListBoxCalendars.Refetch();
 			uiGroupDaysOfOperation = Put(c, new UIGroupBox(), "uiGroupDaysOfOperation", 270, 184, 358, 84);
 			uiCheckMonday = Put(uiGroupDaysOfOperation, new UICheckBox(), "uiCheckMonday", 10, 22, 85, 22);
 			uiCheckTuesday = Put(uiGroupDaysOfOperation, new UICheckBox(), "uiCheckTuesday", 95, 22, 85, 22);
