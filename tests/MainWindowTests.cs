@@ -12,6 +12,9 @@ using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
 
+// The tests share Program's static state (settings file, signed-in user) and the UI thread.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class MainWindowTests
 {
 	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
