@@ -297,6 +297,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			ShowListControls(uiradioDashboardAllStatistics.Checked, gridAllStatisticsList, panelDashboardStatisticControls);
 			ShowListControls(uiradioDashboardStatisticComparison.Checked, graphComparisonControls1);
 			SetPanelTabVisibility();
+			ShowCheckedDashboardList();
 		}
 
 		private static void ShowListControls(bool visible, params Control[] controls)
@@ -310,34 +311,50 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void uicomboDashboardCompanies_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			try
+			{
+				LoadDashboardLists();
+			}
+			catch (Exception ex)
+			{
+				EventLog.SaveExceptionEntry(ex, "Main Window", "uicomboDashboardCompanies_SelectedIndexChanged", Program.SignInUser);
+				ExceptionDialog(ex);
+			}
 		}
 
 		private void gridMyPostsList_SelectionChanged(object sender, EventArgs e)
 		{
+			ShowDashboardListSelection(gridMyPostsList);
 		}
 
 		private void gridMyJuniorsPostList_SelectionChanged(object sender, EventArgs e)
 		{
+			ShowDashboardListSelection(gridMyJuniorsPostList);
 		}
 
 		private void gridAllPostList_SelectionChanged(object sender, EventArgs e)
 		{
+			ShowDashboardListSelection(gridAllPostList);
 		}
 
 		private void gridGroupsList_SelectionChanged(object sender, EventArgs e)
 		{
+			ShowDashboardListSelection(gridGroupsList);
 		}
 
 		private void gridAllEmployeesList_SelectionChanged(object sender, EventArgs e)
 		{
+			ShowDashboardListSelection(gridAllEmployeesList);
 		}
 
 		private void gridAllStatisticsList_SelectionChanged(object sender, EventArgs e)
 		{
+			ShowDashboardListSelection(gridAllStatisticsList);
 		}
 
 		private void editBoxMyJuniorsListFilter_TextChanged(object sender, EventArgs e)
 		{
+			FilterDashboardList(gridMyJuniorsPostList, editBoxMyJuniorsListFilter.Text);
 		}
 
 		private void editBoxMyJuniorsListFilter_ButtonClick(object sender, EventArgs e)
@@ -347,6 +364,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void editBoxPostListFilter_TextChanged(object sender, EventArgs e)
 		{
+			FilterDashboardList(gridAllPostList, editBoxPostListFilter.Text);
 		}
 
 		private void editBoxPostListFilter_ButtonClick(object sender, EventArgs e)
@@ -356,6 +374,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void editBoxGroupListFilter_TextChanged(object sender, EventArgs e)
 		{
+			FilterDashboardList(gridGroupsList, editBoxGroupListFilter.Text);
 		}
 
 		private void editBoxGroupListFilter_ButtonClick(object sender, EventArgs e)
@@ -365,6 +384,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void editBoxEmployeeListFilter_TextChanged(object sender, EventArgs e)
 		{
+			FilterDashboardList(gridAllEmployeesList, editBoxEmployeeListFilter.Text);
 		}
 
 		private void editBoxEmployeeListFilter_ButtonClick(object sender, EventArgs e)
@@ -374,6 +394,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void editBoxStatisticListFilter_TextChanged(object sender, EventArgs e)
 		{
+			FilterDashboardList(gridAllStatisticsList, editBoxStatisticListFilter.Text);
 		}
 
 		private void editBoxStatisticListFilter_ButtonClick(object sender, EventArgs e)
@@ -383,18 +404,29 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void uiDashboardNewGroup_Click(object sender, EventArgs e)
 		{
+			if (DashboardCompany != null && CheckUserSignIn()) EditStatisticGroup(new StatisticGroup { CompanyID = DashboardCompany.CompanyID });
 		}
 
 		private void uiDashboardEditGroup_Click(object sender, EventArgs e)
 		{
+			if (gridGroupsList.CurrentRow != null) EditStatisticGroup((StatisticGroup)((UIListBoxItem)gridGroupsList.CurrentRow.DataRow).Object);
 		}
 
 		private void uiDashboardDeleteGroup_Click(object sender, EventArgs e)
 		{
+			if (gridGroupsList.CurrentRow == null) return;
+			StatisticGroup group = (StatisticGroup)((UIListBoxItem)gridGroupsList.CurrentRow.DataRow).Object;
+			using (Dialogs.frmMessageBox ask = new Dialogs.frmMessageBox(Program.SignInUser, "Deleting", "StatisticGroup", false, true, true, false, false, false, group.Name, "", "", Dialogs.frmMessageBox.DefaultButtonType.No))
+			{
+				if (ask.ShowDialog(this) != DialogResult.Yes) return;
+			}
+			group.Delete(Program.SignInUser);
+			LoadDashboardLists();
 		}
 
 		private void graphComparisonView1_PeriodChanged(Platform.Statistic.StatPeriodType period)
 		{
+			graphComparisonControls1.Period = period;
 		}
 
 		#endregion
