@@ -1,0 +1,105 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.EditControls;
+using Janus.Windows.GridEX;
+using Prisanor.RENNENEX.DataAccess;
+using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.WindowsClient;
+using Prisanor.RENNENEX.WindowsClient.Dialogs;
+using Prisanor.RENNENEX.WindowsClient.Views;
+using Xunit;
+
+public class DashboardTests
+{
+	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+
+	static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
+	static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
+	static string[] Rows(frmMain form, string grid) { return ((IList)Get<GridEX>(form, grid).DataSource).Cast<object>().Select(o => (string)o.GetType().GetProperty("Text").GetValue(o)).ToArray(); }
+
+	/// <summary>Starts the main window signed in as admin, with a new company whose post "Director" the admin's employee holds,
+	/// a junior post "Clerk" and its statistic "Letters out", and chooses the company.</summary>
+	static frmMain Start(out User admin, out Company company, out Statistic stat)
+	{
+		Prisanor.RENNENEX.WindowsClient.Helpers.Settings.FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
+		Program.Settings.Database = Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test";
+		admin = User.SignIn(new DataProvider(Program.Settings.ConnectionString), "admin", "admin");
+		Program.SignInUser = admin;
+		FieldInfo help = typeof(Program).GetField("HelpDisplay", Any);
+		help.SetValue(null, Activator.CreateInstance(help.FieldType, true));
+		company = new Company { Name = "Dashboard " + Guid.NewGuid(), myDataProvider = admin.myDataProvider };
+		company.Save(admin);
+		Employee employee = new Employee();
+		employee.Save(admin, company.CompanyID, "Ann Admin");
+		admin.myDataProvider.ExecuteNonQuery("UPDATE employees SET user_id = @p0 WHERE employee_id = @p1", admin.UserID, employee.EmployeeID);
+		Post senior = new Post(), junior = new Post();
+		senior.Save(admin, company.CompanyID, "Director", employee);
+		junior.Save(admin, company.CompanyID, "Clerk", null);
+		admin.myDataProvider.ExecuteNonQuery("UPDATE posts SET parent_post_id = @p0 WHERE post_id = @p1", senior.PostID, junior.PostID);
+		stat = new Statistic { CompanyID = company.CompanyID, PostID = junior.PostID, Name = "Letters out" };
+		stat.Save(admin);
+		frmMain form = new frmMain();
+		form.Show();
+		Call(form, "timerStartup_Tick", form, EventArgs.Empty);
+		UIComboBox combo = Get<UIComboBox>(form, "uicomboDashboardCompanies");
+		string name = company.Name;
+		combo.SelectedItem = combo.Items.First(i => i.Text == name);
+		return form;
+	}
+
+	[Fact]
+	public void ChoosingTheCompanyFillsTheListsAndSelectingAStatisticGraphsIt()
+	{
+		frmMain form = Start(out User admin, out Company company, out Statistic stat);
+		try
+		{
+			Assert.Equal(new[] { "Director" }, Rows(form, "gridMyPostsList"));
+			Assert.Equal(new[] { "Clerk" }, Rows(form, "gridMyJuniorsPostList"));
+			Assert.Equal(new[] { "Clerk", "Director" }, Rows(form, "gridAllPostList"));
+			Assert.Equal(new[] { "Ann Admin" }, Rows(form, "gridAllEmployeesList"));
+			Assert.Equal(new[] { "Letters out" }, Rows(form, "gridAllStatisticsList"));
+			GraphsView graphs = Get<GraphsView>(form, "graphsViewDashboard");
+			Assert.Empty(graphs.Statistics);
+			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
+			Assert.Equal(stat.StatisticID, Assert.Single(graphs.Statistics).StatisticID);
+			Assert.Equal("Clerk", Get<BattlePlanView>(form, "battlePlanViewDashboard").Post.Title);
+			Get<Janus.Windows.GridEX.EditControls.EditBox>(form, "editBoxPostListFilter").Text = "cl";
+			Assert.Equal(1, Get<GridEX>(form, "gridAllPostList").RowCount);
+		}
+		finally
+		{
+			form.Dispose();
+			company.Delete(admin);
+		}
+	}
+
+	[Fact]
+	public void AGroupSavedInTheDialogIsListedAndSelectingItGraphsItsStatistics()
+	{
+		frmMain form = Start(out User admin, out Company company, out Statistic stat);
+		try
+		{
+			StatisticGroup group = new StatisticGroup { CompanyID = company.CompanyID };
+			using (frmStatisticGroup dialog = new frmStatisticGroup(admin, group, Get<Statistics>(form, "mDashboardStatistics")))
+			{
+				dialog.Controls["textName"].Text = "Output";
+				((CheckedListBox)dialog.Controls["listStatistics"]).SetItemChecked(0, true);
+				Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+			}
+			Get<UIRadioButton>(form, "uiradioDashboardAllGroups").Checked = true;
+			Call(form, "LoadDashboardLists");
+			Assert.Equal(new[] { "Output" }, Rows(form, "gridGroupsList"));
+			Assert.Equal(stat.StatisticID, Assert.Single(Get<GraphsView>(form, "graphsViewDashboard").Statistics).StatisticID);
+		}
+		finally
+		{
+			form.Dispose();
+			company.Delete(admin);
+		}
+	}
+}
