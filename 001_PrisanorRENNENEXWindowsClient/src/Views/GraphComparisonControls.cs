@@ -27,6 +27,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 
         public GraphComparisonControls()
         {
+            this.Size = new Size(228, 350);
             lblPeriod = new Label();
             lblPeriod.SetBounds(6, 9, 60, 18);
             comboPeriod = NewCombo(70, 6, 150);
