@@ -1,0 +1,94 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Prisanor.RENNENEX.DataAccess;
+using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.WindowsClient.Controls;
+using Prisanor.RENNENEX.WindowsClient.Views;
+using Xunit;
+
+public class DashViewsTests
+{
+	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
+
+	private static T Field<T>(object view, string name)
+	{
+		return (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+	}
+
+	private static DataGridViewRow Row(GridEX grid, int row)
+	{
+		return ((DataGridView)grid.Controls[0]).Rows[row];
+	}
+
+	private static Post NewPost(User user, out Company company)
+	{
+		company = new Company { Name = "Dashboard views " + Guid.NewGuid() };
+		company.Save(user);
+		Post post = new Post();
+		post.Save(user, company.CompanyID, "Director", null);
+		return post;
+	}
+
+	[Fact]
+	public void ReportShowsThePostsStatisticForThisPeriodAndTheOneBefore()
+	{
+		User user = User.SignIn(Provider, "admin", "admin");
+		Company company;
+		Post post = NewPost(user, out company);
+		Statistic stat = new Statistic { CompanyID = company.CompanyID, PostID = post.PostID, Name = "Letters out", Abbreviation = "LO" };
+		stat.Save(user);
+		DateTime end = new Calendars().ThisPeriodEndDate(DateTime.Today, stat.Period);
+		new Entry(stat.StatisticID, 5m, end.AddDays(-7), stat.Period, "", "").Save(user);
+		new Entry(stat.StatisticID, 8m, end, stat.Period, "", "").Save(user);
+		using (ReportsView view = new ReportsView { User = user })
+		{
+			view.Post = post;
+			GridEX grid = Field<GridEX>(view, "gridReport");
+			Assert.Equal(1, grid.RowCount);
+			object[] cells = new object[6];
+			for (int i = 0; i < 6; i++) cells[i] = Row(grid, 0).Cells[i].Value;
+			Assert.Equal(new object[] { "Letters out", "Weekly", end.ToShortDateString(), "8", "5", "Up" }, cells);
+			Assert.True(view.Printable);
+		}
+	}
+
+	[Fact]
+	public void BattlePlanViewListsThePostsPlans()
+	{
+		User user = User.SignIn(Provider, "admin", "admin");
+		Company company;
+		Post post = NewPost(user, out company);
+		new BattlePlan { Name = "Clear the backlog", ParentPost = post, EndingDate = new DateTime(2024, 3, 7) }.Save(user);
+		using (BattlePlanView view = new BattlePlanView { User = user, Company = company })
+		{
+			view.Post = post;
+			GridEX grid = Field<GridEX>(view, "gridBattlePlans");
+			Assert.Equal(1, grid.RowCount);
+			Assert.Equal("Clear the backlog", Row(grid, 0).Cells[0].Value);
+			Assert.Equal(new DateTime(2024, 3, 7).ToShortDateString(), Row(grid, 0).Cells[1].Value);
+		}
+	}
+
+	[Fact]
+	public void EntryViewSavesATypedValueForTheChosenPeriod()
+	{
+		User user = User.SignIn(Provider, "admin", "admin");
+		Company company;
+		NewPost(user, out company);
+		Statistic stat = new Statistic { CompanyID = company.CompanyID, Name = "Letters out", Abbreviation = "LO" };
+		stat.Save(user);
+		DateTime end;
+		using (StatisticEntryView view = new StatisticEntryView { User = user, Company = company })
+		{
+			GridEX grid = Field<GridEX>(view, "gridEntries");
+			Assert.Equal("Letters out", Row(grid, 0).Cells[0].Value);
+			Row(grid, 0).Cells[1].Value = "42";
+			Field<Button>(view, "btnSave").PerformClick();
+			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
+		}
+		Assert.Equal(new Calendars().ThisPeriodEndDate(DateTime.Today, stat.Period), end);
+		Assert.Equal(42m, Provider.ExecuteScalar("SELECT value FROM entries WHERE statistic_id = @p0 AND entry_date = @p1", stat.StatisticID, end));
+	}
+}
