@@ -45,6 +45,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             gridRealtime.RootTable = NewTable("Time", "Statistic", "Value", "Note");
             gridEntries.DataSource = mEntryRows;
             gridRealtime.DataSource = mRealtimeRows;
+            calEntryDateRealtime.Value = DateTime.Today;
             GetLocalizedText();
         }
 
@@ -136,6 +137,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                 comboRealtimeStatistic.Items.Clear();
                 comboRealtimeStatistic.DisplayMember = "Name";
                 comboRealtimeStatistic.Items.AddRange(mStatisticsRealtime.ToArray());
+                comboRealtimeStatistic.SelectedIndex = comboRealtimeStatistic.Items.Count > 0 ? 0 : -1;
                 mboolLoading = false;
                 comboPeriod_SelectedIndexChanged(comboPeriod, EventArgs.Empty);
                 mUIEntryRealtimeList.Clear();
@@ -256,7 +258,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
         private void btnSave_Click(object sender, EventArgs e)
         {
             SaveEntries();
-            gridEntries.Refetch();
+            LoadEntries();
             gridRealtime.Refetch();
         }
 

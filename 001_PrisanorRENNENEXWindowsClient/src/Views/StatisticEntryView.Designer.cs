@@ -67,11 +67,15 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             this.panelByPeriod.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelByPeriod.Height = 58;
             this.panelByPeriod.Name = "panelByPeriod";
+            this.lblPeriod.Name = "lblPeriod";
             this.lblPeriod.SetBounds(4, 7, 80, 20);
+            this.comboPeriod.Name = "comboPeriod";
             this.comboPeriod.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboPeriod.SetBounds(88, 4, 130, 21);
             this.comboPeriod.SelectedIndexChanged += new System.EventHandler(this.comboPeriod_SelectedIndexChanged);
+            this.lblEntryDate.Name = "lblEntryDate";
             this.lblEntryDate.SetBounds(4, 34, 80, 20);
+            this.calEntryDate.Name = "calEntryDate";
             this.calEntryDate.SetBounds(88, 31, 130, 21);
             this.calEntryDate.ValueChanged += new Prisanor.RENNENEX.WindowsClient.Controls.MyCalendarDropDown.valueChanged(this.calEntryDate_ValueChanged);
             // 
@@ -84,11 +88,15 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             this.panelRealtime.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelRealtime.Height = 58;
             this.panelRealtime.Name = "panelRealtime";
+            this.lblEntryDateRealtime.Name = "lblEntryDateRealtime";
             this.lblEntryDateRealtime.SetBounds(4, 7, 80, 20);
+            this.calEntryDateRealtime.Name = "calEntryDateRealtime";
             this.calEntryDateRealtime.SetBounds(88, 4, 130, 21);
             this.calEntryDateRealtime.ValueChanged += new Prisanor.RENNENEX.WindowsClient.Controls.MyCalendarDropDown.valueChanged(this.calEntryDateRealtime_ValueChanged);
+            this.comboRealtimeStatistic.Name = "comboRealtimeStatistic";
             this.comboRealtimeStatistic.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboRealtimeStatistic.SetBounds(4, 31, 180, 21);
+            this.btnAddRealtime.Name = "btnAddRealtime";
             this.btnAddRealtime.SetBounds(188, 30, 70, 23);
             this.btnAddRealtime.Click += new System.EventHandler(this.btnAddRealtime_Click);
             // 
@@ -115,8 +123,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelButtons.Height = 32;
             this.panelButtons.Name = "panelButtons";
+            this.btnPaste.Name = "btnPaste";
             this.btnPaste.SetBounds(4, 4, 75, 23);
             this.btnPaste.Click += new System.EventHandler(this.btnPaste_Click);
+            this.btnSave.Name = "btnSave";
             this.btnSave.SetBounds(84, 4, 75, 23);
             this.btnSave.Click += new System.EventHandler(this.btnSave_Click);
             // 
