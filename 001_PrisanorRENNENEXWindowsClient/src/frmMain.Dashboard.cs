@@ -126,7 +126,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			graphsViewDashboard.Statistics = statistics;
 			battlePlanViewDashboard.Company = conditionsviewDashboard.Company = DashboardCompany;
 			battlePlanViewDashboard.Employee = employee;
-			battlePlanViewDashboard.Post = documentsViewDashboard.Post = post;
+			battlePlanViewDashboard.Post = documentsViewDashboard.Post = reportsViewDashboard.Post = changesLogViewDashboard.Post = post;
 			conditionsviewDashboard.Posts = posts;
 			conditionsviewDashboard.Statistics = statistics;
 		}
