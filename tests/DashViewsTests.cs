@@ -91,4 +91,24 @@ public class DashViewsTests
 		Assert.Equal(new Calendars().ThisPeriodEndDate(DateTime.Today, stat.Period), end);
 		Assert.Equal(42m, Provider.ExecuteScalar("SELECT value FROM entries WHERE statistic_id = @p0 AND entry_date = @p1", stat.StatisticID, end));
 	}
+
+	[Fact]
+	public void PastedValuesAreSavedAsChangedEntries()
+	{
+		User user = User.SignIn(Provider, "admin", "admin");
+		Company company;
+		NewPost(user, out company);
+		Statistic stat = new Statistic { CompanyID = company.CompanyID, Name = "Calls made", Abbreviation = "CM" };
+		stat.Save(user);
+		DateTime end;
+		using (StatisticEntryView view = new StatisticEntryView { User = user, Company = company })
+		{
+			Clipboard.SetText("cm\t9\tpasted\r\n");
+			Field<Button>(view, "btnPaste").PerformClick();
+			Assert.Equal("9", Row(Field<GridEX>(view, "gridEntries"), 0).Cells[1].Value);
+			Field<Button>(view, "btnSave").PerformClick();
+			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
+		}
+		Assert.Equal("pasted", Provider.ExecuteScalar("SELECT note FROM entries WHERE statistic_id = @p0 AND entry_date = @p1 AND value = 9", stat.StatisticID, end));
+	}
 }
