@@ -45,14 +45,14 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             gridRealtime.RootTable = NewTable("Time", "Statistic", "Value", "Note");
             gridEntries.DataSource = mEntryRows;
             gridRealtime.DataSource = mRealtimeRows;
-            calEntryDateRealtime.Value = DateTime.Today;
+            calEntryDate.Value = calEntryDateRealtime.Value = DateTime.Today;
             GetLocalizedText();
         }
 
         public Company Company
         {
             get { return mCompany; }
-            set { mCompany = value; LoadStatistics(); }
+            set { CheckUnsavedChanges(); mCompany = value; LoadStatistics(); }
         }
 
         public override User User
@@ -60,6 +60,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             get { return base.User; }
             set
             {
+                CheckUnsavedChanges();
                 base.User = value;
                 if (value != null && value.UserID != 0)
                     langID = value.Language;
