@@ -95,7 +95,7 @@ namespace Janus.Windows.EditControls
 		public void AddRange(UIComboBoxItem[] items) { foreach (UIComboBoxItem item in items) Add(item); }
 		protected override void InsertItem(int index, UIComboBoxItem item) { base.InsertItem(index, item); item.mOwner = mOwner; mOwner.Inner.Insert(index, item); }
 		protected override void RemoveItem(int index) { this[index].mOwner = null; base.RemoveItem(index); mOwner.Inner.RemoveAt(index); }
-		protected override void ClearItems() { foreach (UIComboBoxItem item in this) item.mOwner = null; base.ClearItems(); mOwner.Inner.Clear(); }
+		protected override void ClearItems() { bool selected = mOwner.SelectedIndex >= 0; foreach (UIComboBoxItem item in this) item.mOwner = null; base.ClearItems(); mOwner.Inner.Clear(); if (selected) mOwner.SelectionCleared(); }
 	}
 
 	public class UIComboBox : ComboBox
@@ -115,6 +115,7 @@ namespace Janus.Windows.EditControls
 			get { return SelectedItem?.Value; }
 			set { SelectedIndex = Items.IndexOf(Items.FirstOrDefault(i => Equals(i.Value, value))); }
 		}
+		internal void SelectionCleared() { OnSelectedIndexChanged(EventArgs.Empty); }
 		internal void Refresh(UIComboBoxItem item) { int i = Items.IndexOf(item); if (i >= 0) RefreshItem(i); }
 	}
 }
