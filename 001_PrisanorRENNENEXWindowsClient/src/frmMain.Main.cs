@@ -403,14 +403,24 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void gridHelpContents_SelectionChanged(object sender, EventArgs e)
 		{
+			if (gridHelpContents.CurrentRow != null)
+				helpAndSupportView1.Page = ((UIListBoxItem)gridHelpContents.CurrentRow.DataRow).Column2Text;
 		}
 
 		private void helpAndSupportView1_onPageChangeEvent(string page)
 		{
+			for (int i = 0; i < muiContentsList.Count; i++)
+				if (muiContentsList[i].Column2Text == page)
+				{
+					gridHelpContents.Row = i;
+					break;
+				}
 		}
 
 		private void helpSearchView1_onPageSelectEvent(string page)
 		{
+			helpAndSupportView1.Page = page;
+			SelectCentrePanel(uiPanelHelpAndSupport);
 		}
 
 		private void editBoxAdminCompanyFilter_TextChanged(object sender, EventArgs e)
