@@ -48,7 +48,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             lstResults.Items.Clear();
             mPages.Clear();
             if (words.Length == 0 || !Directory.Exists(HelpAndSupportView.HelpFolder)) return;
-            foreach (string path in Directory.GetFiles(HelpAndSupportView.HelpFolder, "*.htm"))
+            string[] paths = Directory.GetFiles(HelpAndSupportView.HelpFolder, "*.htm");
+            Array.Sort(paths, StringComparer.OrdinalIgnoreCase);
+            foreach (string path in paths)
             {
                 string title, page = Path.GetFileName(path);
                 string text = HelpAndSupportView.ReadPage(page, out title) + " " + title;
