@@ -37,8 +37,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             this.MinimizeBox = false;
             this.MaximizeBox = false;
             this.ShowInTaskbar = false;
-            this.AutoSize = true;
-            this.AutoSizeMode = AutoSizeMode.GrowAndShrink;
             this.Padding = new Padding(12);
 
             lblMessage = new Label();
@@ -65,6 +63,16 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
             this.Controls.Add(panelButtons);
             this.Controls.Add(lblMessage);
+        }
+
+        /// <summary>Fits the box to its message and buttons (Mono does not grow an auto-sized form).</summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            Size text = TextRenderer.MeasureText(lblMessage.Text, lblMessage.Font, new Size(420, 0), TextFormatFlags.WordBreak), buttons = panelButtons.GetPreferredSize(Size.Empty);
+            lblMessage.AutoSize = false;
+            lblMessage.Height = text.Height + lblMessage.Padding.Vertical;
+            this.ClientSize = new Size(Math.Max(text.Width, buttons.Width) + 24, lblMessage.Height + buttons.Height + 24);
+            base.OnLoad(e);
         }
 
         private Button AddButton(bool visible, string key, DialogResult result, long langID, bool isDefault)
