@@ -3,7 +3,6 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
-using Prisanor.RENNENEX.Common;
 using Prisanor.RENNENEX.Localization;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
@@ -47,6 +46,12 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                 base.User = value;
                 RefreshList();
             }
+        }
+
+        public override void ActivateView(Janus.Windows.Ribbon.Ribbon ribbonMerge)
+        {
+            base.ActivateView(ribbonMerge);
+            RefreshList();
         }
 
         protected bool CanLoad
@@ -127,7 +132,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                 return box.ShowDialog(this) == DialogResult.Yes;
         }
 
-        /// <summary>Runs a change and reloads the list; a failure is logged and shown.</summary>
+        /// <summary>Runs a change and reloads the list; a failure is shown (frmException logs it).</summary>
         protected void Change(Action action)
         {
             if (Try(action))
@@ -144,7 +149,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             }
             catch (Exception ex)
             {
-                EventLog.SaveExceptionEntry(ex, GetType().Name, action.Method.Name, User);
                 using (frmException frmEx = new frmException(User, ex))
                     frmEx.ShowDialog(this);
                 return false;

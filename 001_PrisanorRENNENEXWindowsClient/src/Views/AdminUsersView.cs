@@ -33,12 +33,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             mRolesGrid.SendToBack();
         }
 
-        public override void ActivateView(Janus.Windows.Ribbon.Ribbon ribbonMerge)
-        {
-            base.ActivateView(ribbonMerge);
-            ShowRoles();
-        }
-
         protected override object LoadRecords()
         {
             mUsers.User = User;

@@ -1,0 +1,135 @@
+using System;
+using System.ComponentModel;
+using System.Linq;
+using System.Windows.Forms;
+using Janus.Windows.GridEX;
+using Prisanor.RENNENEX.Common;
+using Prisanor.RENNENEX.DataAccess;
+using Prisanor.RENNENEX.Platform;
+using Prisanor.RENNENEX.WindowsClient.Dialogs;
+using Prisanor.RENNENEX.WindowsClient.Views;
+using Xunit;
+
+public class AdminViewsTests
+{
+	static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
+
+	/// <summary>Signs in admin/admin and loads the account's companies, as the main window does for administration.</summary>
+	static User Admin()
+	{
+		User admin = User.SignIn(Provider, "admin", "admin");
+		admin.ParentAccount.Companies.LoadAdministrator(admin, ProjectConstants.ShowFilterType.ShowAll);
+		return admin;
+	}
+
+	static Form Host(AdminListView view)
+	{
+		Form form = new Form();
+		view.Dock = DockStyle.Fill;
+		form.Controls.Add(view);
+		form.Show();
+		view.ActivateView(null);
+		return form;
+	}
+
+	static GridEX Grid(AdminListView view, string name = "mGrid")
+	{
+		return (GridEX)view.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(view);
+	}
+
+	/// <summary>Clicks the view's button; the dialog it opens gets the values (text, combo item text or "true") and the answer.</summary>
+	static void Click(AdminListView view, string button, DialogResult answer, params string[] values)
+	{
+		Timer timer = new Timer { Interval = 50 };
+		timer.Tick += (s, e) =>
+		{
+			Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmAdminRecord || f is frmMessageBox);
+			if (dialog == null) return;
+			timer.Stop();
+			Control[] inputs = dialog.Controls.Cast<Control>().Where(c => c is TextBox || c is ComboBox || c is CheckBox).ToArray();
+			for (int i = 0; i < values.Length; i++)
+			{
+				if (inputs[i] is ComboBox combo) combo.SelectedIndex = combo.FindStringExact(values[i]);
+				else if (inputs[i] is CheckBox check) check.Checked = values[i] == "true";
+				else inputs[i].Text = values[i];
+			}
+			dialog.DialogResult = answer;
+		};
+		timer.Start();
+		((Button)view.Controls.Find(button, true)[0]).PerformClick();
+		timer.Dispose();
+	}
+
+	static string Value(GridEX grid, string member)
+	{
+		object row = grid.CurrentRow.DataRow;
+		return Convert.ToString(TypeDescriptor.GetProperties(row)[member].GetValue(row));
+	}
+
+	static string[] Column(GridEX grid, string member)
+	{
+		return Enumerable.Range(0, grid.RowCount).Select(i => { grid.Row = i; return Value(grid, member); }).ToArray();
+	}
+
+	[Fact]
+	public void AddedUserCanSignInAndGetsARoleAndEmployeeInEachCompany()
+	{
+		User admin = Admin();
+		Company company = new Company { Name = "Users Co " + Guid.NewGuid() };
+		company.Save(admin);
+		new Employee().Save(admin, company.CompanyID, "Una Employee");
+		string name = "user" + Guid.NewGuid().ToString("N").Substring(0, 8);
+		AdminUsersView view = new AdminUsersView { User = admin };
+		using (Host(view))
+		{
+			Click(view, "btnAddUser", DialogResult.OK, name, "secret");
+			User user = User.SignIn(Provider, name, "secret");
+			Assert.True(user.UserID > 0);
+
+			GridEX users = Grid(view);
+			users.Find(users.RootTable.Columns["UserName"], ConditionOperator.Equal, name, 0, 1);
+			GridEX roles = Grid(view, "mRolesGrid");
+			roles.Find(roles.RootTable.Columns["CompanyName"], ConditionOperator.Equal, company.Name, 0, 1);
+			Assert.Equal("Guest", Value(roles, "Role"));
+			Click(view, "btnEditRole", DialogResult.OK, "Producer", "Una Employee", "true");
+
+			user = User.SignIn(Provider, name, "secret");
+			CompanyRole role = user.CompanyRoles.Find(user.UserID, company.CompanyID);
+			Assert.Equal(ProjectConstants.Roles.Producer, role.RoleID);
+			Assert.True(role.ViewsPrivateStats);
+			Assert.Equal("Una Employee", user.Employees.FindByCompanyName(company.Name).EmployeeName);
+
+			Click(view, "btnDeactivateUser", DialogResult.OK);
+			Assert.Equal(0, User.SignIn(Provider, name, "secret").UserID);
+		}
+	}
+
+	[Fact]
+	public void EmployeesViewListsAnAddedEmployeeAndDeletesIt()
+	{
+		User admin = Admin();
+		Company company = new Company { Name = "Employees Co " + Guid.NewGuid() };
+		company.Save(admin);
+		AdminEmployeesView view = new AdminEmployeesView { User = admin, Company = company };
+		using (Host(view))
+		{
+			Click(view, "btnAddEmployee", DialogResult.OK, "Ada Lovelace");
+			Assert.Equal(new[] { "Ada Lovelace" }, Column(Grid(view), "EmployeeName"));
+			Click(view, "btnDeleteEmployee", DialogResult.No);
+			Assert.Equal(1, Grid(view).RowCount);
+			Click(view, "btnDeleteEmployee", DialogResult.Yes);
+			Assert.Equal(0, Grid(view).RowCount);
+		}
+	}
+
+	[Fact]
+	public void LogsViewListsASavedExceptionEntry()
+	{
+		User admin = Admin();
+		string message = "Failure " + Guid.NewGuid();
+		EventLog.SaveExceptionEntry(new InvalidOperationException(message), "Tests", "LogsView", admin);
+		AdminLogsView view = new AdminLogsView { User = admin };
+		using (Host(view))
+			Assert.Contains(message, Column(Grid(view), "Message"));
+	}
+}
