@@ -43,7 +43,7 @@ public class AdminViewsTests
 		Timer timer = new Timer { Interval = 50 };
 		timer.Tick += (s, e) =>
 		{
-			Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f is frmAdminRecord || f is frmMessageBox);
+			Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => (f is frmAdminRecord || f is frmMessageBox) && !f.InvokeRequired);
 			if (dialog == null) return;
 			timer.Stop();
 			Control[] inputs = dialog.Controls.Cast<Control>().Where(c => c is TextBox || c is ComboBox || c is CheckBox).ToArray();
