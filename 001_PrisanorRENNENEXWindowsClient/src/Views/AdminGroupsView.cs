@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Prisanor.RENNENEX.WindowsClient.ViewDataHandlers;
