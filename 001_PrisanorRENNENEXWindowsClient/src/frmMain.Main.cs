@@ -477,9 +477,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 		private void cmdRefresh_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
 			if (!CheckUserSignIn()) return;
-			mViewController.User = Program.SignInUser;
 			if (uipAdministration.Visible) PopulateAdminData();
 			else LoadUserCompanies();
+			mViewController.User = Program.SignInUser;
 		}
 
 		private void cmdPrint_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
@@ -613,7 +613,12 @@ namespace Prisanor.RENNENEX.WindowsClient
 			bool admin = user.UserID > 0 && (user.IsAccountAdmin() || user.Companies.Cast<Company>().Any(c => user.IsCompanyAdmin(c)));
 			uipAdministration.Visible = uipAdministration.Enabled = admin;
 			if (!admin && uiPanelOutlookBar.SelectedPanel == uipAdministration) uiPanelOutlookBar.SelectedPanel = uiDashboard;
-			if (admin) PopulateAdminData();
+			if (admin)
+			{
+				PopulateAdminData();
+				// The admin views read the account's companies that PopulateAdminData loaded.
+				mViewController.User = user;
+			}
 			else LoadUserCompanies();
 			SetPanelTabVisibility();
 		}
