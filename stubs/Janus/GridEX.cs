@@ -284,7 +284,7 @@ namespace Janus.Windows.GridEX
 			mView.Rows.Clear();
 			mView.Columns.Clear();
 			IList list = List();
-			if (mRootTable != null)
+			if (mRootTable != null && mRootTable.Columns.Count > 0)
 			{
 				foreach (GridEXColumn c in mRootTable.Columns)
 				{
