@@ -11,55 +11,26 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// Converts a tab-separated company file (the layout frmExportData writes) into companies of
     /// the user's account; names the account already has are skipped.
     /// </summary>
-    public class frmConverter : Form
+    public class frmConverter : frmDialog
     {
         private User mUser;
-        private long langID = 1;
         private TextBox textFile;
         private Label lblResult;
-        private Color office2007CustomColor;
 
         public frmConverter(User user)
         {
             mUser = user;
-            if (mUser != null && mUser.UserID != 0)
-                langID = mUser.Language;
-            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmConverter", "frmConverter");
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.MinimizeBox = false;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.ClientSize = new Size(420, 110);
+            langID = LanguageOf(mUser, 1);
+            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmConverter", "frmConverter"), 420, 110, false);
 
-            textFile = new TextBox();
-            textFile.SetBounds(12, 12, 315, 20);
-            Button btnBrowse = new Button();
-            btnBrowse.Text = "...";
-            btnBrowse.SetBounds(333, 10, 75, 23);
-            btnBrowse.Click += new EventHandler(btnBrowse_Click);
+            textFile = AddFileRow<OpenFileDialog>();
             lblResult = new Label();
             lblResult.SetBounds(12, 42, 396, 20);
-            Button btnConvert = new Button();
-            btnConvert.Text = LocalizationFunctions.GetLocalizedText(langID, "AdminCompaniesView", "btncmdConvert");
-            btnConvert.SetBounds(252, 75, 75, 23);
-            btnConvert.Click += new EventHandler(btnConvert_Click);
-            Button btnClose = new Button();
-            btnClose.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "Cancel");
+            this.Controls.Add(lblResult);
+            AddButton(this, LocalizationFunctions.GetLocalizedText(langID, "AdminCompaniesView", "btncmdConvert"), 252, 75, 23).Click += new EventHandler(btnConvert_Click);
+            Button btnClose = AddButton(this, LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "Cancel"), 333, 75, 23);
             btnClose.DialogResult = DialogResult.Cancel;
-            btnClose.SetBounds(333, 75, 75, 23);
             this.CancelButton = btnClose;
-            this.Controls.AddRange(new Control[] { textFile, btnBrowse, lblResult, btnConvert, btnClose });
-        }
-
-        private void btnBrowse_Click(object sender, EventArgs e)
-        {
-            using (OpenFileDialog dlg = new OpenFileDialog())
-            {
-                dlg.Filter = "Text (*.txt)|*.txt|All (*.*)|*.*";
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                    textFile.Text = dlg.FileName;
-            }
         }
 
         private void btnConvert_Click(object sender, EventArgs e)
@@ -103,19 +74,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             foreach (Company c in mUser.ParentAccount.Companies)
                 if (string.Compare(c.Name, name, true) == 0) return true;
             return false;
-        }
-
-        public string Office2007ColorScheme { get; set; }
-
-        public Color Office2007CustomColor
-        {
-            get { return office2007CustomColor; }
-            set
-            {
-                office2007CustomColor = value;
-                if (!value.IsEmpty)
-                    this.BackColor = ControlPaint.LightLight(value);
-            }
         }
     }
 }

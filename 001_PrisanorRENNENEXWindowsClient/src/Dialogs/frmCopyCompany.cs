@@ -9,46 +9,23 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// <summary>
     /// Saves a copy of the company's details under a new name for the signed-in user's account.
     /// </summary>
-    public class frmCopyCompany : Form
+    public class frmCopyCompany : frmDialog
     {
         private Company mCompany;
         private User mUser;
-        private long langID = 1;
         private TextBox textName;
-        private Color office2007CustomColor;
 
         public frmCopyCompany(Company company)
         {
             mCompany = company;
             mUser = Program.SignInUser;
-            if (mUser != null && mUser.UserID != 0)
-                langID = mUser.Language;
-            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmCopyCompany", "frmCopyCompany");
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.MinimizeBox = false;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.ClientSize = new Size(360, 85);
+            langID = LanguageOf(mUser, 1);
+            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmCopyCompany", "frmCopyCompany"), 360, 85, false);
 
-            Label lblName = new Label();
-            lblName.Text = LocalizationFunctions.GetLocalizedText(langID, "frmCopyCompany", "lblNewName");
-            lblName.SetBounds(12, 15, 100, 20);
             textName = new TextBox();
             textName.Text = mCompany.Name;
-            textName.SetBounds(115, 12, 233, 20);
-
-            Button btnOk = new Button();
-            btnOk.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "OK");
-            btnOk.SetBounds(192, 50, 75, 23);
-            btnOk.Click += new EventHandler(btnOk_Click);
-            Button btnCancel = new Button();
-            btnCancel.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "Cancel");
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.SetBounds(273, 50, 75, 23);
-            this.AcceptButton = btnOk;
-            this.CancelButton = btnCancel;
-            this.Controls.AddRange(new Control[] { lblName, textName, btnOk, btnCancel });
+            AddRow(this, LocalizationFunctions.GetLocalizedText(langID, "frmCopyCompany", "lblNewName"), 12, 100, textName, new Rectangle(115, 12, 233, 20));
+            AddOkCancel("frmMessageBox", 192, 50, 23).Click += new EventHandler(btnOk_Click);
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -73,19 +50,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             copy.myDataProvider = mUser.myDataProvider;
             copy.Save(mUser);
             this.DialogResult = DialogResult.OK;
-        }
-
-        public string Office2007ColorScheme { get; set; }
-
-        public Color Office2007CustomColor
-        {
-            get { return office2007CustomColor; }
-            set
-            {
-                office2007CustomColor = value;
-                if (!value.IsEmpty)
-                    this.BackColor = ControlPaint.LightLight(value);
-            }
         }
     }
 }

@@ -10,17 +10,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// <summary>
     /// Shows an exception's message with its details below and writes it to the event log.
     /// </summary>
-    public class frmException : Form
+    public class frmException : frmDialog
     {
-        private Color office2007CustomColor;
-
         public frmException(User user, Exception ex)
         {
-            long langID = 1;
-            if (user != null && user.UserID != 0)
-                langID = user.Language;
-            else if (Program.Settings != null)
-                langID = Program.Settings.LanguageID;
+            langID = LanguageOf(user, SettingsLanguage);
 
             this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmException", "Error");
             this.StartPosition = FormStartPosition.CenterParent;
@@ -55,19 +49,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             this.Controls.Add(lblMessage);
 
             EventLog.SaveExceptionEntry(ex, "frmException", ex.TargetSite != null ? ex.TargetSite.Name : "", user);
-        }
-
-        public string Office2007ColorScheme { get; set; }
-
-        public Color Office2007CustomColor
-        {
-            get { return office2007CustomColor; }
-            set
-            {
-                office2007CustomColor = value;
-                if (!value.IsEmpty)
-                    this.BackColor = ControlPaint.LightLight(value);
-            }
         }
     }
 }

@@ -11,55 +11,21 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// Writes the account's companies to a tab-separated text file, one company a line after a
     /// header line; frmConverter reads the same layout.
     /// </summary>
-    public class frmExportData : Form
+    public class frmExportData : frmDialog
     {
         internal static readonly string[] Columns = { "Name", "Address1", "Address2", "Address3", "City", "StateProvince", "PostalCode", "Country", "Phone", "IsActive" };
 
         private User mUser;
-        private long langID = 1;
         private TextBox textFile;
-        private Color office2007CustomColor;
 
         public frmExportData(User user)
         {
             mUser = user;
-            if (mUser != null && mUser.UserID != 0)
-                langID = mUser.Language;
-            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmExportData", "frmExportData");
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.MinimizeBox = false;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.ClientSize = new Size(420, 85);
+            langID = LanguageOf(mUser, 1);
+            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmExportData", "frmExportData"), 420, 85, false);
 
-            textFile = new TextBox();
-            textFile.SetBounds(12, 12, 315, 20);
-            Button btnBrowse = new Button();
-            btnBrowse.Text = "...";
-            btnBrowse.SetBounds(333, 10, 75, 23);
-            btnBrowse.Click += new EventHandler(btnBrowse_Click);
-            Button btnOk = new Button();
-            btnOk.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "OK");
-            btnOk.SetBounds(252, 50, 75, 23);
-            btnOk.Click += new EventHandler(btnOk_Click);
-            Button btnCancel = new Button();
-            btnCancel.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "Cancel");
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.SetBounds(333, 50, 75, 23);
-            this.AcceptButton = btnOk;
-            this.CancelButton = btnCancel;
-            this.Controls.AddRange(new Control[] { textFile, btnBrowse, btnOk, btnCancel });
-        }
-
-        private void btnBrowse_Click(object sender, EventArgs e)
-        {
-            using (SaveFileDialog dlg = new SaveFileDialog())
-            {
-                dlg.Filter = "Text (*.txt)|*.txt|All (*.*)|*.*";
-                if (dlg.ShowDialog(this) == DialogResult.OK)
-                    textFile.Text = dlg.FileName;
-            }
+            textFile = AddFileRow<SaveFileDialog>();
+            AddOkCancel("frmMessageBox", 252, 50, 23).Click += new EventHandler(btnOk_Click);
         }
 
         private void btnOk_Click(object sender, EventArgs e)
@@ -80,19 +46,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             {
                 using (frmException frmEx = new frmException(mUser, ex))
                     frmEx.ShowDialog(this);
-            }
-        }
-
-        public string Office2007ColorScheme { get; set; }
-
-        public Color Office2007CustomColor
-        {
-            get { return office2007CustomColor; }
-            set
-            {
-                office2007CustomColor = value;
-                if (!value.IsEmpty)
-                    this.BackColor = ControlPaint.LightLight(value);
             }
         }
     }

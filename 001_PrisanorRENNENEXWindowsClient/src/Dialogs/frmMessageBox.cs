@@ -10,7 +10,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// Message box whose text is the localized section/key text with {0}..{2} replaced by the
     /// three arguments; the six flags show the Ok, Yes, No, Cancel, Retry and Ignore buttons.
     /// </summary>
-    public class frmMessageBox : Form
+    public class frmMessageBox : frmDialog
     {
         public enum DefaultButtonType
         {
@@ -21,22 +21,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
         private Label lblMessage;
         private FlowLayoutPanel panelButtons;
-        private Color office2007CustomColor;
 
         public frmMessageBox(User user, string section, string key, bool ok, bool yes, bool no, bool cancel, bool retry, bool ignore, string arg1, string arg2, string arg3, DefaultButtonType defaultButton)
         {
-            long langID = 1;
-            if (user != null && user.UserID != 0)
-                langID = user.Language;
-            else if (Program.Settings != null)
-                langID = Program.Settings.LanguageID;
-
-            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", section);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.MinimizeBox = false;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
+            langID = LanguageOf(user, SettingsLanguage);
+            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", section), 0, 0, false);
             this.Padding = new Padding(12);
 
             lblMessage = new Label();
@@ -89,19 +78,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             if (isDefault)
                 this.AcceptButton = btn;
             return btn;
-        }
-
-        public string Office2007ColorScheme { get; set; }
-
-        public Color Office2007CustomColor
-        {
-            get { return office2007CustomColor; }
-            set
-            {
-                office2007CustomColor = value;
-                if (!value.IsEmpty)
-                    this.BackColor = ControlPaint.LightLight(value);
-            }
         }
     }
 }

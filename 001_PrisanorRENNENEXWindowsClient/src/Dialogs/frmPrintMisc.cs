@@ -10,7 +10,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// <summary>
     /// Print options: printer, orientation, margins in inches and whether collapsed rows print.
     /// </summary>
-    public class frmPrintMisc : Form
+    public class frmPrintMisc : frmDialog
     {
         public enum DocumentTypeToPrint
         {
@@ -22,45 +22,28 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
         private CheckBox checkLandscape;
         private CheckBox checkExpandRows;
         private NumericUpDown[] numMargins = new NumericUpDown[4];
-        private Color office2007CustomColor;
 
         public frmPrintMisc(User user, DocumentTypeToPrint documentType)
         {
-            long langID = 1;
-            if (user != null && user.UserID != 0)
-                langID = user.Language;
-            this.Text = LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", "frmPrintMisc");
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.StartPosition = FormStartPosition.CenterParent;
-            this.MinimizeBox = false;
-            this.MaximizeBox = false;
-            this.ShowInTaskbar = false;
-            this.ClientSize = new Size(360, 230);
+            langID = LanguageOf(user, 1);
+            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", "frmPrintMisc"), 360, 230, false);
 
-            Label lblPrinter = new Label();
-            lblPrinter.Text = LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", "lblPrinter");
-            lblPrinter.SetBounds(12, 15, 100, 20);
             comboPrinter = new ComboBox();
             comboPrinter.DropDownStyle = ComboBoxStyle.DropDownList;
-            comboPrinter.SetBounds(115, 12, 233, 21);
             foreach (string printer in PrinterSettings.InstalledPrinters)
                 comboPrinter.Items.Add(printer);
             comboPrinter.SelectedItem = mDocument.PrinterSettings.PrinterName;
-            this.Controls.AddRange(new Control[] { lblPrinter, comboPrinter });
+            AddRow(this, LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", "lblPrinter"), 12, 100, comboPrinter, new Rectangle(115, 12, 233, 21));
 
             string[] keys = { "lblMarginLeft", "lblMarginTop", "lblMarginRight", "lblMarginBottom" };
             for (int i = 0; i < 4; i++)
             {
-                Label lbl = new Label();
-                lbl.Text = LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", keys[i]);
-                lbl.SetBounds(12 + (i % 2) * 170, 45 + (i / 2) * 28, 100, 20);
                 numMargins[i] = new NumericUpDown();
                 numMargins[i].DecimalPlaces = 2;
                 numMargins[i].Increment = 0.05m;
                 numMargins[i].Maximum = 5;
                 numMargins[i].Value = 0.5m;
-                numMargins[i].SetBounds(115 + (i % 2) * 170, 42 + (i / 2) * 28, 60, 20);
-                this.Controls.AddRange(new Control[] { lbl, numMargins[i] });
+                AddRow(this, LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", keys[i]), 12 + (i % 2) * 170, 100, numMargins[i], new Rectangle(115 + (i % 2) * 170, 42 + (i / 2) * 28, 60, 20));
             }
 
             checkLandscape = new CheckBox();
@@ -70,18 +53,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             checkExpandRows.Text = LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", "checkExpandRows");
             checkExpandRows.Checked = true;
             checkExpandRows.SetBounds(12, 132, 330, 22);
-
-            Button btnOk = new Button();
-            btnOk.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "OK");
-            btnOk.DialogResult = DialogResult.OK;
-            btnOk.SetBounds(192, 195, 75, 23);
-            Button btnCancel = new Button();
-            btnCancel.Text = LocalizationFunctions.GetLocalizedText(langID, "frmMessageBox", "Cancel");
-            btnCancel.DialogResult = DialogResult.Cancel;
-            btnCancel.SetBounds(273, 195, 75, 23);
-            this.AcceptButton = btnOk;
-            this.CancelButton = btnCancel;
-            this.Controls.AddRange(new Control[] { checkLandscape, checkExpandRows, btnOk, btnCancel });
+            this.Controls.AddRange(new Control[] { checkLandscape, checkExpandRows });
+            AddOkCancel("frmMessageBox", 192, 195, 23).DialogResult = DialogResult.OK;
         }
 
         public PrintDocument Document
@@ -101,18 +74,5 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
         public float MarginRightInInches { get { return (float)numMargins[2].Value; } }
         public float MarginBottomInInches { get { return (float)numMargins[3].Value; } }
         public bool ExpandCollaspedRows { get { return checkExpandRows.Checked; } }
-
-        public string Office2007ColorScheme { get; set; }
-
-        public Color Office2007CustomColor
-        {
-            get { return office2007CustomColor; }
-            set
-            {
-                office2007CustomColor = value;
-                if (!value.IsEmpty)
-                    this.BackColor = ControlPaint.LightLight(value);
-            }
-        }
     }
 }
