@@ -10,7 +10,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 	/// <summary>
 	/// Changes the signed-in user's passphrase: the old one must match, the new one is typed twice.
 	/// </summary>
-	public class frmChangePassphrase : Form
+	public class frmChangePassphrase : frmDialog
 	{
 		private TextBox txtOldPassphrase = new TextBox();
 		private TextBox txtNewPassphrase = new TextBox();
@@ -18,18 +18,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 		private PasswordStrength passwordStrength = new PasswordStrength();
 		private Label lblMessage = new Label();
 		private User mUser;
-		private long langID;
 
 		public frmChangePassphrase(User user)
 		{
 			mUser = user;
 			langID = user.Language;
 			this.Name = "frmChangePassphrase";
-			this.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, this.Name);
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.MaximizeBox = this.MinimizeBox = false;
-			this.ClientSize = new Size(360, 210);
+			SetUp(this, LocalizationFunctions.GetLocalizedText(langID, this.Name, this.Name), 360, 210, true);
 			AddRow("lblOldPassphrase", txtOldPassphrase, 12);
 			AddRow("lblNewPassphrase", txtNewPassphrase, 42);
 			passwordStrength.SetBounds(158, 68, 190, 20);
@@ -39,25 +34,17 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			txtNewPassphrase.TextChanged += delegate { passwordStrength.CheckPasswordStrength(txtNewPassphrase.Text); };
 			lblMessage.ForeColor = Color.Firebrick;
 			lblMessage.SetBounds(12, 128, 336, 34);
-			Button btnOK = new Button { Name = "btnOK", Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "OK") };
-			Button btnCancel = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "Cancel"), DialogResult = DialogResult.Cancel };
-			btnOK.SetBounds(192, 172, 75, 26);
-			btnCancel.SetBounds(273, 172, 75, 26);
+			this.Controls.AddRange(new Control[] { passwordStrength, lblMessage });
+			Button btnOK = AddOkCancel("Common", 192, 172, 26);
+			btnOK.Name = "btnOK";
 			btnOK.Click += new EventHandler(btnOK_Click);
-			this.Controls.AddRange(new Control[] { passwordStrength, lblMessage, btnOK, btnCancel });
-			this.AcceptButton = btnOK;
-			this.CancelButton = btnCancel;
 		}
 
 		private void AddRow(string key, TextBox box, int top)
 		{
-			Label label = new Label { Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, key) };
-			label.SetBounds(12, top + 3, 140, 20);
 			box.Name = "txt" + key.Substring(3);
 			box.UseSystemPasswordChar = true;
-			box.SetBounds(158, top, 190, 22);
-			this.Controls.Add(label);
-			this.Controls.Add(box);
+			AddRow(this, LocalizationFunctions.GetLocalizedText(langID, this.Name, key), 12, 140, box, new Rectangle(158, top, 190, 22));
 		}
 
 		private void btnOK_Click(object sender, EventArgs e)

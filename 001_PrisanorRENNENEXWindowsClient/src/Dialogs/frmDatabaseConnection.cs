@@ -9,7 +9,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 	/// <summary>
 	/// Edits the database connection of the settings: Test connects and shows the server version, OK saves.
 	/// </summary>
-	public class frmDatabaseConnection : Form
+	public class frmDatabaseConnection : frmDialog
 	{
 		private TextBox txtServer = new TextBox();
 		private NumericUpDown numPort = new NumericUpDown { Minimum = 1, Maximum = 65535 };
@@ -18,18 +18,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 		private TextBox txtPassword = new TextBox { UseSystemPasswordChar = true };
 		private Label lblMessage = new Label();
 		private Helpers.Settings mSettings;
-		private long langID;
 
 		public frmDatabaseConnection(Helpers.Settings settings)
 		{
 			mSettings = settings;
 			langID = settings.LanguageID;
 			this.Name = "frmDatabaseConnection";
-			this.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, this.Name);
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.MaximizeBox = this.MinimizeBox = false;
-			this.ClientSize = new Size(360, 240);
+			SetUp(this, LocalizationFunctions.GetLocalizedText(langID, this.Name, this.Name), 360, 240, true);
 			AddRow("lblServer", txtServer, 12, settings.Server);
 			AddRow("lblPort", numPort, 42, null);
 			numPort.Value = settings.Port;
@@ -38,27 +33,19 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			AddRow("lblPassword", txtPassword, 132, settings.DatabasePassword);
 			lblMessage.SetBounds(12, 162, 336, 34);
 			Button btnTest = new Button { Name = "btnTest", Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, "btnTest") };
-			Button btnOK = new Button { Name = "btnOK", Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "OK") };
-			Button btnCancel = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "Cancel"), DialogResult = DialogResult.Cancel };
 			btnTest.SetBounds(12, 202, 100, 26);
-			btnOK.SetBounds(192, 202, 75, 26);
-			btnCancel.SetBounds(273, 202, 75, 26);
 			btnTest.Click += new EventHandler(btnTest_Click);
+			this.Controls.AddRange(new Control[] { lblMessage, btnTest });
+			Button btnOK = AddOkCancel("Common", 192, 202, 26);
+			btnOK.Name = "btnOK";
 			btnOK.Click += new EventHandler(btnOK_Click);
-			this.Controls.AddRange(new Control[] { lblMessage, btnTest, btnOK, btnCancel });
-			this.AcceptButton = btnOK;
-			this.CancelButton = btnCancel;
 		}
 
 		private void AddRow(string key, Control box, int top, string text)
 		{
-			Label label = new Label { Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, key) };
-			label.SetBounds(12, top + 3, 140, 20);
 			box.Name = "txt" + key.Substring(3);
-			box.SetBounds(158, top, 190, 22);
 			if (text != null) box.Text = text;
-			this.Controls.Add(label);
-			this.Controls.Add(box);
+			AddRow(this, LocalizationFunctions.GetLocalizedText(langID, this.Name, key), 12, 140, box, new Rectangle(158, top, 190, 22));
 		}
 
 		private string ConnectionString

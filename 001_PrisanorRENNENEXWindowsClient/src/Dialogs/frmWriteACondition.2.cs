@@ -25,11 +25,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			mUser = user;
 			langID = user.Language;
 			this.Name = "frmWriteACondition";
-			this.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, this.Name);
-			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterParent;
-			this.MaximizeBox = this.MinimizeBox = false;
-			this.ClientSize = new Size(400, 150);
+			frmDialog.SetUp(this, LocalizationFunctions.GetLocalizedText(langID, this.Name, this.Name), 400, 150, true);
 			AddRow("lblPost", cboPost, 12);
 			AddRow("lblStatistic", cboStatistic, 42);
 			AddRow("lblCondition", cboCondition, 72);
@@ -63,20 +59,15 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 		private void AddRow(string key, ComboBox box, int top)
 		{
-			Label label = new Label { Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, key) };
-			label.SetBounds(12, top + 3, 100, 20);
 			box.Name = "cbo" + key.Substring(3);
 			box.DropDownStyle = ComboBoxStyle.DropDownList;
-			box.SetBounds(118, top, 270, 22);
-			this.Controls.Add(label);
-			this.Controls.Add(box);
+			frmDialog.AddRow(this, LocalizationFunctions.GetLocalizedText(langID, this.Name, key), 12, 100, box, new Rectangle(118, top, 270, 22));
 		}
 
 		private Button AddButton(string key, int left)
 		{
-			Button button = new Button { Name = key, Text = LocalizationFunctions.GetLocalizedText(langID, "Common", key) };
-			button.SetBounds(left, 112, 75, 26);
-			this.Controls.Add(button);
+			Button button = frmDialog.AddButton(this, LocalizationFunctions.GetLocalizedText(langID, "Common", key), left, 112, 26);
+			button.Name = key;
 			return button;
 		}
 
