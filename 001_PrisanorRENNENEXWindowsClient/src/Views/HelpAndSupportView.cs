@@ -23,18 +23,24 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 
         public HelpAndSupportView()
         {
+            AddPage(this, lblTitle, txtPage);
+        }
+
+        /// <summary>Adds the bold title bar and, filling the rest, the read-only page text.</summary>
+        internal static void AddPage(Control parent, Label lblTitle, TextBox txtPage)
+        {
             lblTitle.Dock = DockStyle.Top;
             lblTitle.Height = 36;
             lblTitle.Padding = new Padding(8, 0, 0, 0);
             lblTitle.TextAlign = ContentAlignment.MiddleLeft;
-            lblTitle.Font = new Font(this.Font.FontFamily, 13F, FontStyle.Bold);
+            lblTitle.Font = new Font(parent.Font.FontFamily, 13F, FontStyle.Bold);
             txtPage.Multiline = true;
             txtPage.ReadOnly = true;
             txtPage.BackColor = SystemColors.Window;
             txtPage.ScrollBars = ScrollBars.Vertical;
             txtPage.Dock = DockStyle.Fill;
-            this.Controls.Add(txtPage);
-            this.Controls.Add(lblTitle);
+            parent.Controls.Add(txtPage);
+            parent.Controls.Add(lblTitle);
         }
 
         public string Page
@@ -65,7 +71,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             string path = Path.Combine(HelpFolder, page);
             title = page;
             if (!File.Exists(path))
-                return LocalizationFunctions.GetLocalizedText(Program.Settings.LanguageID, "frmHelp", "PageNotFound");
+                return LocalizationFunctions.GetLocalizedText(Dialogs.frmDialog.SettingsLanguage, "frmHelp", "PageNotFound");
             string html = File.ReadAllText(path);
             RegexOptions options = RegexOptions.IgnoreCase | RegexOptions.Singleline;
             title = WebUtility.HtmlDecode(Regex.Match(html, "<title>(.*?)</title>", options).Groups[1].Value.Trim());
