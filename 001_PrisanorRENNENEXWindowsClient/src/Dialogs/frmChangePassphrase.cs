@@ -17,7 +17,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 		private TextBox txtRepeatPassphrase = new TextBox();
 		private PasswordStrength passwordStrength = new PasswordStrength();
 		private Label lblMessage = new Label();
-		private User mUser;
 
 		public frmChangePassphrase(User user)
 		{

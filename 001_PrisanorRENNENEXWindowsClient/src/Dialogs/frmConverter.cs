@@ -13,15 +13,12 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// </summary>
     public class frmConverter : frmDialog
     {
-        private User mUser;
         private TextBox textFile;
         private Label lblResult;
 
         public frmConverter(User user)
         {
-            mUser = user;
-            langID = LanguageOf(mUser, 1);
-            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmConverter", "frmConverter"), 420, 110, false);
+            SetUp(user, "frmConverter", 420, 110);
 
             textFile = AddFileRow<OpenFileDialog>();
             lblResult = new Label();

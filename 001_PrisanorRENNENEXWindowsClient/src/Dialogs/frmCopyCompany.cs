@@ -12,15 +12,12 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     public class frmCopyCompany : frmDialog
     {
         private Company mCompany;
-        private User mUser;
         private TextBox textName;
 
         public frmCopyCompany(Company company)
         {
             mCompany = company;
-            mUser = Program.SignInUser;
-            langID = LanguageOf(mUser, 1);
-            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmCopyCompany", "frmCopyCompany"), 360, 85, false);
+            SetUp(Program.SignInUser, "frmCopyCompany", 360, 85);
 
             textName = new TextBox();
             textName.Text = mCompany.Name;

@@ -12,6 +12,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 	public class frmDialog : Form
 	{
 		protected long langID = 1;
+		protected User mUser;
 		private Color office2007CustomColor;
 
 		/// <summary>The settings' language, 1 before they are read.</summary>
@@ -36,6 +37,14 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			form.ShowInTaskbar = showInTaskbar;
 			if (width > 0)
 				form.ClientSize = new Size(width, height);
+		}
+
+		/// <summary>Takes the user and the user's language (else 1); the caption is the text of the dialog's own section.</summary>
+		protected void SetUp(User user, string name, int width, int height)
+		{
+			mUser = user;
+			langID = LanguageOf(user, 1);
+			SetUp(this, LocalizationFunctions.GetLocalizedText(langID, name, name), width, height, false);
 		}
 
 		/// <summary>Adds a label at labelLeft, 3 pixels below the box's top, and the box at its bounds.</summary>

@@ -15,14 +15,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     {
         internal static readonly string[] Columns = { "Name", "Address1", "Address2", "Address3", "City", "StateProvince", "PostalCode", "Country", "Phone", "IsActive" };
 
-        private User mUser;
         private TextBox textFile;
 
         public frmExportData(User user)
         {
-            mUser = user;
-            langID = LanguageOf(mUser, 1);
-            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmExportData", "frmExportData"), 420, 85, false);
+            SetUp(user, "frmExportData", 420, 85);
 
             textFile = AddFileRow<SaveFileDialog>();
             AddOkCancel("frmMessageBox", 252, 50, 23).Click += new EventHandler(btnOk_Click);

@@ -25,8 +25,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
         public frmPrintMisc(User user, DocumentTypeToPrint documentType)
         {
-            langID = LanguageOf(user, 1);
-            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmPrintMisc", "frmPrintMisc"), 360, 230, false);
+            SetUp(user, "frmPrintMisc", 360, 230);
 
             comboPrinter = new ComboBox();
             comboPrinter.DropDownStyle = ComboBoxStyle.DropDownList;

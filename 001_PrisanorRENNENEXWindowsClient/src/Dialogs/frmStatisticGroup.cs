@@ -12,7 +12,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     public class frmStatisticGroup : frmDialog
     {
         private StatisticGroup mGroup;
-        private User mUser;
         private TextBox textName;
         private CheckedListBox listStatistics;
 

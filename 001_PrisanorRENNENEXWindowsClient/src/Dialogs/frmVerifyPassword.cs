@@ -11,15 +11,12 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
     /// </summary>
     public class frmVerifyPassword : frmDialog
     {
-        private User mUser;
         private TextBox textPassphrase;
         private Label lblError;
 
         public frmVerifyPassword(User user)
         {
-            mUser = user;
-            langID = LanguageOf(mUser, 1);
-            SetUp(this, LocalizationFunctions.GetLocalizedText(langID, "frmVerifyPassword", "frmVerifyPassword"), 320, 110, false);
+            SetUp(user, "frmVerifyPassword", 320, 110);
 
             textPassphrase = new TextBox();
             textPassphrase.UseSystemPasswordChar = true;
