@@ -66,7 +66,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                         List<Entry> values = stat.LoadValues(calendars, stat.Period, calendars.GetStartDate(previous, stat.Period, 1), end);
                         Entry now = values.Find(e => e.Date == end), before = values.Find(e => e.Date == previous);
                         string trend = now == null || before == null ? "" : Localized(now.Value > before.Value ? "Trend.Up" : now.Value < before.Value ? "Trend.Down" : "Trend.Level");
-                        rows.Add(new { Statistic = stat.Name, Period = LocalizationFunctions.GetLocalizedText(Language, "Common", "Period." + stat.Period), PeriodEnding = end.ToShortDateString(),
+                        rows.Add(new { Statistic = stat.Name, Period = LocalizationFunctions.GetLocalizedText(Dialogs.frmDialog.SettingsLanguage, "Common", "Period." + stat.Period), PeriodEnding = end.ToShortDateString(),
                             Value = now == null ? "" : stat.FormatEntryValue(now.StatisticValue, false), PreviousValue = before == null ? "" : stat.FormatEntryValue(before.StatisticValue, false), Trend = trend });
                     }
                 }
@@ -78,14 +78,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             gridReport.DataSource = rows;
         }
 
-        internal static long Language
-        {
-            get { return Program.Settings != null ? Program.Settings.LanguageID : 1; }
-        }
-
         internal static string Localized(string key)
         {
-            return LocalizationFunctions.GetLocalizedText(Language, "DashViews", key);
+            return LocalizationFunctions.GetLocalizedText(Dialogs.frmDialog.SettingsLanguage, "DashViews", key);
         }
 
         /// <summary>The post's statistics, from among its company's.</summary>
