@@ -531,14 +531,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 		private void btncmdWriteACondition_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
 			if (!CheckUserSignIn()) return;
-			Company company = uicomboDashboardCompanies.SelectedItem == null ? null : uicomboDashboardCompanies.SelectedItem.Value as Company;
+			Company company = DashboardCompany;
 			using (Dialogs.frmWriteACondition write = new Dialogs.frmWriteACondition(Program.SignInUser, company, documentsViewDashboard.Post, null))
 				write.ShowDialog(this);
 		}
 
 		private void btncmdWriteABattlePlan_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
-			Company company = uicomboDashboardCompanies.SelectedItem == null ? null : uicomboDashboardCompanies.SelectedItem.Value as Company;
+			Company company = DashboardCompany;
 			if (!CheckUserSignIn() || company == null) return;
 			using (Dialogs.frmBattleplanWizard wizard = new Dialogs.frmBattleplanWizard(Program.SignInUser, company, null))
 			{
