@@ -4,12 +4,15 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.Common;
+using Janus.Windows.GridEX;
 using Janus.Windows.Ribbon;
 using Janus.Windows.UI.Dock;
 using Prisanor.RENNENEX.DataAccess;
+using Prisanor.RENNENEX.Common;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
+using Prisanor.RENNENEX.WindowsClient.Views;
 using Xunit;
 
 // The tests share Program's static state (settings file, signed-in user) and the UI thread.
@@ -73,6 +76,49 @@ public class MainWindowTests
 			Assert.Equal(0, Program.SignInUser.UserID);
 			Assert.Equal("User: None", Get<LabelCommand>(form, "lblUserName").Text);
 			Assert.False(Get<UIPanelGroup>(form, "uipAdministration").Enabled);
+		}
+	}
+
+	/// <summary>Gives admin the Producer role in a new company, signs in and shows Administration > Maintain Users
+	/// with admin selected.</summary>
+	static AdminUsersView ShowUsers(frmMain form, out Company company)
+	{
+		User admin = SignIn("admin");
+		company = new Company { Name = "Roles " + Guid.NewGuid(), myDataProvider = admin.myDataProvider };
+		company.Save(admin);
+		new CompanyRole(admin.UserID, company.CompanyID, company.Name, ProjectConstants.Roles.Producer, false).Save(admin);
+		Call(form, "SignInAs", SignIn("admin"));
+		Get<UIPanelGroup>(form, "uiPanelOutlookBar").SelectedPanel = Get<UIPanelBase>(form, "uipAdministration");
+		Get<Janus.Windows.EditControls.UIRadioButton>(form, "uiRadioAdminUsers").Checked = true;
+		AdminUsersView view = Get<AdminUsersView>(form, "adminUsersView1");
+		GridEX users = Get<GridEX>(view, "mGrid");
+		users.Find(users.RootTable.Columns["UserName"], ConditionOperator.Equal, "admin", 0, 1);
+		return view;
+	}
+
+	[Fact]
+	public void SigningOutWithMaintainUsersShownEmptiesItsRoles()
+	{
+		using (frmMain form = Start())
+		{
+			GridEX roles = Get<GridEX>(ShowUsers(form, out Company company), "mRolesGrid");
+			Assert.NotEqual(0, roles.RowCount);
+			Call(form, "btncmdSignOut_Click", form, null);
+			form.Refresh();
+			Assert.Equal(0, roles.RowCount);
+			company.Delete(SignIn("admin"));
+		}
+	}
+
+	[Fact]
+	public void SelectingAUserKeepsTheStoredRole()
+	{
+		using (frmMain form = Start())
+		{
+			ShowUsers(form, out Company company);
+			User admin = SignIn("admin");
+			Assert.Equal(ProjectConstants.Roles.Producer, admin.CompanyRoles.Find(admin.UserID, company.CompanyID).RoleID);
+			company.Delete(admin);
 		}
 	}
 

@@ -115,7 +115,7 @@ namespace Janus.Windows.EditControls
 			get { return SelectedItem?.Value; }
 			set { SelectedIndex = Items.IndexOf(Items.FirstOrDefault(i => Equals(i.Value, value))); }
 		}
-		internal void SelectionCleared() { OnSelectedIndexChanged(EventArgs.Empty); }
+		internal void SelectionCleared() { Text = ""; OnSelectedIndexChanged(EventArgs.Empty); }
 		internal void Refresh(UIComboBoxItem item) { int i = Items.IndexOf(item); if (i >= 0) RefreshItem(i); }
 	}
 }

@@ -220,8 +220,9 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
         public User User
         {
             get { return mUser; }
-            // A null or unsaved user (id 0) is passed down to every row. Any other user clears the
-            // rows and the target user, so User must be set before TargetUser.
+            // A null or unsaved user (id 0) is passed down to every row, and the rows go, as they
+            // hold nothing then. Any other user clears the rows and the target user, so User must be
+            // set before TargetUser.
             set
             {
                 mUser = value;
@@ -231,6 +232,7 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
                     {
                         x.User = mUser;
                     }
+                    ClearCompanyEmployeeRole();
                 }
                 else
                 {
@@ -251,6 +253,7 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
                 if (mTargetUser != null)
                 {
                     mTargetUser.Employees.LoadByUser(mUser, mTargetUser);
+                    mTargetUser.CompanyRoles.GetAllRoles(mUser, mTargetUser, mUser.ParentAccount.Companies);
                     UIUserCompanyEmployeeRole c;
                     foreach (Company company in mUser.ParentAccount.Companies)
                     {

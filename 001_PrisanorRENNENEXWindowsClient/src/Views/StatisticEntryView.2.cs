@@ -210,10 +210,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 
         private void comboPeriod_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (mboolLoading || comboPeriod.SelectedIndex < 0) return;
+            if (mboolLoading) return;
             CheckUnsavedChanges();
             mboolLoading = true;
-            calEntryDate.Period = ((KeyValuePair<Statistic.StatPeriodType, string>)comboPeriod.SelectedItem).Key;
+            if (comboPeriod.SelectedIndex >= 0)
+                calEntryDate.Period = ((KeyValuePair<Statistic.StatPeriodType, string>)comboPeriod.SelectedItem).Key;
             mboolLoading = false;
             LoadEntries();
         }
