@@ -145,6 +145,26 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void ACompanySavedInAdministrationReachesTheListsAndTheFilterNarrowsThem()
+	{
+		using (frmMain form = Start())
+		{
+			User admin = SignIn("admin");
+			Call(form, "SignInAs", admin);
+			Get<UIPanelGroup>(form, "uiPanelOutlookBar").SelectedPanel = Get<UIPanelBase>(form, "uipAdministration");
+			Company company = new Company { Name = "Saved " + Guid.NewGuid(), myDataProvider = admin.myDataProvider };
+			company.Save(admin);
+			AdminCompaniesView view = Get<AdminCompaniesView>(form, "adminCompaniesView1");
+			view.OnDataChange(view, Prisanor.RENNENEX.WindowsClient.ViewDataHandlers.MBSDataType.Company);
+			Assert.Contains(company.Name, Get<Janus.Windows.EditControls.UIComboBox>(form, "uicomboDashboardCompanies").Items.Select(i => i.Text));
+			Get<Janus.Windows.GridEX.EditControls.EditBox>(form, "editBoxAdminCompanyFilter").Text = company.Name.Substring(6);
+			Assert.Equal(1, Get<GridEX>(form, "gridAdminCompanyList").RowCount);
+			Assert.True(Get<GridEX>(view, "gridAdminCompanies").RowCount > 0);
+			company.Delete(admin);
+		}
+	}
+
+	[Fact]
 	public void ColourSchemeAndRibbonRowsReachTheRibbonAndTheSchemeIsKeptOnExit()
 	{
 		using (frmMain form = Start())

@@ -131,9 +131,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 			conditionsviewDashboard.Statistics = statistics;
 		}
 
-		private static void FilterDashboardList(GridEX grid, string text)
+		private static void FilterDashboardList(GridEX grid, string text, string column = "Text")
 		{
-			grid.RootTable.ApplyFilter(text == "" ? null : new GridEXFilterCondition(grid.RootTable.Columns["Text"], ConditionOperator.Contains, text));
+			grid.RootTable.ApplyFilter(text == "" ? null : new GridEXFilterCondition(grid.RootTable.Columns[column], ConditionOperator.Contains, text));
 		}
 
 		/// <summary>Opens the group dialog; a saved group reloads the lists.</summary>

@@ -36,6 +36,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 				conditionsviewDashboard, documentsViewDashboard, changesLogViewDashboard, statisticEntryView1, helpAndSupportView1, helpSearchView1,
 				helpGlossaryView1, adminUsersView1, adminCompaniesView1, adminEmployeesView1, adminPostsView1, adminStatisticsView1, adminGroupsView1, adminLogsView1 })
 				mViewController.Add(view);
+			mViewController.DataChanged += mViewController_DataChanged;
 			mViewController.User = Program.SignInUser;
 			if (Program.Settings != null) visualStyleManager1.DefaultColorScheme = Program.Settings.ColorScheme;
 		}
@@ -147,12 +148,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 		/// </summary>
 		private void LoadUserCompanies()
 		{
+			long chosen = DashboardCompany == null ? 0 : DashboardCompany.CompanyID;
 			uicomboDashboardCompanies.Items.Clear();
 			if (!CheckUserSignIn()) return;
 			Program.SignInUser.Companies.LoadForUser(Program.SignInUser);
 			foreach (Company company in Program.SignInUser.Companies)
 				uicomboDashboardCompanies.Items.Add(company.Name, company);
-			if (uicomboDashboardCompanies.Items.Count > 0) uicomboDashboardCompanies.SelectedIndex = 0;
+			if (uicomboDashboardCompanies.Items.Count > 0) uicomboDashboardCompanies.SelectedIndex = Math.Max(0, uicomboDashboardCompanies.Items.ToList().FindIndex(i => ((Company)i.Value).CompanyID == chosen));
 		}
 
 		/// <summary>
@@ -248,9 +250,10 @@ namespace Prisanor.RENNENEX.WindowsClient
 			SetPanelTabVisibility();
 		}
 
+		/// <summary>An outlook bar section activates the view of the centre panel that shows.</summary>
 		private void uiPanelManager1_PanelActivated(object sender, PanelActionEventArgs e)
 		{
-			mViewController.ActivateViewByPanel(e.Panel.Name);
+			mViewController.ActivateViewByPanel(uiPanelOutlookBar.Panels.Contains(e.Panel) && uiPanelGroupMain.SelectedPanel != null ? uiPanelGroupMain.SelectedPanel.Name : e.Panel.Name);
 		}
 
 		private void uiPanelManager1_GroupSelectedPanelChanging(object sender, GroupSelectedPanelChangingEventArgs e)
@@ -457,6 +460,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void editBoxAdminCompanyFilter_TextChanged(object sender, EventArgs e)
 		{
+			FilterDashboardList(gridAdminCompanyList, editBoxAdminCompanyFilter.Text, "CompanyName");
 		}
 
 		private void editBoxAdminCompanyFilter_ButtonClick(object sender, EventArgs e)
@@ -480,6 +484,17 @@ namespace Prisanor.RENNENEX.WindowsClient
 			if (uipAdministration.Visible) PopulateAdminData();
 			else LoadUserCompanies();
 			mViewController.User = Program.SignInUser;
+		}
+
+		/// <summary>
+		/// A view's saved data reaches the lists it touches: companies and users reload everything as Refresh does,
+		/// entries redraw the dashboard's graphs and report, other records reload the dashboard lists.
+		/// </summary>
+		private void mViewController_DataChanged(MBSDataType dataType)
+		{
+			if (dataType == MBSDataType.Company || dataType == MBSDataType.User) cmdRefresh_Click(this, null);
+			else if (dataType == MBSDataType.StatisticEntry) ShowCheckedDashboardList();
+			else LoadDashboardLists();
 		}
 
 		private void cmdPrint_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
