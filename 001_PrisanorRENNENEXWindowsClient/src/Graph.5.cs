@@ -463,7 +463,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void menuCopy_Click(object sender, EventArgs e)
 		{
-			using (Bitmap b = Render(Width, Height, false)) Clipboard.SetImage(b);
+			Clipboard.SetImage(Render(Width, Height, false));
 		}
 
 		private void menuSaveToJpgFile_Click(object sender, EventArgs e)
