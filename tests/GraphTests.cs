@@ -1,8 +1,13 @@
 using System;
 using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Janus.Windows.EditControls;
 using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient;
+using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
 
 public class GraphTests
@@ -46,5 +51,38 @@ public class GraphTests
 			}
 		}
 		finally { dp.ExecuteNonQuery("DELETE FROM companies WHERE company_id = @p0", companyID); }
+	}
+
+	[Fact]
+	public void StatisticPropertiesRenamesTheTilesStatistic()
+	{
+		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
+		object[] started = new object[3];
+		frmMain form = (frmMain)typeof(DashboardTests).GetMethod("Start", Any).Invoke(null, started);
+		try
+		{
+			((UIRadioButton)typeof(frmMain).GetField("uiradioDashboardAllStatistics", Any).GetValue(form)).Checked = true;
+			Graph graph = ((Control)typeof(frmMain).GetField("graphsViewDashboard", Any).GetValue(form)).Controls[0].Controls.OfType<Graph>().Single();
+			Timer timer = new Timer { Interval = 50 };
+			timer.Tick += (s, e) =>
+			{
+				Form dialog = Application.OpenForms.OfType<frmAdminRecord>().FirstOrDefault();
+				if (dialog == null) return;
+				timer.Stop();
+				dialog.Controls["lblStatisticName"].Text = "Letters sent";
+				dialog.DialogResult = DialogResult.OK;
+			};
+			timer.Start();
+			graph.ContextMenuStrip.Show(graph, Point.Empty);
+			((ToolStripMenuItem)graph.ContextMenuStrip.Items["menuStatisticProperties"]).PerformClick();
+			timer.Dispose();
+			Assert.Equal("Letters sent", ((string[])typeof(Graph).GetField("strStatistic", Any).GetValue(graph))[0]);
+			Assert.Equal("Letters sent", ((User)started[0]).myDataProvider.ExecuteScalar("SELECT name FROM statistics WHERE statistic_id = @p0", ((Statistic)started[2]).StatisticID));
+		}
+		finally
+		{
+			form.Dispose();
+			((Company)started[1]).Delete((User)started[0]);
+		}
 	}
 }

@@ -353,7 +353,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			bool inGraphs = Parent is Graphs;
 			menuPrintAll.Enabled = menuPrintAllToPDF.Enabled = inGraphs;
 			menuWriteACondition.Enabled = menuEditMostRecentCondition.Enabled = mUser != null && mUser.UserID != 0 && m_statistic.AssignedPost != null;
-			menuStatisticProperties.Enabled = false;
+			menuStatisticProperties.Enabled = mUser != null && mUser.UserID != 0;
 			menuExportExcel.Enabled = ExcelInstalled();
 		}
 
@@ -361,6 +361,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			using (Dialogs.frmWriteACondition write = new Dialogs.frmWriteACondition(mUser, mUser.Companies.Find(m_statistic.CompanyID), m_statistic.AssignedPost, m_statistic))
 				write.ShowDialog(FindForm());
+		}
+
+		/// <summary>Edits the statistic in the dialog of Administration > Statistics and redraws the tile.</summary>
+		private void menuStatisticProperties_Click(object sender, EventArgs e)
+		{
+			using (Views.AdminStatisticsView view = new Views.AdminStatisticsView { User = mUser, Company = mUser.Companies.Find(m_statistic.CompanyID) })
+				view.EditStatistic(m_statistic);
+			LoadGraphData();
 		}
 
 		/// <summary>Opens the newest condition write-up of the statistic's post in the condition wizard.</summary>

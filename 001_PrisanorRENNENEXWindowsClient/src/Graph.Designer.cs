@@ -50,7 +50,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			this.menuSaveToJpgFile = NewMenuItem("menuSaveToJpgFile", menuSaveToJpgFile_Click);
 			this.menuWriteACondition = NewMenuItem("menuWriteACondition", menuWriteACondition_Click);
 			this.menuEditMostRecentCondition = NewMenuItem("menuEditMostRecentCondition", menuEditMostRecentCondition_Click);
-			this.menuStatisticProperties = NewMenuItem("menuStatisticProperties", null);
+			this.menuStatisticProperties = NewMenuItem("menuStatisticProperties", menuStatisticProperties_Click);
 			this.menuExcelLineGraph = NewMenuItem("menuExcelLineGraph", null);
 			this.menuExcel3DLineGraph = NewMenuItem("menuExcel3DLineGraph", null);
 			this.menuExcelBarGraph = NewMenuItem("menuExcelBarGraph", null);

@@ -42,7 +42,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             if (item != null) EditStatistic(item.Statistic);
         }
 
-        private void EditStatistic(Statistic statistic)
+        internal void EditStatistic(Statistic statistic)
         {
             if (!CanLoad) return;
             List<object> periods = new List<object>(), posts = new List<object> { LocalizationFunctions.GetLocalizedText(LangID, "Common", "Text.None"), 0L };
