@@ -39,6 +39,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             panelButtons.AutoSize = true;
             panelButtons.Dock = DockStyle.Bottom;
             panelButtons.FlowDirection = FlowDirection.RightToLeft;
+            panelButtons.WrapContents = false;
 
             // Added right to left, so they read Ok Yes No Cancel Retry Ignore.
             AddButton(ignore, "Ignore", DialogResult.Ignore, langID, false);
