@@ -553,7 +553,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 		/// </summary>
 		private void btncmdWriteADocument_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
-			if (!CheckUserSignIn()) return;
+			if (!CheckUserSignIn() || documentsViewDashboard.Post == null) return;
 			Dialogs.frmDocumentEditor editor = new Dialogs.frmDocumentEditor(Program.SignInUser, documentsViewDashboard.Post, null);
 			editor.Show(this);
 		}
