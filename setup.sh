@@ -1,13 +1,16 @@
 # Sourced by test.sh and start.sh: installs what is missing with apt-get, starts PostgreSQL, and
 # defines db_create NAME [fresh], which makes the database NAME from Database/schema.sql.
 need=""
-for p in mono-complete xvfb postgresql hunspell-en-us fonts-dejavu-core gcc; do
+for p in mono-complete xvfb postgresql hunspell-en-us fonts-dejavu-core gcc cups printer-driver-cups-pdf poppler-utils xdg-utils dillo; do
 	dpkg -s "$p" >/dev/null 2>&1 || need="$need $p"
 done
 if [ -n "$need" ]; then
 	apt-get update -qq
 	DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi
+# The stand-in printer: a default CUPS queue that writes each printed job as a PDF into ~/PDF.
+pgrep -x cupsd >/dev/null || { cupsd; sleep 1; }
+lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; }
 pg_lsclusters -h | grep -q online || pg_ctlcluster "$(pg_lsclusters -h | awk 'NR==1{print $1}')" main start
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='rennenex'\"" | grep -q 1 ||
 	su postgres -c "psql -qc \"CREATE ROLE rennenex LOGIN CREATEDB PASSWORD 'rennenex'\""

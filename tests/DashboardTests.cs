@@ -79,6 +79,36 @@ public class DashboardTests
 	}
 
 	[Fact]
+	public void PrintWritesTheReportWithItsRowsToThePdfPrinter()
+	{
+		frmMain form = Start(out User admin, out Company company, out Statistic stat);
+		try
+		{
+			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
+			Call(form, "SelectCentrePanel", Get<Janus.Windows.UI.Dock.UIPanel>(form, "uipanelDashboardReports"));
+			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), text = "";
+			Directory.CreateDirectory(folder);
+			string[] old = Directory.GetFiles(folder);
+			Call(form, "cmdPrint_Click", form, null);
+			for (int i = 0; i < 60 && !text.Contains("Letters out"); i++)
+			{
+				System.Threading.Thread.Sleep(500);
+				foreach (string file in Directory.GetFiles(folder).Except(old))
+				{
+					System.Diagnostics.Process pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
+					text += pdftotext.StandardOutput.ReadToEnd();
+				}
+			}
+			Assert.Contains("Letters out", text);
+		}
+		finally
+		{
+			form.Dispose();
+			company.Delete(admin);
+		}
+	}
+
+	[Fact]
 	public void AGroupSavedInTheDialogIsListedAndSelectingItGraphsItsStatistics()
 	{
 		frmMain form = Start(out User admin, out Company company, out Statistic stat);

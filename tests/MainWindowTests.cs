@@ -165,6 +165,21 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void WebAccessOpensTheSettingsAddressInTheBrowser()
+	{
+		string browser = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), seen = browser + ".txt";
+		File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" > " + seen + "\n");
+		System.Diagnostics.Process.Start("chmod", "+x " + browser).WaitForExit();
+		Environment.SetEnvironmentVariable("BROWSER", browser);
+		using (frmMain form = Start())
+		{
+			Call(form, "cmdWebAccess_Click", form, null);
+			for (int i = 0; i < 100 && !File.Exists(seen); i++) System.Threading.Thread.Sleep(100);
+			Assert.Equal(Program.Settings.WebAccessAddress, File.ReadAllText(seen).Trim());
+		}
+	}
+
+	[Fact]
 	public void ColourSchemeAndRibbonRowsReachTheRibbonAndTheSchemeIsKeptOnExit()
 	{
 		using (frmMain form = Start())

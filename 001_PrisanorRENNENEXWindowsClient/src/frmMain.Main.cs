@@ -514,7 +514,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			try
 			{
-				System.Diagnostics.Process.Start(Program.Settings.WebAccessAddress);
+				// Mono's shell-execute never hands an address to xdg-open, so under Mono it goes to xdg-open itself.
+				if (Type.GetType("Mono.Runtime") != null) System.Diagnostics.Process.Start("xdg-open", Program.Settings.WebAccessAddress);
+				else System.Diagnostics.Process.Start(Program.Settings.WebAccessAddress);
 			}
 			catch (Exception ex)
 			{

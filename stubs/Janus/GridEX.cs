@@ -408,7 +408,9 @@ namespace Janus.Windows.GridEX
 			Graphics g = e.Graphics;
 			Font font = GridEX.Font;
 			Rectangle r = e.MarginBounds;
-			StringFormat center = new StringFormat { Alignment = StringAlignment.Center }, right = new StringFormat { Alignment = StringAlignment.Far };
+			// NoClip: under Mono a printer's graphics clip a layout rectangle at other coordinates than the text, which hides it.
+			StringFormat left = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
+			StringFormat center = new StringFormat(left) { Alignment = StringAlignment.Center }, right = new StringFormat(left) { Alignment = StringAlignment.Far };
 			int top = e.PageBounds.Top + HeaderDistance, bottom = e.PageBounds.Bottom - FooterDistance - font.Height;
 			g.DrawString(PageHeaderCenter ?? "", font, Brushes.Black, new RectangleF(r.Left, top, r.Width, font.Height), center);
 			g.DrawString(PageHeaderRight ?? "", font, Brushes.Black, new RectangleF(r.Left, top, r.Width, font.Height), right);
@@ -425,7 +427,7 @@ namespace Janus.Windows.GridEX
 					if (row == null) g.FillRectangle(Brushes.Gainsboro, cell);
 					else if (PrintCellBackground && !c.DefaultCellStyle.BackColor.IsEmpty) using (Brush bb = new SolidBrush(c.DefaultCellStyle.BackColor)) g.FillRectangle(bb, cell);
 					g.DrawRectangle(Pens.Gray, cell.X, cell.Y, cell.Width, cell.Height);
-					g.DrawString(row == null ? c.HeaderText : Convert.ToString(row.Cells[c.Index].FormattedValue), font, Brushes.Black, new RectangleF(cell.X + 2, cell.Y + 3, cell.Width - 4, cell.Height - 3));
+					g.DrawString(row == null ? c.HeaderText : Convert.ToString(row.Cells[c.Index].FormattedValue), font, Brushes.Black, new RectangleF(cell.X + 2, cell.Y + 3, cell.Width - 4, cell.Height - 3), left);
 					x += cell.Width;
 				}
 				y += LineHeight;
