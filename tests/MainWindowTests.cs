@@ -99,6 +99,17 @@ public class MainWindowTests
 	}
 
 	[Fact]
+	public void TheRightAutoHideGroupOpensAtItsDesignerWidth()
+	{
+		using (frmMain form = Start())
+		{
+			UIPanelGroup group = Get<UIPanelGroup>(form, "uiPanelGroupRightDocked");
+			Call(group.Controls.Cast<Control>().Single(c => c.GetType().Name == "CaptionBar"), "OnClick", EventArgs.Empty);
+			Assert.Equal(326, group.Width);
+		}
+	}
+
+	[Fact]
 	public void ColourSchemeAndRibbonRowsReachTheRibbonAndTheSchemeIsKeptOnExit()
 	{
 		using (frmMain form = Start())

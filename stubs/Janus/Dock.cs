@@ -129,6 +129,7 @@ namespace Janus.Windows.UI.Dock
 			bool collapsed = Collapsed;
 			mBar.Visible = collapsed || ShowsCaption;
 			mBar.Dock = collapsed ? DockStyle.None : DockStyle.Top;
+			SetStyle(ControlStyles.FixedWidth, collapsed);
 			if (collapsed) { mBar.Bounds = ClientRectangle; mBar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right; mBar.BringToFront(); }
 			else { mBar.Height = 22; mBar.SendToBack(); }
 			mBar.Invalidate();
@@ -231,6 +232,7 @@ namespace Janus.Windows.UI.Dock
 		{
 			Panels = new UIPanelCollection(p => { Controls.Add(p); Arrange(); });
 			Controls.Add(mStrip);
+			mStrip.Layout += (s, e) => { if (mStyle == PanelGroupStyle.Tab) foreach (Control b in mStrip.Controls) b.Width = Math.Min(TextRenderer.MeasureText(b.Text, Font).Width + 20, mStrip.Width / mStrip.Controls.Count); };
 		}
 
 		public UIPanelCollection Panels { get; private set; }
@@ -289,7 +291,6 @@ namespace Janus.Windows.UI.Dock
 			foreach (UIPanelBase p in Enumerable.Reverse(open))
 			{
 				RadioButton b = new RadioButton { Appearance = Appearance.Button, AutoCheck = false, Checked = p == mSelected, Text = p.Text?.Replace("&", "&&"), Enabled = p.Enabled, TextAlign = ContentAlignment.MiddleCenter, Dock = tabs ? DockStyle.Left : DockStyle.Top, Height = 28 };
-				if (tabs) b.Width = TextRenderer.MeasureText(p.Text ?? "", Font).Width + 20;
 				b.Click += (s, e) => Select(p, true);
 				mStrip.Controls.Add(b);
 			}
