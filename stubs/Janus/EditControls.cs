@@ -23,7 +23,8 @@ namespace Janus.Windows.EditControls
 
 	static class Tips
 	{
-		internal static readonly ToolTip Tip = new ToolTip();
+		// Mono shows a tip only over Form.ActiveForm, which stays null where no window manager runs.
+		internal static readonly ToolTip Tip = new ToolTip { ShowAlways = true };
 	}
 
 	public class UIButton : Button

@@ -87,7 +87,7 @@ namespace Janus.Windows.Ribbon
 		internal ToolStripItem CreateMenuItem(Ribbon owner)
 		{
 			if (this is SeparatorCommand) return new ToolStripSeparator();
-			ToolStripMenuItem item = new ToolStripMenuItem(Text, (this as ButtonCommand)?.SmallImage, (s, e) => PerformClick(owner)) { Enabled = mEnabled, Visible = mVisible };
+			ToolStripMenuItem item = new ToolStripMenuItem(ShownText, (this as ButtonCommand)?.SmallImage, (s, e) => PerformClick(owner)) { Enabled = mEnabled, Visible = mVisible };
 			if (this is DropDownCommand d && !(this is GalleryCommand)) item.DropDownItems.AddRange(d.Commands.Select(c => c.CreateMenuItem(owner)).ToArray());
 			return item;
 		}
@@ -129,7 +129,10 @@ namespace Janus.Windows.Ribbon
 
 		internal Image SmallImage { get { return Image ?? (Icon == null ? null : new Icon(Icon, 16, 16).ToBitmap()); } }
 		Image BigImage { get { return LargeImage ?? (Icon == null ? Image : new Icon(Icon, 32, 32).ToBitmap()); } }
-		internal override string ShownText { get { return Style == CommandStyle.ImageOnly && (Image ?? (object)Icon) != null ? "" : Text; } }
+		internal override string ShownText { get { return string.IsNullOrEmpty(Text) && Blank(SmallImage) ? SuperTipSettings.Text ?? Key : Style == CommandStyle.ImageOnly && (Image ?? (object)Icon) != null ? "" : Text; } }
+
+		// A missing image, or a placeholder whose every pixel is transparent.
+		static bool Blank(Image image) { Bitmap b = image as Bitmap; return image == null || b != null && Enumerable.Range(0, b.Width * b.Height).All(i => b.GetPixel(i % b.Width, i / b.Width).A == 0); }
 
 		internal override Control CreateView(Ribbon owner, int height, bool large)
 		{
@@ -324,7 +327,7 @@ namespace Janus.Windows.Ribbon
 	{
 		readonly FlowLayoutPanel mQuick = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, WrapContents = false };
 		readonly TabControl mTabs = new TabControl { Dock = DockStyle.Fill };
-		readonly List<RibbonTab> mMerged = new List<RibbonTab>();
+		readonly List<Ribbon> mMerged = new List<Ribbon>();
 		int mItemRows = 3;
 		bool mBuilt;
 
@@ -356,7 +359,7 @@ namespace Janus.Windows.Ribbon
 
 		public void MergeRibbon(Ribbon ribbon)
 		{
-			mMerged.AddRange(ribbon.Tabs.Except(mMerged));
+			mMerged.AddRange(new[] { ribbon }.Except(mMerged));
 			if (mBuilt) Build();
 		}
 
@@ -375,6 +378,9 @@ namespace Janus.Windows.Ribbon
 			if (!mBuilt) Build();
 		}
 
+		/// <summary>A part of this ribbon followed by the same part of each merged ribbon.</summary>
+		IEnumerable<T> WithMerged<T>(Func<Ribbon, IEnumerable<T>> part) { return new[] { this }.Concat(mMerged).SelectMany(part); }
+
 		void Build()
 		{
 			mBuilt = true;
@@ -384,14 +390,14 @@ namespace Janus.Windows.Ribbon
 			menuButton.Click += (s, e) =>
 			{
 				ContextMenuStrip menu = new ContextMenuStrip();
-				menu.Items.AddRange(ControlBoxMenu.LeftCommands.Select(c => c.CreateMenuItem(this)).ToArray());
-				if (ControlBoxMenu.BottomCommands.Count > 0) menu.Items.Add(new ToolStripSeparator());
-				menu.Items.AddRange(ControlBoxMenu.BottomCommands.Select(c => c.CreateMenuItem(this)).ToArray());
+				menu.Items.AddRange(WithMerged(r => r.ControlBoxMenu.LeftCommands).Select(c => c.CreateMenuItem(this)).ToArray());
+				if (WithMerged(r => r.ControlBoxMenu.BottomCommands).Any()) menu.Items.Add(new ToolStripSeparator());
+				menu.Items.AddRange(WithMerged(r => r.ControlBoxMenu.BottomCommands).Select(c => c.CreateMenuItem(this)).ToArray());
 				menu.Show(menuButton, 0, menuButton.Height);
 			};
 			mQuick.Controls.Add(menuButton);
-			foreach (CommandBase c in QuickAccessCommands) mQuick.Controls.Add(c.CreateView(this, 22, false));
-			foreach (RibbonTab t in Tabs.Concat(mMerged)) mTabs.TabPages.Add(t.CreateView(this));
+			foreach (CommandBase c in WithMerged(r => r.QuickAccessCommands)) mQuick.Controls.Add(c.CreateView(this, 22, false));
+			foreach (RibbonTab t in WithMerged(r => r.Tabs)) mTabs.TabPages.Add(t.CreateView(this));
 			if (selected >= 0 && selected < mTabs.TabCount) mTabs.SelectedIndex = selected;
 		}
 	}
