@@ -1,4 +1,5 @@
-// Stand-in for the Janus Windows Forms control suite (Janus.Windows.CalendarCombo): a date combo on DateTimePicker.
+// Stand-in for the Janus Windows Forms control suite (Janus.Windows.CalendarCombo): a date combo on DateTimePicker
+// whose drop-down is the stand-in's month view (Schedule.Calendar).
 using System;
 using System.Windows.Forms;
 
@@ -8,10 +9,8 @@ namespace Janus.Windows.CalendarCombo
 	public enum VisualStyle { Office2007 }
 	public enum DatePortion { Day, Month, Year }
 
-	public class DropDownCalendar
+	public class DropDownCalendar : Schedule.Calendar
 	{
-		public string Name { get; set; }
-		public DateTime[] BoldedDates { get; set; }
 		public Office2007ColorScheme Office2007ColorScheme { get; set; }
 		public VisualStyle VisualStyle { get; set; }
 	}
@@ -19,7 +18,16 @@ namespace Janus.Windows.CalendarCombo
 	public class CalendarCombo : DateTimePicker
 	{
 		bool mIsNull;
-		public CalendarCombo() { DropDownCalendar = new DropDownCalendar(); Format = DateTimePickerFormat.Short; }
+		readonly ToolStripDropDown mDropDown = new ToolStripDropDown();
+
+		public CalendarCombo()
+		{
+			DropDownCalendar = new DropDownCalendar();
+			Format = DateTimePickerFormat.Short;
+			mDropDown.Items.Add(new ToolStripControlHost(DropDownCalendar));
+			DropDownCalendar.DateSelected += (s, e) => { mDropDown.Close(); Value = DropDownCalendar.Value; };
+		}
+
 		public DropDownCalendar DropDownCalendar { get; private set; }
 		public string TodayButtonText { get; set; }
 		public DatePortion ActiveDatePortion { get; set; }
@@ -41,6 +49,14 @@ namespace Janus.Windows.CalendarCombo
 		}
 
 		protected override void OnValueChanged(EventArgs e) { ShowNull(false); base.OnValueChanged(e); }
+
+		// The drop-down button opens the stand-in's own month view instead of Mono's MonthCalendar.
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			if (e.X < Width - SystemInformation.VerticalScrollBarWidth - 2) { base.OnMouseDown(e); return; }
+			DropDownCalendar.Value = base.Value;
+			mDropDown.Show(this, 0, Height);
+		}
 
 		void ShowNull(bool isNull)
 		{
