@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Prisanor.RENNENEX.DataAccess;
@@ -18,14 +19,23 @@ public class BattleplanTests
 
 	static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
 
+	/// <summary>A new company with one post, the post returned.</summary>
+	static Post NewPost(User user, out Company company)
+	{
+		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
+		company = new Company { Name = "Plans " + Guid.NewGuid() };
+		company.Save(user);
+		Provider.ExecuteNonQuery("INSERT INTO posts (company_id, title) VALUES (@p0, 'Director')", company.CompanyID);
+		Posts posts = new Posts();
+		posts.GetByCompanyEmployee(user, company, null);
+		return (Post)((IList)posts)[0];
+	}
+
 	[Fact]
 	public void WizardFinishSavesThePlanOfTheChosenPost()
 	{
-		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
 		User user = User.SignIn(Provider, "admin", "admin");
-		Company company = new Company { Name = "Plans " + Guid.NewGuid() };
-		company.Save(user);
-		Provider.ExecuteNonQuery("INSERT INTO posts (company_id, title) VALUES (@p0, 'Director')", company.CompanyID);
+		Post post = NewPost(user, out Company company);
 		using (frmBattleplanWizard wizard = new frmBattleplanWizard(user, company, null))
 		{
 			Click(wizard, "uiNext_Click");
@@ -35,14 +45,37 @@ public class BattleplanTests
 			Click(wizard, "uiFinish_Click");
 			Assert.Equal(DialogResult.OK, wizard.DialogResult);
 		}
-		Posts posts = new Posts();
-		posts.GetByCompanyEmployee(user, company, null);
 		BattlePlans plans = new BattlePlans();
-		plans.Load(user, (Post)((IList)posts)[0], DateTime.Today, DateTime.Today.AddDays(7));
+		plans.Load(user, post, DateTime.Today, DateTime.Today.AddDays(7));
 		BattlePlan plan = (BattlePlan)((IList)plans)[0];
 		Assert.Equal("Week 50", plan.Name);
 		Assert.Equal(StatPeriodType.Weekly, plan.Period);
 		Assert.Contains("Text=\"Hire a clerk\"", plan.Targets);
+	}
+
+	[Fact]
+	public void CopyConditionMakesOneTargetOfEachStepTheConditionWizardWrote()
+	{
+		User user = User.SignIn(Provider, "admin", "admin");
+		Post post = NewPost(user, out Company company);
+		using (frmConditionWizard condition = new frmConditionWizard(user, new ConditionWriteup { ParentPost = post, Formula = ConditionFormulas.Formulas.Danger, Name = "Danger" }))
+		{
+			condition.Show();
+			for (int i = 0; i < 3; i++)
+			{
+				((ListBox)Field(condition, "listSteps")).SelectedIndex = i;
+				((Control)Field(condition, "txtAction")).Text = "Action " + i;
+			}
+			Click(condition, "uiFinish_Click");
+		}
+		using (frmBattleplanWizard wizard = new frmBattleplanWizard(user, company, null))
+		{
+			Click(wizard, "uiNext_Click");
+			((Janus.Windows.GridEX.GridEX)Field(wizard, "gridPastConditionsList")).Row = 0;
+			Click(wizard, "uiCopyCondition_Click");
+			IList targets = (IList)Field(wizard, "muiNewBattleplan");
+			Assert.Equal(new object[] { "", "Action 0", "Action 1", "Action 2" }, targets.Cast<object>().Select(t => t.GetType().GetProperty("Target").GetValue(t)));
+		}
 	}
 
 	[Fact]

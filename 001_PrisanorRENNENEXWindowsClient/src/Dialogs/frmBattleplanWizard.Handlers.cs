@@ -320,15 +320,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			muiSelectedPastCondition.Clear();
 			muiSelectedPastCondition.Writeup = cond;
 			if (cond != null)
-			{
-				// Steps holds one step a line, the user's action after a tab.
-				foreach (string line in cond.Steps.Split('\n'))
-				{
-					string[] parts = line.TrimEnd('\r').Split('\t');
-					if (line.Trim().Length > 0)
-						((IList)muiSelectedPastCondition).Add(new UIConditionStep { Step = parts[0], Action = parts.Length > 1 ? parts[1] : "", LocalizedName = cond.Name });
-				}
-			}
+				frmConditionWizard.LoadSteps(muiSelectedPastCondition, langID);
 			FillPastCondition();
 		}
 
