@@ -42,6 +42,24 @@ public class CompanyWizardTests
 	}
 
 	[Fact]
+	public void FinishSavesPhone2FaxEmailAndContactAndEditShowsThemAgain()
+	{
+		User user = User.SignIn(Provider, "admin", "admin");
+		string[] boxes = { "editBoxPhone2", "editBoxFax", "editBoxEmail", "editBoxContact" };
+		Company company;
+		using (frmCompanyWizard wizard = Open(user, new Company()))
+		{
+			wizard.Controls.Find("editBoxCompanyName", true)[0].Text = "Wizard " + Guid.NewGuid();
+			foreach (string box in boxes) wizard.Controls.Find(box, true)[0].Text = box + " text";
+			Click(wizard, "uiFinish");
+			company = wizard.Company;
+		}
+		Assert.Equal("editBoxContact text", Provider.ExecuteScalar("SELECT contact FROM companies WHERE company_id = @p0", company.CompanyID));
+		using (frmCompanyWizard wizard = Open(user, new Company { CompanyID = company.CompanyID }))
+			foreach (string box in boxes) Assert.Equal(box + " text", wizard.Controls.Find(box, true)[0].Text);
+	}
+
+	[Fact]
 	public void WithoutACalendarToChangeNextGoesFromTheCalendarListToTheEmployeesAndStoresTheCompany()
 	{
 		User user = User.SignIn(Provider, "admin", "admin");

@@ -28,6 +28,10 @@ CREATE TABLE companies (
 	postal_code text NOT NULL DEFAULT '',
 	country text NOT NULL DEFAULT '',
 	phone text NOT NULL DEFAULT '',
+	phone2 text NOT NULL DEFAULT '',
+	fax text NOT NULL DEFAULT '',
+	email text NOT NULL DEFAULT '',
+	contact text NOT NULL DEFAULT '',
 	is_active boolean NOT NULL DEFAULT true
 );
 

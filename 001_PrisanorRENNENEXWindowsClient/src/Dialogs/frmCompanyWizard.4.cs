@@ -147,6 +147,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			mTempCompany.PostalCode = editBoxPostalCode.Text;
 			mTempCompany.Country = uiComboCountry.SelectedValue as string ?? "";
 			mTempCompany.Phone = editBoxPhone.Text;
+			mTempCompany.Phone2 = editBoxPhone2.Text;
+			mTempCompany.Fax = editBoxFax.Text;
+			mTempCompany.Email = editBoxEmail.Text;
+			mTempCompany.Contact = editBoxContact.Text;
 			mTempCompany.IsActive = uiCheckBoxIsActive.Checked;
 			mTempCompany.Save(mUser);
 			mTempCompany.Calendars.Save(mTempCompany.CompanyID);
@@ -160,6 +164,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			mCompany.PostalCode = mTempCompany.PostalCode;
 			mCompany.Country = mTempCompany.Country;
 			mCompany.Phone = mTempCompany.Phone;
+			mCompany.Phone2 = mTempCompany.Phone2;
+			mCompany.Fax = mTempCompany.Fax;
+			mCompany.Email = mTempCompany.Email;
+			mCompany.Contact = mTempCompany.Contact;
 			mCompany.IsActive = mTempCompany.IsActive;
 			DisplayCalendarData();
 		}

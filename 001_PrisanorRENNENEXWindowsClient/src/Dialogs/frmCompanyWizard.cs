@@ -310,6 +310,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 					}
 				}
 				this.editBoxPhone.Text				= this.mTempCompany.Phone;
+				this.editBoxPhone2.Text				= this.mTempCompany.Phone2;
+				this.editBoxFax.Text				= this.mTempCompany.Fax;
+				this.editBoxEmail.Text				= this.mTempCompany.Email;
+				this.editBoxContact.Text			= this.mTempCompany.Contact;
 				this.uiCheckBoxIsActive.Checked		= this.mTempCompany.IsActive;
 			}
 			//

@@ -20,6 +20,10 @@ namespace Prisanor.RENNENEX.Platform
 		public string PostalCode { get; set; } = "";
 		public string Country { get; set; } = "";
 		public string Phone { get; set; } = "";
+		public string Phone2 { get; set; } = "";
+		public string Fax { get; set; } = "";
+		public string Email { get; set; } = "";
+		public string Contact { get; set; } = "";
 		public bool IsActive { get; set; } = true;
 		public Employees Employees { get; } = new Employees();
 		public DataProvider myDataProvider { get; set; }
@@ -51,14 +55,14 @@ namespace Prisanor.RENNENEX.Platform
 		/// <summary>Inserts a new company into the user's account, or updates this one.</summary>
 		public void Save(User user)
 		{
-			object[] values = { Name, Address1, Address2, Address3, City, StateProvince, PostalCode, Country, Phone, IsActive, CompanyID, user.AccountID };
+			object[] values = { Name, Address1, Address2, Address3, City, StateProvince, PostalCode, Country, Phone, IsActive, CompanyID, user.AccountID, Phone2, Fax, Email, Contact };
 			if (CompanyID != 0)
 			{
-				if (Provider(user).ExecuteNonQuery("UPDATE companies SET name = @p0, address1 = @p1, address2 = @p2, address3 = @p3, city = @p4, state_province = @p5, postal_code = @p6, country = @p7, phone = @p8, is_active = @p9 WHERE company_id = @p10 AND account_id = @p11", values) != 1)
+				if (Provider(user).ExecuteNonQuery("UPDATE companies SET name = @p0, address1 = @p1, address2 = @p2, address3 = @p3, city = @p4, state_province = @p5, postal_code = @p6, country = @p7, phone = @p8, is_active = @p9, phone2 = @p12, fax = @p13, email = @p14, contact = @p15 WHERE company_id = @p10 AND account_id = @p11", values) != 1)
 					throw new InvalidOperationException("Company " + CompanyID + " was not found.");
 				return;
 			}
-			CompanyID = Convert.ToInt64(Provider(user).ExecuteScalar("INSERT INTO companies (name, address1, address2, address3, city, state_province, postal_code, country, phone, is_active, account_id) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p11) RETURNING company_id", values));
+			CompanyID = Convert.ToInt64(Provider(user).ExecuteScalar("INSERT INTO companies (name, address1, address2, address3, city, state_province, postal_code, country, phone, is_active, account_id, phone2, fax, email, contact) VALUES (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p11, @p12, @p13, @p14, @p15) RETURNING company_id", values));
 			if (user.ParentAccount != null) user.ParentAccount.Companies.Add(this);
 			if (user.IsAccountAdmin() && IsActive) user.Companies.Add(this);
 		}
@@ -93,6 +97,10 @@ namespace Prisanor.RENNENEX.Platform
 			PostalCode = (string)row["postal_code"];
 			Country = (string)row["country"];
 			Phone = (string)row["phone"];
+			Phone2 = (string)row["phone2"];
+			Fax = (string)row["fax"];
+			Email = (string)row["email"];
+			Contact = (string)row["contact"];
 			IsActive = (bool)row["is_active"];
 		}
 	}
