@@ -283,7 +283,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			mboolDontUpdate = false;
 		}
 
-		private void uiRadioUnits_CheckedChanged(object sender, EventArgs e) { ShowMargins(); }
+		/// <summary>Each unit's radio sits in its own ribbon host, so choosing one unchecks the other here.</summary>
+		private void uiRadioUnits_CheckedChanged(object sender, EventArgs e)
+		{
+			if (!((RadioButton)sender).Checked) return;
+			(sender == uiRadioInches ? uiRadioMM : uiRadioInches).Checked = false;
+			ShowMargins();
+		}
 
 		private void margin_ValueChanged(object sender, EventArgs e)
 		{

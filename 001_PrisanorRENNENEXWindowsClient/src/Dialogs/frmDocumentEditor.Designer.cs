@@ -134,6 +134,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.uiRadioInches = new Janus.Windows.EditControls.UIRadioButton { Name = "uiRadioInches", Checked = true };
 			this.uiRadioMM = new Janus.Windows.EditControls.UIRadioButton { Name = "uiRadioMM" };
 			this.uiRadioInches.CheckedChanged += this.uiRadioUnits_CheckedChanged;
+			this.uiRadioMM.CheckedChanged += this.uiRadioUnits_CheckedChanged;
 			this.containerInches = HostCommand("containerInches", this.uiRadioInches, 90);
 			this.containerMM = HostCommand("containerMM", this.uiRadioMM, 90);
 			this.containerMarginTop = MarginBox("containerMarginTop");
