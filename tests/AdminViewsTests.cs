@@ -8,12 +8,14 @@ using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Prisanor.RENNENEX.WindowsClient.Views;
+using Janus.Windows.EditControls;
+using Janus.Windows.UI.Dock;
+using Prisanor.RENNENEX.WindowsClient;
 using Xunit;
+using static App;
 
 public class AdminViewsTests
 {
-	static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
-
 	/// <summary>Signs in admin/admin and loads the account's companies, as the main window does for administration.</summary>
 	static User Admin()
 	{
@@ -40,12 +42,8 @@ public class AdminViewsTests
 	/// <summary>Clicks the view's button; the dialog it opens gets the values (text, combo item text or "true") and the answer.</summary>
 	static void Click(AdminListView view, string button, DialogResult answer, params string[] values)
 	{
-		Timer timer = new Timer { Interval = 50 };
-		timer.Tick += (s, e) =>
+		Answer<Form>(dialog =>
 		{
-			Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => (f is frmAdminRecord || f is frmMessageBox) && !f.InvokeRequired);
-			if (dialog == null) return;
-			timer.Stop();
 			Control[] inputs = dialog.Controls.Cast<Control>().Where(c => c is TextBox || c is ComboBox || c is CheckBox).ToArray();
 			for (int i = 0; i < values.Length; i++)
 			{
@@ -54,10 +52,7 @@ public class AdminViewsTests
 				else inputs[i].Text = values[i];
 			}
 			dialog.DialogResult = answer;
-		};
-		timer.Start();
-		((Button)view.Controls.Find(button, true)[0]).PerformClick();
-		timer.Dispose();
+		}, () => ((Button)view.Controls.Find(button, true)[0]).PerformClick());
 	}
 
 	static string Value(GridEX grid, string member)
@@ -131,5 +126,93 @@ public class AdminViewsTests
 		AdminLogsView view = new AdminLogsView { User = admin };
 		using (Host(view))
 			Assert.Contains(message, Column(Grid(view), "Message"));
+	}
+
+	[Fact]
+	public void PostsStatisticsAndGroupsViewsAddEditAndDeleteTheirRecords()
+	{
+		User admin = Admin();
+		Company company = new Company { Name = "Records " + Guid.NewGuid() };
+		company.Save(admin);
+		foreach (AdminListView view in new AdminListView[] { new AdminPostsView { User = admin, Company = company }, new AdminStatisticsView { User = admin, Company = company } })
+			using (Host(view))
+			{
+				string record = view is AdminPostsView ? "Post" : "Statistic";
+				Click(view, "btnAdd" + record, DialogResult.OK, "First");
+				Click(view, "btnEdit" + record, DialogResult.OK, "Second");
+				Assert.Equal(new[] { "Second" }, Column(Grid(view), view is AdminPostsView ? "Title" : "Name"));
+				Click(view, "btnDelete" + record, DialogResult.Yes);
+				Assert.Equal(0, Grid(view).RowCount);
+			}
+		AdminGroupsView groups = new AdminGroupsView { User = admin, Company = company };
+		using (Host(groups))
+		{
+			foreach (string name in new[] { "First", "Second" })
+				Answer<frmStatisticGroup>(dialog =>
+				{
+					dialog.Controls["textName"].Text = name;
+					Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
+				}, () => ((Button)groups.Controls.Find(name == "First" ? "btnAddGroup" : "btnEditGroup", true)[0]).PerformClick());
+			Assert.Equal(new[] { "Second" }, Column(Grid(groups), "GroupName"));
+			Click(groups, "btnDeleteGroup", DialogResult.Yes);
+			Assert.Equal(0, Grid(groups).RowCount);
+		}
+		company.Delete(admin);
+	}
+
+	[Fact]
+	public void EachAdministrationOptionShowsItsView()
+	{
+		using (frmMain form = Start())
+		{
+			Call(form, "SignInAs", SignIn("admin"));
+			Get<UIPanelGroup>(form, "uiPanelOutlookBar").SelectedPanel = Get<UIPanelBase>(form, "uipAdministration");
+			foreach (string option in new[] { "Users", "Companies", "Employees", "Posts", "Statistics", "Groups", "ViewLogs" })
+			{
+				Get<UIRadioButton>(form, "uiRadioAdmin" + option).Checked = true;
+				UIPanel panel = Get<UIPanelGroup>(form, "uiPanelGroupMain").SelectedPanel as UIPanel;
+				Assert.Equal("uipanelAdmin" + option.Replace("Groups", "StatisticGroups").Replace("ViewLogs", "Logs"), panel.Name);
+				Assert.True(panel.InnerContainer.Controls.OfType<ViewControl>().Single().IsActive);
+			}
+		}
+	}
+
+	[Fact]
+	public void CompaniesViewFiltersDeactivatesActivatesAndDeletesWithThePassphrase()
+	{
+		Company company = new Company { Name = "Maintained " + Guid.NewGuid() };
+		company.Save(Admin());
+		using (frmMain form = Start())
+		{
+			Call(form, "SignInAs", SignIn("admin"));
+			Get<UIPanelGroup>(form, "uiPanelOutlookBar").SelectedPanel = Get<UIPanelBase>(form, "uipAdministration");
+			AdminCompaniesView view = Get<AdminCompaniesView>(form, "adminCompaniesView1");
+			GridEX grid = Get<GridEX>(view, "gridAdminCompanies");
+			Janus.Windows.EditControls.UIComboBox filter = Get<Janus.Windows.EditControls.UIComboBox>(view, "uiComboViewFilter");
+			Func<bool> listed = () => grid.Find(grid.RootTable.Columns["CompanyName"], ConditionOperator.Equal, company.Name, 0, 1);
+			Assert.True(listed());
+			Call(view, "btncmdDeactivateCompany_Click", view, null);
+			Assert.Equal(false, Provider.ExecuteScalar("SELECT is_active FROM companies WHERE company_id = @p0", company.CompanyID));
+			filter.SelectedValue = ProjectConstants.ShowFilterType.ShowActiveOnly;
+			Assert.False(listed());
+			filter.SelectedValue = ProjectConstants.ShowFilterType.ShowInactiveOnly;
+			Assert.True(listed());
+			Call(view, "btncmdActivateCompany_Click", view, null);
+			Assert.Equal(true, Provider.ExecuteScalar("SELECT is_active FROM companies WHERE company_id = @p0", company.CompanyID));
+			filter.SelectedValue = ProjectConstants.ShowFilterType.ShowAll;
+			Assert.True(listed());
+			string refused = null;
+			Answer<frmMessageBox>(box => box.DialogResult = DialogResult.Yes, () => Answer<frmVerifyPassword>(verify =>
+			{
+				TextBox passphrase = verify.Controls.OfType<TextBox>().Single();
+				passphrase.Text = "wrong";
+				Call(verify, "btnOk_Click", verify, EventArgs.Empty);
+				refused = verify.Controls.OfType<Label>().Last().Text;
+				passphrase.Text = "admin";
+				Call(verify, "btnOk_Click", verify, EventArgs.Empty);
+			}, () => Call(view, "btncmdDeleteCompany_Click", view, null)));
+			Assert.Equal("The passphrase is wrong.", refused);
+			Assert.Null(Provider.ExecuteScalar("SELECT name FROM companies WHERE company_id = @p0", company.CompanyID));
+		}
 	}
 }

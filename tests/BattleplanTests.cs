@@ -9,12 +9,11 @@ using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Controls;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
+using static App;
 using StatPeriodType = Prisanor.RENNENEX.Platform.Statistic.StatPeriodType;
 
 public class BattleplanTests
 {
-	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
-
 	static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
 
 	static void Click(object o, string handler) { o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }); }
@@ -23,12 +22,7 @@ public class BattleplanTests
 	static Post NewPost(User user, out Company company)
 	{
 		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
-		company = new Company { Name = "Plans " + Guid.NewGuid() };
-		company.Save(user);
-		Provider.ExecuteNonQuery("INSERT INTO posts (company_id, title) VALUES (@p0, 'Director')", company.CompanyID);
-		Posts posts = new Posts();
-		posts.GetByCompanyEmployee(user, company, null);
-		return (Post)((IList)posts)[0];
+		return App.NewPost(user, out company);
 	}
 
 	[Fact]

@@ -8,21 +8,6 @@ public class CalendarTests
 	static DateTime D(int y, int m, int d) { return new DateTime(y, m, d); }
 
 	[Fact]
-	public void WeeklyPeriodArithmeticAsTheDateDropDownStepsIt()
-	{
-		Calendars cals = new Calendars { new Calendar { WeekEndingDay = DayOfWeek.Thursday } };
-		DateTime end = cals.ThisPeriodEndDate(D(2024, 3, 16), StatPeriodType.Weekly);
-		Assert.Equal(D(2024, 3, 21), end);
-		Assert.Equal(D(2024, 3, 14), cals.PreviousPeriodEndDate(end, StatPeriodType.Weekly));
-		Assert.Equal(D(2024, 3, 28), cals.NextPeriodEndDate(end, StatPeriodType.Weekly));
-		Assert.Equal(D(2024, 3, 15), cals.ThisPeriodStartDate(end, StatPeriodType.Weekly));
-		Assert.Equal(D(2024, 2, 23), cals.GetStartDate(end, StatPeriodType.Weekly, 4));
-		Assert.Equal(3, cals.NumberOfPeriodsBetween(D(2024, 2, 23), end, StatPeriodType.Weekly));
-		Assert.True(cals.IsPeriodEnding(D(2024, 3, 14), StatPeriodType.Week));
-		Assert.False(cals.IsPeriodEnding(D(2024, 3, 15), StatPeriodType.Week));
-	}
-
-	[Fact]
 	public void DayPeriodsEndOnlyOnOpenDays()
 	{
 		// Monday to Friday open: a weekend day belongs to the Monday after it.

@@ -5,11 +5,10 @@ using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
+using static App;
 
 public class CompanyWizardTests
 {
-	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
-
 	private static frmCompanyWizard Open(User user, Company company)
 	{
 		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();

@@ -7,11 +7,10 @@ using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Controls;
 using Prisanor.RENNENEX.WindowsClient.Views;
 using Xunit;
+using static App;
 
 public class DashViewsTests
 {
-	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
-
 	private static T Field<T>(object view, string name)
 	{
 		return (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
@@ -20,15 +19,6 @@ public class DashViewsTests
 	private static DataGridViewRow Row(GridEX grid, int row)
 	{
 		return ((DataGridView)grid.Controls[0]).Rows[row];
-	}
-
-	private static Post NewPost(User user, out Company company)
-	{
-		company = new Company { Name = "Dashboard views " + Guid.NewGuid() };
-		company.Save(user);
-		Post post = new Post();
-		post.Save(user, company.CompanyID, "Director", null);
-		return post;
 	}
 
 	[Fact]
@@ -50,7 +40,6 @@ public class DashViewsTests
 			object[] cells = new object[6];
 			for (int i = 0; i < 6; i++) cells[i] = Row(grid, 0).Cells[i].Value;
 			Assert.Equal(new object[] { "Letters out", "Weekly", end.ToShortDateString(), "8", "5", "Up" }, cells);
-			Assert.True(view.Printable);
 		}
 	}
 

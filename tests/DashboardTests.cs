@@ -12,26 +12,17 @@ using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Prisanor.RENNENEX.WindowsClient.Views;
 using Xunit;
+using static App;
 
 public class DashboardTests
 {
-	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-	static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-	static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
 	static string[] Rows(frmMain form, string grid) { return ((IList)Get<GridEX>(form, grid).DataSource).Cast<object>().Select(o => (string)o.GetType().GetProperty("Text").GetValue(o)).ToArray(); }
 
 	/// <summary>Starts the main window signed in as admin, with a new company whose post "Director" the admin's employee holds,
 	/// a junior post "Clerk" and its statistic "Letters out", and chooses the company.</summary>
-	static frmMain Start(out User admin, out Company company, out Statistic stat)
+	internal static frmMain Start(out User admin, out Company company, out Statistic stat)
 	{
-		Prisanor.RENNENEX.WindowsClient.Helpers.Settings.FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
-		Program.Settings.Database = Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test";
-		admin = User.SignIn(new DataProvider(Program.Settings.ConnectionString), "admin", "admin");
-		Program.SignInUser = admin;
-		FieldInfo help = typeof(Program).GetField("HelpDisplay", Any);
-		help.SetValue(null, Activator.CreateInstance(help.FieldType, true));
+		admin = User.SignIn(Provider, "admin", "admin");
 		company = new Company { Name = "Dashboard " + Guid.NewGuid(), myDataProvider = admin.myDataProvider };
 		company.Save(admin);
 		Employee employee = new Employee();
@@ -43,9 +34,8 @@ public class DashboardTests
 		admin.myDataProvider.ExecuteNonQuery("UPDATE posts SET parent_post_id = @p0 WHERE post_id = @p1", senior.PostID, junior.PostID);
 		stat = new Statistic { CompanyID = company.CompanyID, PostID = junior.PostID, Name = "Letters out" };
 		stat.Save(admin);
-		frmMain form = new frmMain();
-		form.Show();
-		Call(form, "timerStartup_Tick", form, EventArgs.Empty);
+		frmMain form = App.Start();
+		Call(form, "SignInAs", SignIn("admin"));
 		UIComboBox combo = Get<UIComboBox>(form, "uicomboDashboardCompanies");
 		string name = company.Name;
 		combo.SelectedItem = combo.Items.First(i => i.Text == name);
@@ -109,22 +99,45 @@ public class DashboardTests
 	}
 
 	[Fact]
-	public void AGroupSavedInTheDialogIsListedAndSelectingItGraphsItsStatistics()
+	public void NewGroupSavedInItsDialogIsListedAndSelectingItGraphsItsStatistics()
 	{
 		frmMain form = Start(out User admin, out Company company, out Statistic stat);
 		try
 		{
-			StatisticGroup group = new StatisticGroup { CompanyID = company.CompanyID };
-			using (frmStatisticGroup dialog = new frmStatisticGroup(admin, group, Get<Statistics>(form, "mDashboardStatistics")))
+			Get<UIRadioButton>(form, "uiradioDashboardAllGroups").Checked = true;
+			Answer<frmStatisticGroup>(dialog =>
 			{
 				dialog.Controls["textName"].Text = "Output";
 				((CheckedListBox)dialog.Controls["listStatistics"]).SetItemChecked(0, true);
 				Call(dialog, "btnOk_Click", dialog, EventArgs.Empty);
-			}
-			Get<UIRadioButton>(form, "uiradioDashboardAllGroups").Checked = true;
-			Call(form, "LoadDashboardLists");
+			}, () => Get<Janus.Windows.EditControls.UIButton>(form, "uiDashboardNewGroup").PerformClick());
 			Assert.Equal(new[] { "Output" }, Rows(form, "gridGroupsList"));
 			Assert.Equal(stat.StatisticID, Assert.Single(Get<GraphsView>(form, "graphsViewDashboard").Statistics).StatisticID);
+		}
+		finally
+		{
+			form.Dispose();
+			company.Delete(admin);
+		}
+	}
+
+	[Fact]
+	public void ComparisonDrawsFourStatisticsAndAChangedEndingDateMovesOne()
+	{
+		frmMain form = Start(out User admin, out Company company, out Statistic stat);
+		try
+		{
+			foreach (string name in new[] { "Calls", "Sales", "Visits" })
+				new Statistic { CompanyID = company.CompanyID, Name = name }.Save(admin);
+			Call(form, "cmdRefresh_Click", form, null);
+			Get<UIRadioButton>(form, "uiradioDashboardStatisticComparison").Checked = true;
+			GraphComparisonControls controls = Get<GraphComparisonControls>(form, "graphComparisonControls1");
+			for (int i = 0; i < 4; i++)
+				Get<UIComboBox[]>(controls, "comboStatistics")[i].SelectedIndex = i + 1;
+			Graph[] Graphs() { return Get<GraphComparisonView>(form, "graphComparisonView1").Controls[0].Controls.OfType<Graph>().ToArray(); }
+			Assert.Equal(new[] { "Calls", "Letters out", "Sales", "Visits" }, Graphs().Select(g => g.Statistic.Name));
+			Get<DateTimePicker[]>(controls, "dateEndings")[2].Value = new DateTime(2024, 6, 30);
+			Assert.Equal(new[] { false, false, true, false }, Graphs().Select(g => g.EndDate < new DateTime(2024, 7, 7)));
 		}
 		finally
 		{

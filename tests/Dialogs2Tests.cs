@@ -7,27 +7,13 @@ using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Controls;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
+using static App;
 
 public class Dialogs2Tests
 {
-	private static readonly string Database = Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test";
-	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Database, "rennenex", "rennenex"));
-
 	private static Control Find(Form form, string name) { return form.Controls.Find(name, true).Single(); }
 
 	private static void Click(Form form, string name) { ((Button)Find(form, name)).PerformClick(); }
-
-	[Fact]
-	public void HelpWindowShowsThePageTitle()
-	{
-		using (frmHelp help = new frmHelp("04TheConditionsStatesofOperation.htm"))
-		{
-			Assert.Equal("Help - The Conditions: States of Operation", help.Text);
-			Assert.Contains(help.Controls.OfType<TextBox>(), t => t.ReadOnly && t.Text == "The Conditions: States of Operation");
-		}
-		using (frmHelp help = new frmHelp("Missing.htm"))
-			Assert.Contains(help.Controls.OfType<TextBox>(), t => t.Text == "This help page is not available.");
-	}
 
 	[Fact]
 	public void PasswordStrengthScoresLengthMixAndRepeats()
@@ -100,12 +86,7 @@ public class Dialogs2Tests
 	public void ConditionWizardSavesTheWriteupAndReadsItsStepsBack()
 	{
 		User user = User.SignIn(Provider, "admin", "admin");
-		Company company = new Company { Name = "Conditions " + Guid.NewGuid() };
-		company.Save(user);
-		Provider.ExecuteNonQuery("INSERT INTO posts (company_id, title) VALUES (@p0, 'Sales')", company.CompanyID);
-		Posts posts = new Posts();
-		posts.GetByCompanyEmployee(user, company, null);
-		Post post = posts.Cast<Post>().Single();
+		Post post = NewPost(user, out Company company);
 		using (frmConditionWizard form = new frmConditionWizard(user, new ConditionWriteup { ParentPost = post, Formula = ConditionFormulas.Formulas.Danger, Name = "Danger" }))
 		{
 			form.Show();

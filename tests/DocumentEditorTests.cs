@@ -8,11 +8,10 @@ using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
+using static App;
 
 public class DocumentEditorTests
 {
-	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
-
 	private static T Field<T>(frmDocumentEditor editor, string name)
 	{
 		return (T)typeof(frmDocumentEditor).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
@@ -27,12 +26,7 @@ public class DocumentEditorTests
 	public void BoldTextIsSavedToThePostsDocumentsAndReloaded()
 	{
 		User user = User.SignIn(Provider, "admin", "admin");
-		Company company = new Company { Name = "Documents " + Guid.NewGuid() };
-		company.Save(user);
-		Provider.ExecuteNonQuery("INSERT INTO posts (company_id, title) VALUES (@p0, @p1)", company.CompanyID, "Writer");
-		Posts posts = new Posts();
-		posts.GetByCompanyEmployee(user, company, null);
-		Post post = (Post)((System.Collections.IList)posts)[0];
+		Post post = NewPost(user, out Company company);
 		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, null))
 		{
 			TextControl text = Field<TextControl>(editor, "textDocument");

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Prisanor.RENNENEX.DataAccess;
@@ -9,13 +8,14 @@ using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
+using static App;
 
 public class GraphTests
 {
 	[Fact]
 	public void TileDrawsSavedEntries()
 	{
-		DataProvider dp = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
+		DataProvider dp = Provider;
 		User user = User.SignIn(dp, "admin", "admin");
 		long companyID = Convert.ToInt64(dp.ExecuteScalar("INSERT INTO companies (account_id, name) VALUES (@p0, @p1) RETURNING company_id", user.AccountID, "Graph test " + Guid.NewGuid()));
 		try
@@ -56,33 +56,24 @@ public class GraphTests
 	[Fact]
 	public void StatisticPropertiesRenamesTheTilesStatistic()
 	{
-		const BindingFlags Any = BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-		object[] started = new object[3];
-		frmMain form = (frmMain)typeof(DashboardTests).GetMethod("Start", Any).Invoke(null, started);
+		frmMain form = DashboardTests.Start(out User admin, out Company company, out Statistic stat);
 		try
 		{
-			((UIRadioButton)typeof(frmMain).GetField("uiradioDashboardAllStatistics", Any).GetValue(form)).Checked = true;
-			Graph graph = ((Control)typeof(frmMain).GetField("graphsViewDashboard", Any).GetValue(form)).Controls[0].Controls.OfType<Graph>().Single();
-			Timer timer = new Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
+			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
+			Graph graph = Get<Control>(form, "graphsViewDashboard").Controls[0].Controls.OfType<Graph>().Single();
+			graph.ContextMenuStrip.Show(graph, Point.Empty);
+			Answer<frmAdminRecord>(dialog =>
 			{
-				Form dialog = Application.OpenForms.OfType<frmAdminRecord>().FirstOrDefault();
-				if (dialog == null) return;
-				timer.Stop();
 				dialog.Controls["lblStatisticName"].Text = "Letters sent";
 				dialog.DialogResult = DialogResult.OK;
-			};
-			timer.Start();
-			graph.ContextMenuStrip.Show(graph, Point.Empty);
-			((ToolStripMenuItem)graph.ContextMenuStrip.Items["menuStatisticProperties"]).PerformClick();
-			timer.Dispose();
-			Assert.Equal("Letters sent", ((string[])typeof(Graph).GetField("strStatistic", Any).GetValue(graph))[0]);
-			Assert.Equal("Letters sent", ((User)started[0]).myDataProvider.ExecuteScalar("SELECT name FROM statistics WHERE statistic_id = @p0", ((Statistic)started[2]).StatisticID));
+			}, () => ((ToolStripMenuItem)graph.ContextMenuStrip.Items["menuStatisticProperties"]).PerformClick());
+			Assert.Equal("Letters sent", Get<string[]>(graph, "strStatistic")[0]);
+			Assert.Equal("Letters sent", Provider.ExecuteScalar("SELECT name FROM statistics WHERE statistic_id = @p0", stat.StatisticID));
 		}
 		finally
 		{
 			form.Dispose();
-			((Company)started[1]).Delete((User)started[0]);
+			company.Delete(admin);
 		}
 	}
 }

@@ -7,15 +7,11 @@ using Janus.Windows.UI.Dock;
 using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Views;
 using Xunit;
+using static App;
 
 public class HelpViewsTests
 {
-	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-	static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-	static void Call(object o, string name) { o.GetType().GetMethod(name, Any).Invoke(o, name.EndsWith("Changed") ? new object[] { o, EventArgs.Empty } : null); }
 	static object Prop(object o, string name) { return o.GetType().GetProperty(name).GetValue(o); }
-	static frmMain Start() { return (frmMain)typeof(MainWindowTests).GetMethod("Start", Any).Invoke(null, null); }
 
 	[Fact]
 	public void ChoosingAContentsTopicShowsItsPage()
@@ -25,7 +21,7 @@ public class HelpViewsTests
 			HelpAndSupportView view = Get<HelpAndSupportView>(form, "helpAndSupportView1");
 			GridEX grid = Get<GridEX>(form, "gridHelpContents");
 			grid.Row = 1;
-			Call(form, "gridHelpContents_SelectionChanged");
+			Call(form, "gridHelpContents_SelectionChanged", form, EventArgs.Empty);
 			Assert.Equal("Welcome.htm", view.Page);
 			Assert.Equal("Welcome", Get<Label>(view, "lblTitle").Text);
 		}
@@ -49,6 +45,33 @@ public class HelpViewsTests
 			Assert.Equal("08UpsideDownGraphs.htm", Get<HelpAndSupportView>(form, "helpAndSupportView1").Page);
 			Assert.Equal("08UpsideDownGraphs.htm", Prop(Get<GridEX>(form, "gridHelpContents").CurrentRow.DataRow, "Column2Text"));
 			Assert.Same(Get<UIPanel>(form, "uiPanelHelpAndSupport"), main.SelectedPanel);
+		}
+	}
+
+	[Fact]
+	public void TheAdminCompaniesHelpButtonOpensItsPageInTheHelpWindow()
+	{
+		using (frmMain form = Start())
+		{
+			Call(form, "SignInAs", SignIn("admin"));
+			Get<UIPanelGroup>(form, "uiPanelOutlookBar").SelectedPanel = Get<UIPanelBase>(form, "uipAdministration");
+			AdminCompaniesView view = Get<AdminCompaniesView>(form, "adminCompaniesView1");
+			Call(view, "btncmdHelp_Click", view, null);
+			Prisanor.RENNENEX.WindowsClient.Dialogs.frmHelp help = Application.OpenForms.OfType<Prisanor.RENNENEX.WindowsClient.Dialogs.frmHelp>().Single();
+			Assert.Equal("Help - Admin Companies View", help.Text);
+			Assert.Contains(help.Controls.OfType<TextBox>(), t => t.ReadOnly && t.Text == "Admin Companies View");
+			help.Dispose();
+		}
+	}
+
+	[Fact]
+	public void ChoosingAGlossaryTermShowsItsDefinition()
+	{
+		using (frmMain form = Start())
+		{
+			HelpGlossaryView glossary = Get<HelpGlossaryView>(form, "helpGlossaryView1");
+			Get<ListBox>(glossary, "lstTerms").SelectedItem = "Quota";
+			Assert.Equal("A value a statistic is expected to reach in a period.", Get<TextBox>(glossary, "txtDefinition").Text);
 		}
 	}
 }

@@ -14,43 +14,13 @@ using Prisanor.RENNENEX.WindowsClient;
 using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Prisanor.RENNENEX.WindowsClient.Views;
 using Xunit;
+using static App;
 
 // The tests share Program's static state (settings file, signed-in user) and the UI thread.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class MainWindowTests
 {
-	const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-
-	static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
-	static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
-
-	/// <summary>Starts the main window as Program.Main does, against the test database.</summary>
-	static frmMain Start()
-	{
-		Prisanor.RENNENEX.WindowsClient.Helpers.Settings.FilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
-		Program.Settings = new Prisanor.RENNENEX.WindowsClient.Helpers.Settings();
-		Program.Settings.Database = Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test";
-		Program.SignInUser = new User { myDataProvider = new DataProvider(Program.Settings.ConnectionString) };
-		FieldInfo help = typeof(Program).GetField("HelpDisplay", Any);
-		help.SetValue(null, Activator.CreateInstance(help.FieldType, true));
-		frmMain form = new frmMain();
-		form.Show();
-		Call(form, "timerStartup_Tick", form, EventArgs.Empty);
-		return form;
-	}
-
-	static User SignIn(string passphrase)
-	{
-		using (frmSignIn signIn = new frmSignIn(Program.SignInUser.myDataProvider, 1))
-		{
-			signIn.Controls["UserName"].Text = "admin";
-			signIn.Controls["Passphrase"].Text = passphrase;
-			Call(signIn, "btnOK_Click", signIn, EventArgs.Empty);
-			return signIn.DialogResult == DialogResult.OK ? signIn.User : null;
-		}
-	}
-
 	[Fact]
 	public void StartsWithCaptionsFromTheLanguageFileAndNobodySignedIn()
 	{

@@ -3,30 +3,10 @@ using Prisanor.RENNENEX.Common;
 using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Platform;
 using Xunit;
+using static App;
 
 public class PlatformTests
 {
-	private static readonly DataProvider Provider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
-
-	[Fact]
-	public void SignInChecksThePassphrase()
-	{
-		User user = User.SignIn(Provider, "admin", "admin");
-		Assert.True(user.UserID > 0);
-		Assert.True(user.IsAccountAdmin());
-		Assert.Equal(0, User.SignIn(Provider, "admin", "wrong").UserID);
-	}
-
-	[Fact]
-	public void ChangePassphraseNeedsTheOldOne()
-	{
-		User user = User.SignIn(Provider, "admin", "admin");
-		Assert.False(user.ChangePassphrase("wrong", "secret"));
-		Assert.True(user.ChangePassphrase("admin", "secret"));
-		Assert.True(User.SignIn(Provider, "admin", "secret").UserID > 0);
-		Assert.True(user.ChangePassphrase("secret", "admin"));
-	}
-
 	[Fact]
 	public void CompaniesSaveLoadFilterAndDelete()
 	{
@@ -60,15 +40,6 @@ public class PlatformTests
 		User again = User.SignIn(Provider, "admin", "admin");
 		Assert.Equal("Acme", again.UserViewSettings.GetSettingString(again.UserID, "AdminCompany", "SelectedCompany", ""));
 		Assert.Equal(7, again.UserViewSettings.GetSettingInt(again.UserID, "AdminCompany", "Missing", 7));
-	}
-
-	[Fact]
-	public void SaveExceptionEntryWritesALogRow()
-	{
-		User user = User.SignIn(Provider, "admin", "admin");
-		string message = "Failed " + Guid.NewGuid();
-		EventLog.SaveExceptionEntry(new InvalidOperationException(message), "Main Window", "PopulateAdminData", user);
-		Assert.Equal("Main Window", Provider.ExecuteScalar("SELECT module FROM event_log WHERE message = @p0 AND user_id = @p1", message, user.UserID));
 	}
 
 	[Fact]

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Platform;
 using Xunit;
+using static App;
 using StatPeriodType = Prisanor.RENNENEX.Platform.Statistic.StatPeriodType;
 
 public class StatisticEntryTests
@@ -21,7 +22,7 @@ public class StatisticEntryTests
 	[Fact]
 	public void SavedEntriesLoadSummedByPeriod()
 	{
-		DataProvider dp = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Environment.GetEnvironmentVariable("RENNENEX_TEST_DATABASE") ?? "rennenex_test", "rennenex", "rennenex"));
+		DataProvider dp = Provider;
 		User user = User.SignIn(dp, "admin", "admin");
 		long companyID = Convert.ToInt64(dp.ExecuteScalar("INSERT INTO companies (account_id, name) VALUES (@p0, @p1) RETURNING company_id", user.AccountID, "Entry test " + Guid.NewGuid()));
 		dp.ExecuteNonQuery("INSERT INTO statistics (company_id, name, abbreviation, period) VALUES (@p0, 'Letters out', 'LO', @p1)", companyID, (int)StatPeriodType.Weekly);

@@ -224,6 +224,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                         }
 
                         mUICompanyList.User = this.User;
+                        // The account's companies as the view's All / Active / Inactive filter shows them.
+                        if (uiComboViewFilter.SelectedValue != null)
+                            this.User.ParentAccount.Companies.LoadAdministrator(this.User, (Prisanor.RENNENEX.Common.ProjectConstants.ShowFilterType)uiComboViewFilter.SelectedValue);
                         mUICompanyList.Companies = this.User.ParentAccount.Companies;
                         btncmdNewCompany.Enabled = true;
                         containerControlCommand1.Enabled = true;
