@@ -250,9 +250,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 		}
         private void ExceptionDialog(Exception ex)
         {
-            // The cast requires the parent to be a Graphs container; hosting the tile anywhere
-            // else makes this throw InvalidCastException while an earlier exception is being
-            // reported.
+            // The dialog takes the colours of the parent Graphs container; a tile hosted elsewhere gets the defaults.
             Graphs g = this.Parent as Graphs ?? new Graphs();
             WindowsClient.Dialogs.frmException frmException = new WindowsClient.Dialogs.frmException(mUser, ex);
             frmException.Office2007CustomColor = g.Office2007CustomColor;

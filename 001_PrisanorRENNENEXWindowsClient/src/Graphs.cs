@@ -26,18 +26,21 @@ namespace Prisanor.RENNENEX.WindowsClient
 			SuspendLayout();
 			while (Controls.Count > 0) Controls[0].Dispose();
 			if (statistics != null)
-				foreach (Statistic stat in statistics)
-				{
-					Graph graph = new Graph(stat);
-					graph.Period = Period;
-					graph.NumOfPeriods = NumOfPeriods;
-					graph.EndDate = EndDate;
-					graph.User = User;
-					graph.MouseDown += (s, e) => SelectGraph((Graph)s);
-					Controls.Add(graph);
-					graph.LoadGraphData();
-				}
+				foreach (Statistic stat in statistics) AddGraph(stat, EndDate);
 			ResumeLayout(true);
+		}
+
+		/// <summary>Adds a tile of the statistic up to the ending date, loaded from the database.</summary>
+		public void AddGraph(Statistic stat, DateTime endDate)
+		{
+			Graph graph = new Graph(stat);
+			graph.Period = Period;
+			graph.NumOfPeriods = NumOfPeriods;
+			graph.EndDate = endDate;
+			graph.User = User;
+			graph.MouseDown += (s, e) => SelectGraph((Graph)s);
+			Controls.Add(graph);
+			graph.LoadGraphData();
 		}
 
 		public void SelectGraph(Graph graph)

@@ -221,7 +221,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			}
 			catch (Exception ex)
 			{
-				MessageBox.Show(this, ex.Message, this.Text);
+				ExceptionDialog(ex);
 			}
 		}
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
 using Janus.Windows.GridEX.EditControls;
 using Prisanor.RENNENEX.Common;
@@ -129,7 +128,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			catch (Exception ex)
 			{
 				lblError.Text = ex.Message;
-				MessageBox.Show(this, ex.Message, Text);
+				using (frmException frmEx = new frmException(mUser, ex)) frmEx.ShowDialog(this);
 				return false;
 			}
 		}
@@ -352,38 +351,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			return grid.CurrentRow == null ? null : grid.CurrentRow.DataRow as T;
 		}
 
-		/// <summary>A small dialog of labelled inputs with OK and Cancel; true on OK.</summary>
+		/// <summary>The administration views' add/edit dialog with this wizard's labels; true on OK.</summary>
 		private bool AskFields(string title, string[] labels, params Control[] inputs)
 		{
-			using (Form form = new Form())
-			{
-				form.Text = title;
-				form.FormBorderStyle = FormBorderStyle.FixedDialog;
-				form.MaximizeBox = form.MinimizeBox = form.ShowInTaskbar = false;
-				form.StartPosition = FormStartPosition.CenterParent;
-				form.ClientSize = new Size(370, 28 * inputs.Length + 52);
-				for (int i = 0; i < inputs.Length; i++)
-				{
-					form.Controls.Add(new Label { Text = WizardText(labels[i]), Bounds = new Rectangle(10, 14 + 28 * i, 110, 20) });
-					inputs[i].SetBounds(125, 12 + 28 * i, 235, 22);
-					form.Controls.Add(inputs[i]);
-				}
-				Button ok = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "OK"), DialogResult = DialogResult.OK, Bounds = new Rectangle(200, 28 * inputs.Length + 18, 75, 24) };
-				Button cancel = new Button { Text = LocalizationFunctions.GetLocalizedText(langID, "Common", "Cancel"), DialogResult = DialogResult.Cancel, Bounds = new Rectangle(285, 28 * inputs.Length + 18, 75, 24) };
-				form.Controls.AddRange(new Control[] { ok, cancel });
-				form.AcceptButton = ok;
-				form.CancelButton = cancel;
+			using (frmAdminRecord form = new frmAdminRecord(langID, title, "Company Wizard", labels, inputs))
 				return form.ShowDialog(this) == DialogResult.OK;
-			}
-		}
-
-		private UIComboBox Choice(object selected, IEnumerable<KeyValuePair<string, object>> items)
-		{
-			UIComboBox combo = new UIComboBox { ComboStyle = ComboStyle.DropDownList };
-			combo.Items.Add("", null);
-			foreach (KeyValuePair<string, object> item in items) combo.Items.Add(item.Key, item.Value);
-			combo.SelectedValue = selected;
-			return combo;
 		}
 
 		private bool AskDelete(string name)
@@ -395,7 +367,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 		private void Try(Action action)
 		{
 			try { action(); }
-			catch (Exception ex) { MessageBox.Show(this, ex.Message, Text); }
+			catch (Exception ex) { using (frmException frmEx = new frmException(mUser, ex)) frmEx.ShowDialog(this); }
 		}
 
 		private void EditEmployee(Employee employee)
@@ -423,22 +395,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			PopulatePostList(gridPostList);
 		}
 
-		/// <summary>Edits the post, or (copy) stores a new post with the source's values as edited.</summary>
+		/// <summary>Edits the post, or (copy) stores a new post with the source's values as edited, in the dialog of Administration > Posts.</summary>
 		private void EditPost(Post source, bool copy)
 		{
-			Post post = copy ? new Post() : source;
-			Employee current = source.CurrentEmployee;
-			List<KeyValuePair<string, object>> employees = new List<KeyValuePair<string, object>>();
-			object selected = null;
-			for (int i = 0; i < muiEmployees.Count; i++)
-			{
-				employees.Add(new KeyValuePair<string, object>(muiEmployees[i].EmployeeName, muiEmployees[i].Employee));
-				if (current != null && muiEmployees[i].Employee.EmployeeID == current.EmployeeID) selected = muiEmployees[i].Employee;
-			}
-			TextBox title = new TextBox { Text = source.Title };
-			UIComboBox employee = Choice(selected, employees);
-			if (!AskFields(uiPanelStep4.Text, new[] { "lblPostTitle", "lblPostEmployee" }, title, employee) || title.Text.Trim().Length == 0) return;
-			Try(() => post.Save(mUser, mTempCompany.CompanyID, title.Text.Trim(), employee.SelectedValue as Employee));
+			using (Views.AdminPostsView view = new Views.AdminPostsView { User = mUser, Company = mTempCompany, Visible = false, Parent = this })
+				view.EditPost(source, copy);
 			PopulatePostList(gridPostList);
 		}
 
@@ -465,28 +426,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			PopulateStatisticList(gridStatisticList);
 		}
 
-		/// <summary>Edits the statistic, or (copy) stores a new statistic with the source's settings as edited.</summary>
+		/// <summary>Edits the statistic, or (copy) stores a new statistic with the source's settings as edited, in the dialog of Administration > Statistics.</summary>
 		private void EditStatistic(Statistic source, bool copy)
 		{
-			Statistic statistic = source;
-			if (copy)
-			{
-				statistic = new Statistic { NumberPrefix = source.NumberPrefix, DecimalPlaces = source.DecimalPlaces, UpsideDown = source.UpsideDown, UnitType = source.UnitType, GraphType = source.GraphType };
-			}
-			List<KeyValuePair<string, object>> periods = new List<KeyValuePair<string, object>>(), posts = new List<KeyValuePair<string, object>>();
-			foreach (StatPeriodType period in new[] { StatPeriodType.Daily, StatPeriodType.Weekly, StatPeriodType.BiWeekly, StatPeriodType.SemiMonthly, StatPeriodType.Monthly, StatPeriodType.Quarterly, StatPeriodType.Yearly })
-				periods.Add(new KeyValuePair<string, object>(LocalizationFunctions.GetLocalizedText(langID, "Common", "Period." + period), period));
-			for (int i = 0; i < muiPosts.Count; i++) posts.Add(new KeyValuePair<string, object>(muiPosts[i].Title, muiPosts[i].PostID));
-			TextBox name = new TextBox { Text = source.Name }, abbreviation = new TextBox { Text = source.Abbreviation };
-			UIComboBox periodChoice = Choice(source.Period, periods), postChoice = Choice(source.PostID, posts);
-			if (!AskFields(uiPanelStep5.Text, new[] { "lblStatisticName", "lblAbbreviation", "lblPeriod", "lblStatisticPost" }, name, abbreviation, periodChoice, postChoice)
-				|| name.Text.Trim().Length == 0 || periodChoice.SelectedValue == null) return;
-			statistic.CompanyID = mTempCompany.CompanyID;
-			statistic.Name = name.Text.Trim();
-			statistic.Abbreviation = abbreviation.Text.Trim();
-			statistic.Period = (StatPeriodType)periodChoice.SelectedValue;
-			statistic.PostID = postChoice.SelectedValue == null ? 0 : (long)postChoice.SelectedValue;
-			Try(() => statistic.Save(mUser));
+			Statistic statistic = !copy ? source : new Statistic { Name = source.Name, Abbreviation = source.Abbreviation, Period = source.Period, PostID = source.PostID,
+				NumberPrefix = source.NumberPrefix, DecimalPlaces = source.DecimalPlaces, UpsideDown = source.UpsideDown, UnitType = source.UnitType, GraphType = source.GraphType };
+			using (Views.AdminStatisticsView view = new Views.AdminStatisticsView { User = mUser, Company = mTempCompany, Visible = false, Parent = this })
+				view.EditStatistic(statistic);
 			PopulateStatisticList(gridStatisticList);
 		}
 

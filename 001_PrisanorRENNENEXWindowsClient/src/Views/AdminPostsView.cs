@@ -41,12 +41,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             if (item != null) EditPost(item.Post);
         }
 
-        /// <summary>The title and the employee posted from now on (none ends the present posting).</summary>
-        private void EditPost(Post post)
+        /// <summary>The title and the employee posted from now on (none ends the present posting); a copy stores them as a new post.</summary>
+        internal void EditPost(Post source, bool copy = false)
         {
             if (!CanLoad) return;
+            Post post = copy ? new Post() : source;
             mCompany.Employees.GetByCompany(User, mCompany, ProjectConstants.ShowFilterType.ShowActiveOnly);
-            Employee current = post.CurrentEmployee;
+            Employee current = source.CurrentEmployee;
             List<object> employees = new List<object> { LocalizationFunctions.GetLocalizedText(LangID, "Common", "Text.None"), null };
             object selected = null;
             foreach (Employee employee in mCompany.Employees)
@@ -55,7 +56,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                 employees.Add(employee);
                 if (current != null && current.EmployeeID == employee.EmployeeID) selected = employee;
             }
-            TextBox title = new TextBox { Text = post.Title };
+            TextBox title = new TextBox { Text = source.Title };
             Janus.Windows.EditControls.UIComboBox employeeChoice = Choice(selected, employees.ToArray());
             if (Ask("Post", new[] { "lblPostTitle", "lblPostEmployee" }, title, employeeChoice) && title.Text.Trim().Length > 0)
                 Change(() => post.Save(User, mCompany.CompanyID, title.Text.Trim(), employeeChoice.SelectedValue as Employee));

@@ -70,21 +70,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 
         private void LoadGraphs()
         {
-            mGraphs.SuspendLayout();
-            while (mGraphs.Controls.Count > 0)
-                mGraphs.Controls[0].Dispose();
+            mGraphs.User = User;
+            mGraphs.Period = mPeriod;
+            mGraphs.NumOfPeriods = mNumPeriods;
+            mGraphs.LoadGraphs(null);
             for (int i = 0; i < 4; i++)
                 if (mStatistics[i] != null && User != null && User.UserID != 0)
-                {
-                    Graph graph = new Graph(mStatistics[i]);
-                    graph.Period = mPeriod;
-                    graph.NumOfPeriods = mNumPeriods;
-                    graph.EndDate = mEndingDates[i];
-                    graph.User = User;
-                    mGraphs.Controls.Add(graph);
-                    graph.LoadGraphData();
-                }
-            mGraphs.ResumeLayout(true);
+                    mGraphs.AddGraph(mStatistics[i], mEndingDates[i]);
         }
     }
 }
