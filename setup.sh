@@ -9,7 +9,8 @@ if [ -n "$need" ]; then
 	DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $need >/dev/null
 fi
 # The stand-in printer: a default CUPS queue that writes each printed job as a PDF into ~/PDF.
-pgrep -x cupsd >/dev/null || { cupsd; sleep 1; }
+pgrep -x cupsd >/dev/null || cupsd
+for i in 1 2 3 4 5 6 7 8 9 10; do lpstat -r >/dev/null 2>&1 && break; sleep 1; done
 lpstat -p PDF >/dev/null 2>&1 || { lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd && lpadmin -d PDF; }
 pg_lsclusters -h | grep -q online || pg_ctlcluster "$(pg_lsclusters -h | awk 'NR==1{print $1}')" main start
 su postgres -c "psql -tAc \"SELECT 1 FROM pg_roles WHERE rolname='rennenex'\"" | grep -q 1 ||
