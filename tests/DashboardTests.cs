@@ -18,12 +18,12 @@ public class DashboardTests
 {
 	static string[] Rows(frmMain form, string grid) { return ((IList)Get<GridEX>(form, grid).DataSource).Cast<object>().Select(o => (string)o.GetType().GetProperty("Text").GetValue(o)).ToArray(); }
 
-	/// <summary>Starts the main window signed in as admin, with a new company whose post "Director" the admin's employee holds,
-	/// a junior post "Clerk" and its statistic "Letters out", and chooses the company.</summary>
-	internal static frmMain Start(out User admin, out Company company, out Statistic stat)
+	/// <summary>Runs the test on the main window signed in as admin, with a new company whose post "Director" the admin's
+	/// employee holds, a junior post "Clerk" and its statistic "Letters out", the company chosen; then closes and deletes them.</summary>
+	internal static void OnDashboard(Action<frmMain, User, Company, Statistic> test)
 	{
-		admin = User.SignIn(Provider, "admin", "admin");
-		company = new Company { Name = "Dashboard " + Guid.NewGuid(), myDataProvider = admin.myDataProvider };
+		User admin = User.SignIn(Provider, "admin", "admin");
+		Company company = new Company { Name = "Dashboard " + Guid.NewGuid(), myDataProvider = admin.myDataProvider };
 		company.Save(admin);
 		Employee employee = new Employee();
 		employee.Save(admin, company.CompanyID, "Ann Admin");
@@ -32,21 +32,28 @@ public class DashboardTests
 		senior.Save(admin, company.CompanyID, "Director", employee);
 		junior.Save(admin, company.CompanyID, "Clerk", null);
 		admin.myDataProvider.ExecuteNonQuery("UPDATE posts SET parent_post_id = @p0 WHERE post_id = @p1", senior.PostID, junior.PostID);
-		stat = new Statistic { CompanyID = company.CompanyID, PostID = junior.PostID, Name = "Letters out" };
+		Statistic stat = new Statistic { CompanyID = company.CompanyID, PostID = junior.PostID, Name = "Letters out" };
 		stat.Save(admin);
 		frmMain form = App.Start();
 		Call(form, "SignInAs", SignIn("admin"));
 		UIComboBox combo = Get<UIComboBox>(form, "uicomboDashboardCompanies");
 		string name = company.Name;
 		combo.SelectedItem = combo.Items.First(i => i.Text == name);
-		return form;
+		try
+		{
+			test(form, admin, company, stat);
+		}
+		finally
+		{
+			form.Dispose();
+			company.Delete(admin);
+		}
 	}
 
 	[Fact]
 	public void ChoosingTheCompanyFillsTheListsAndSelectingAStatisticGraphsIt()
 	{
-		frmMain form = Start(out User admin, out Company company, out Statistic stat);
-		try
+		OnDashboard((form, admin, company, stat) =>
 		{
 			Assert.Equal(new[] { "Director" }, Rows(form, "gridMyPostsList"));
 			Assert.Equal(new[] { "Clerk" }, Rows(form, "gridMyJuniorsPostList"));
@@ -60,19 +67,13 @@ public class DashboardTests
 			Assert.Equal("Clerk", Get<BattlePlanView>(form, "battlePlanViewDashboard").Post.Title);
 			Get<Janus.Windows.GridEX.EditControls.EditBox>(form, "editBoxPostListFilter").Text = "cl";
 			Assert.Equal(1, Get<GridEX>(form, "gridAllPostList").RowCount);
-		}
-		finally
-		{
-			form.Dispose();
-			company.Delete(admin);
-		}
+		});
 	}
 
 	[Fact]
 	public void PrintWritesTheReportWithItsRowsToThePdfPrinter()
 	{
-		frmMain form = Start(out User admin, out Company company, out Statistic stat);
-		try
+		OnDashboard((form, admin, company, stat) =>
 		{
 			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
 			Call(form, "SelectCentrePanel", Get<Janus.Windows.UI.Dock.UIPanel>(form, "uipanelDashboardReports"));
@@ -83,26 +84,17 @@ public class DashboardTests
 			for (int i = 0; i < 60 && !text.Contains("Letters out"); i++)
 			{
 				System.Threading.Thread.Sleep(500);
-				foreach (string file in Directory.GetFiles(folder).Except(old))
-				{
-					System.Diagnostics.Process pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true });
-					text += pdftotext.StandardOutput.ReadToEnd();
-				}
+				text = string.Concat(Directory.GetFiles(folder).Except(old).Select(file => System.Diagnostics.Process.Start(
+					new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd()));
 			}
 			Assert.Contains("Letters out", text);
-		}
-		finally
-		{
-			form.Dispose();
-			company.Delete(admin);
-		}
+		});
 	}
 
 	[Fact]
 	public void NewGroupSavedInItsDialogIsListedAndSelectingItGraphsItsStatistics()
 	{
-		frmMain form = Start(out User admin, out Company company, out Statistic stat);
-		try
+		OnDashboard((form, admin, company, stat) =>
 		{
 			Get<UIRadioButton>(form, "uiradioDashboardAllGroups").Checked = true;
 			Answer<frmStatisticGroup>(dialog =>
@@ -113,19 +105,13 @@ public class DashboardTests
 			}, () => Get<Janus.Windows.EditControls.UIButton>(form, "uiDashboardNewGroup").PerformClick());
 			Assert.Equal(new[] { "Output" }, Rows(form, "gridGroupsList"));
 			Assert.Equal(stat.StatisticID, Assert.Single(Get<GraphsView>(form, "graphsViewDashboard").Statistics).StatisticID);
-		}
-		finally
-		{
-			form.Dispose();
-			company.Delete(admin);
-		}
+		});
 	}
 
 	[Fact]
 	public void ComparisonDrawsFourStatisticsAndAChangedEndingDateMovesOne()
 	{
-		frmMain form = Start(out User admin, out Company company, out Statistic stat);
-		try
+		OnDashboard((form, admin, company, stat) =>
 		{
 			foreach (string name in new[] { "Calls", "Sales", "Visits" })
 				new Statistic { CompanyID = company.CompanyID, Name = name }.Save(admin);
@@ -138,11 +124,6 @@ public class DashboardTests
 			Assert.Equal(new[] { "Calls", "Letters out", "Sales", "Visits" }, Graphs().Select(g => g.Statistic.Name));
 			Get<DateTimePicker[]>(controls, "dateEndings")[2].Value = new DateTime(2024, 6, 30);
 			Assert.Equal(new[] { false, false, true, false }, Graphs().Select(g => g.EndDate < new DateTime(2024, 7, 7)));
-		}
-		finally
-		{
-			form.Dispose();
-			company.Delete(admin);
-		}
+		});
 	}
 }

@@ -56,8 +56,7 @@ public class GraphTests
 	[Fact]
 	public void StatisticPropertiesRenamesTheTilesStatistic()
 	{
-		frmMain form = DashboardTests.Start(out User admin, out Company company, out Statistic stat);
-		try
+		DashboardTests.OnDashboard((form, admin, company, stat) =>
 		{
 			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
 			Graph graph = Get<Control>(form, "graphsViewDashboard").Controls[0].Controls.OfType<Graph>().Single();
@@ -69,11 +68,6 @@ public class GraphTests
 			}, () => ((ToolStripMenuItem)graph.ContextMenuStrip.Items["menuStatisticProperties"]).PerformClick());
 			Assert.Equal("Letters sent", Get<string[]>(graph, "strStatistic")[0]);
 			Assert.Equal("Letters sent", Provider.ExecuteScalar("SELECT name FROM statistics WHERE statistic_id = @p0", stat.StatisticID));
-		}
-		finally
-		{
-			form.Dispose();
-			company.Delete(admin);
-		}
+		});
 	}
 }
