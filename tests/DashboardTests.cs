@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX;
@@ -81,13 +83,24 @@ public class DashboardTests
 			Directory.CreateDirectory(folder);
 			string[] old = Directory.GetFiles(folder);
 			Call(form, "cmdPrint_Click", form, null);
-			for (int i = 0; i < 60 && !text.Contains("Letters out"); i++)
+			for (int i = 0; i < 60 && !text.Contains(">Letters<"); i++)
 			{
 				System.Threading.Thread.Sleep(500);
 				text = string.Concat(Directory.GetFiles(folder).Except(old).Select(file => System.Diagnostics.Process.Start(
-					new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd()));
+					new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd()));
 			}
-			Assert.Contains("Letters out", text);
+			// A word's box in points, xMin, yMin, xMax, yMax; the 1-inch margins put the grid's top-left corner at (72, 72).
+			double[] Box(string word)
+			{
+				Match m = Regex.Match(text, "xMin=\"([\\d.]+)\" yMin=\"([\\d.]+)\" xMax=\"([\\d.]+)\" yMax=\"([\\d.]+)\">" + word + "<");
+				return Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
+			}
+			double[] header = Box("Statistic"), value = Box("Letters");
+			double line = value[1] - header[1], pageWidth = double.Parse(Regex.Match(text, "page width=\"([\\d.]+)\"").Groups[1].Value, CultureInfo.InvariantCulture);
+			Assert.InRange(header[1], 72, 72 + line);
+			Assert.InRange(value[0], 72, Box("Weekly")[0]);
+			Assert.InRange(value[1], 72 + line, 72 + 2 * line);
+			Assert.InRange(Box("Trend")[2], 72, pageWidth - 72);
 		});
 	}
 

@@ -488,7 +488,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 			if (m_printDoc == null)
 			{
 				m_printDoc = new PrintDocument();
-				m_printDoc.DefaultPageSettings.Landscape = true;
+				// Landscape as the sheet turned: Mono asks CUPS for "landscape" as well, which turns every page after the first once more.
+				PaperSize paper = m_printDoc.DefaultPageSettings.PaperSize;
+				m_printDoc.DefaultPageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
 				m_printDoc.PrintPage += m_printDoc_PrintPage;
 			}
 			try

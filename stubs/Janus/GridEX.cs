@@ -390,11 +390,17 @@ namespace Janus.Windows.GridEX
 
 		int LineHeight { get { return GridEX.Font.Height + 6; } }
 
+		/// <summary>The grid's part of the page: within the margins, below the page header and above the page footer, each a line at its distance from the page's edge.</summary>
+		Rectangle Body(Rectangle page, Rectangle margins)
+		{
+			return Rectangle.FromLTRB(margins.Left, Math.Max(margins.Top, page.Top + HeaderDistance + LineHeight), margins.Right, Math.Min(margins.Bottom, page.Bottom - FooterDistance - LineHeight));
+		}
+
 		public void PrepareDocument()
 		{
 			Rectangle b = DefaultPageSettings.Bounds;
 			Margins m = DefaultPageSettings.Margins;
-			mRowsPerPage = Math.Max(1, (b.Height - m.Top - m.Bottom) / LineHeight - 1);
+			mRowsPerPage = Math.Max(1, Body(b, Rectangle.FromLTRB(m.Left, m.Top, b.Right - m.Right, b.Bottom - m.Bottom)).Height / LineHeight - 1);
 			TotalPages = Math.Max(1, (GridEX.RowCount + mRowsPerPage - 1) / mRowsPerPage);
 			Page = 1;
 			mNextRow = 0;
@@ -406,10 +412,12 @@ namespace Janus.Windows.GridEX
 		{
 			base.OnPrintPage(e);
 			Graphics g = e.Graphics;
+			// Hundredths of an inch as points scaled by 0.72: Mono's printer graphics place text in points, whatever the page unit.
+			g.PageUnit = GraphicsUnit.Point;
+			g.ScaleTransform(0.72f, 0.72f);
 			Font font = GridEX.Font;
-			Rectangle r = e.MarginBounds;
-			// NoClip: under Mono a printer's graphics clip a layout rectangle at other coordinates than the text, which hides it.
-			StringFormat left = new StringFormat(StringFormatFlags.NoClip | StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
+			Rectangle r = Body(e.PageBounds, e.MarginBounds);
+			StringFormat left = new StringFormat(StringFormatFlags.NoWrap) { Trimming = StringTrimming.EllipsisCharacter };
 			StringFormat center = new StringFormat(left) { Alignment = StringAlignment.Center }, right = new StringFormat(left) { Alignment = StringAlignment.Far };
 			int top = e.PageBounds.Top + HeaderDistance, bottom = e.PageBounds.Bottom - FooterDistance - font.Height;
 			g.DrawString(PageHeaderCenter ?? "", font, Brushes.Black, new RectangleF(r.Left, top, r.Width, font.Height), center);

@@ -14,7 +14,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 {
 	/// <summary>
 	/// Prints a battle plan (a heading, then each section's numbered targets with a status box), on paper through a
-	/// preview or to a PDF file. Units are hundredths of an inch.
+	/// print dialog or to a PDF file. Units are hundredths of an inch.
 	/// </summary>
 	public class BattleplanPrinting : Component
 	{
@@ -28,7 +28,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 		{
 			container.Add(this);
 			mDocument.BeginPrint += (s, e) => mRow = 0;
-			mDocument.PrintPage += (s, e) => e.HasMorePages = DrawPage(e.Graphics, e.MarginBounds);
+			mDocument.PrintPage += (s, e) =>
+			{
+				// Hundredths of an inch as points scaled by 0.72: Mono's printer graphics place text in points, whatever the page unit.
+				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+				e.HasMorePages = DrawPage(e.Graphics, e.MarginBounds);
+			};
 		}
 
 		public User User { get; set; }
@@ -40,8 +46,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 			mHeading = heading;
 			mTargets = targets;
 			mDocument.DocumentName = heading.Split('\n')[0];
-			using (PrintPreviewDialog dialog = new PrintPreviewDialog { Document = mDocument, Width = 800, Height = 900 })
-				dialog.ShowDialog();
+			using (PrintDialog dialog = new PrintDialog { Document = mDocument, UseEXDialog = true })
+				if (dialog.ShowDialog() == DialogResult.OK) mDocument.Print();
 		}
 
 		/// <summary>Each Letter page is drawn at 200 dpi and placed as an image.</summary>
@@ -93,13 +99,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 				UIBPTarget t = mTargets[mRow];
 				bool header = t.Section != section;
 				SizeF size = g.MeasureString(t.Target, mFont, r.Width - 80);
-				float height = size.Height + (header ? mBold.GetHeight(g) + 12 : 0);
+				float height = size.Height + (header ? mBold.Height + 12 : 0);
 				if (y + height > r.Bottom && y > r.Top) return true;
 				if (header)
 				{
 					y += 8;
 					g.DrawString(t.Section, mBold, Brushes.Black, r.Left, y);
-					y += mBold.GetHeight(g) + 4;
+					y += mBold.Height + 4;
 					section = t.Section;
 				}
 				g.DrawString(t.TargetNumber + ".", mFont, Brushes.Black, r.Left + 15, y);

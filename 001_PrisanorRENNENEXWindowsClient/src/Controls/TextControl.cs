@@ -134,47 +134,59 @@ namespace NorvoZo
 			}
 		}
 
-		/// <summary>A print document that prints the pages on paper of the page size.</summary>
+		/// <summary>A print document that prints the pages on paper of the page size, each the picture that Save as PDF draws: Mono's
+		/// printer graphics size and place text unlike their lines.</summary>
 		public PrintDocument CreatePrintDocument()
 		{
 			PrintDocument doc = new PrintDocument();
 			List<List<Line>> pages = null;
+			float dpi = 0;
 			int next = 0;
-			doc.DefaultPageSettings.PaperSize = new PaperSize("Document", Math.Min(mPageSize.Width, mPageSize.Height), Math.Max(mPageSize.Width, mPageSize.Height));
-			doc.DefaultPageSettings.Landscape = Landscape;
+			// A landscape page is a turned sheet, not Landscape: Mono asks CUPS for "landscape" too, which turns pages after the first.
+			doc.DefaultPageSettings.PaperSize = new PaperSize("Document", mPageSize.Width, mPageSize.Height);
 			doc.DefaultPageSettings.Margins = mMargins;
 			doc.BeginPrint += (s, e) => { pages = null; next = 0; };
 			doc.PrintPage += (s, e) =>
 			{
-				e.Graphics.PageUnit = GraphicsUnit.Pixel;
-				if (pages == null) pages = Paginate(e.Graphics);
-				DrawPage(e.Graphics, pages[next++]);
+				if (pages == null) pages = Paginate(out dpi);
+				using (Bitmap page = PagePicture(pages[next++], dpi)) e.Graphics.DrawImage(page, e.PageBounds);
 				e.HasMorePages = next < pages.Count;
 			};
 			return doc;
+		}
+
+		/// <summary>The pages laid out at the screen's resolution, which dpi receives.</summary>
+		private List<List<Line>> Paginate(out float dpi)
+		{
+			using (Bitmap measure = new Bitmap(1, 1))
+			using (Graphics g = Graphics.FromImage(measure)) { dpi = g.DpiX; return Paginate(g); }
+		}
+
+		/// <summary>The page drawn as a picture at twice the screen resolution.</summary>
+		private Bitmap PagePicture(List<Line> page, float dpi)
+		{
+			Bitmap bmp = new Bitmap((int)(mPageSize.Width * dpi / 50), (int)(mPageSize.Height * dpi / 50));
+			using (Graphics g = Graphics.FromImage(bmp))
+			{
+				g.Clear(Color.White);
+				g.ScaleTransform(2, 2);
+				g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
+				DrawPage(g, page);
+			}
+			return bmp;
 		}
 
 		/// <summary>Writes the pages to a PDF file, each page drawn as a picture at twice the screen resolution.</summary>
 		public void SaveAsPdf(string path)
 		{
 			using (PdfSharp.Pdf.PdfDocument pdf = new PdfSharp.Pdf.PdfDocument())
-			using (Bitmap measure = new Bitmap(1, 1))
 			{
-				List<List<Line>> pages;
 				float dpi;
-				using (Graphics mg = Graphics.FromImage(measure)) { pages = Paginate(mg); dpi = mg.DpiX; }
-				foreach (List<Line> page in pages)
+				foreach (List<Line> page in Paginate(out dpi))
 				{
-					using (Bitmap bmp = new Bitmap((int)(mPageSize.Width * dpi / 50), (int)(mPageSize.Height * dpi / 50)))
+					using (Bitmap bmp = PagePicture(page, dpi))
 					using (MemoryStream ms = new MemoryStream())
 					{
-						using (Graphics g = Graphics.FromImage(bmp))
-						{
-							g.Clear(Color.White);
-							g.ScaleTransform(2, 2);
-							g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAlias;
-							DrawPage(g, page);
-						}
 						bmp.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
 						ms.Position = 0;
 						PdfSharp.Pdf.PdfPage p = pdf.AddPage();
