@@ -68,10 +68,11 @@ namespace Janus.Windows.UI.Dock
 		}
 	}
 
-	public abstract class UIPanelBase : Control, ISupportInitialize
+	public abstract class UIPanelBase : Control, ISupportInitialize, IMessageFilter
 	{
 		const int StripWidth = 24;
 		readonly CaptionBar mBar;
+		CaptionBar mStrip;
 		bool mClosed, mShown = true, mAutoHide, mPopped;
 		InheritableBoolean mCaptionVisible;
 		internal UIPanelManager mManager;
@@ -133,14 +134,48 @@ namespace Janus.Windows.UI.Dock
 			if (collapsed) { mBar.Bounds = ClientRectangle; mBar.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right; mBar.BringToFront(); }
 			else { mBar.Height = 22; mBar.SendToBack(); }
 			mBar.Invalidate();
+			mStrip?.Invalidate();
 		}
 
+		/// <summary>Opens a collapsed auto-hide panel over the content beside it, a strip keeping its docked place, or closes it back into its place.</summary>
 		internal void ToggleAutoHide()
 		{
 			if (!mAutoHide || Group != null) return;
 			mPopped = !mPopped;
-			Width = mPopped ? (TileLength > 0 ? TileLength : 200) : StripWidth;
+			Control parent = Parent;
+			if (mPopped)
+			{
+				mStrip = new CaptionBar(this) { Dock = Dock, Width = StripWidth };
+				parent.Controls.Add(mStrip);
+				parent.Controls.SetChildIndex(mStrip, parent.Controls.GetChildIndex(this));
+				Rectangle strip = Bounds;
+				int width = TileLength > 0 ? TileLength : 200;
+				bool right = Dock == DockStyle.Right;
+				Dock = DockStyle.None;
+				Bounds = new Rectangle(right ? strip.Left - width : strip.Right, strip.Top, width, strip.Height);
+				Anchor = AnchorStyles.Top | AnchorStyles.Bottom | (right ? AnchorStyles.Right : AnchorStyles.Left);
+				BringToFront();
+				Application.AddMessageFilter(this);
+			}
+			else
+			{
+				Application.RemoveMessageFilter(this);
+				parent.Controls.SetChildIndex(this, parent.Controls.GetChildIndex(mStrip));
+				Dock = mStrip.Dock;
+				mStrip.Dispose();
+				mStrip = null;
+				Width = StripWidth;
+			}
 			UpdateBar();
+		}
+
+		// A mouse button pressed elsewhere in the form closes an opened auto-hide panel.
+		bool IMessageFilter.PreFilterMessage(ref Message m)
+		{
+			const int WM_LBUTTONDOWN = 0x201, WM_RBUTTONDOWN = 0x204, WM_MBUTTONDOWN = 0x207;
+			Control c = m.Msg == WM_LBUTTONDOWN || m.Msg == WM_RBUTTONDOWN || m.Msg == WM_MBUTTONDOWN ? FromChildHandle(m.HWnd) : null;
+			if (c != null && c != this && c != mStrip && !Contains(c) && c.FindForm() == FindForm()) ToggleAutoHide();
+			return false;
 		}
 
 		void Collapse()
@@ -153,6 +188,12 @@ namespace Janus.Windows.UI.Dock
 		{
 			if (Collapsed && width != StripWidth) { TileLength = width; width = StripWidth; }
 			base.SetBoundsCore(x, y, width, height, specified);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) Application.RemoveMessageFilter(this);
+			base.Dispose(disposing);
 		}
 
 		public void BeginInit() { mInit = true; }

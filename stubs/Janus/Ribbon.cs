@@ -330,6 +330,8 @@ namespace Janus.Windows.Ribbon
 		readonly List<Ribbon> mMerged = new List<Ribbon>();
 		int mItemRows = 3;
 		bool mBuilt;
+		Office2007ColorScheme mScheme = Office2007ColorScheme.Custom;
+		Color mCustomColor;
 
 		public Ribbon()
 		{
@@ -348,14 +350,26 @@ namespace Janus.Windows.Ribbon
 		public List<RibbonTab> Tabs { get; private set; }
 		public JanusSuperTip SuperTipComponent { get; private set; }
 		public bool HandlesTitleBar { get; set; }
-		public Office2007ColorScheme Office2007ColorScheme { get; set; }
-		public Color Office2007CustomColor { get { return mQuick.BackColor; } set { mQuick.BackColor = value.IsEmpty ? SystemColors.Control : value; } }
+		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; mQuick.BackColor = SchemeColor(value, mCustomColor); } }
+		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; mQuick.BackColor = SchemeColor(mScheme, value); } }
 		public string SettingsKey { get; set; }
 		public Font TitleBarFont { get; set; }
 		public int ItemRows { get { return mItemRows; } set { mItemRows = Math.Max(1, value); if (mBuilt) Build(); } }
 		public event CommandEventHandler CommandClick;
 
 		internal void OnCommandClick(CommandEventArgs e) { CommandClick?.Invoke(this, e); }
+
+		/// <summary>The colour a scheme paints the ribbon and the status bar: a named scheme its own, Custom the custom colour.</summary>
+		internal static Color SchemeColor(Office2007ColorScheme scheme, Color custom)
+		{
+			switch (scheme)
+			{
+				case Office2007ColorScheme.Blue: return Color.FromArgb(191, 219, 255);
+				case Office2007ColorScheme.Silver: return Color.FromArgb(208, 212, 221);
+				case Office2007ColorScheme.Black: return Color.FromArgb(83, 83, 83);
+				default: return custom.IsEmpty ? SystemColors.Control : custom;
+			}
+		}
 
 		public void MergeRibbon(Ribbon ribbon)
 		{
@@ -407,6 +421,8 @@ namespace Janus.Windows.Ribbon
 		readonly FlowLayoutPanel mLeft = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
 		readonly FlowLayoutPanel mRight = new FlowLayoutPanel { Dock = DockStyle.Right, AutoSize = true, WrapContents = false };
 		bool mBuilt;
+		Office2007ColorScheme mScheme = Office2007ColorScheme.Custom;
+		Color mCustomColor;
 
 		public RibbonStatusBar()
 		{
@@ -424,8 +440,8 @@ namespace Janus.Windows.Ribbon
 		public CommandCollection RightPanelCommands { get; private set; }
 		public JanusSuperTip SuperTipComponent { get; private set; }
 		public Size ImageSize { get; set; }
-		public Office2007ColorScheme Office2007ColorScheme { get; set; }
-		public Color Office2007CustomColor { get { return BackColor; } set { BackColor = value.IsEmpty ? SystemColors.Control : value; } }
+		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; BackColor = Ribbon.SchemeColor(value, mCustomColor); } }
+		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; BackColor = Ribbon.SchemeColor(mScheme, value); } }
 		public bool ShowToolTips { get; set; }
 		public bool UseCompatibleTextRendering { get; set; }
 
