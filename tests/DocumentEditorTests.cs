@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Reflection;
+using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.Ribbon;
 using NorvoZo;
@@ -47,6 +48,52 @@ public class DocumentEditorTests
 			Assert.True(text.SelectionFont.Bold);
 			text.Select(7, 1);
 			Assert.False(text.SelectionFont.Bold);
+		}
+	}
+
+	[Fact]
+	public void TwoColourChoicesAtAClickKeepTheEditorRunningAndTheSavedTextHoldsTheColour()
+	{
+		User user = User.SignIn(Provider, "admin", "admin");
+		Post post = NewPost(user, out Company company);
+		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, null))
+		{
+			editor.Show();
+			TextControl text = Field<TextControl>(editor, "textDocument");
+			text.Text = "Hello world";
+			Application.DoEvents();
+			// Mouse and keys as the window system hands them to the text box (button down 0x201, up 0x202, character 0x102);
+			// the click is on the left half of "world"'s first letter, nothing selected.
+			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+			Action<int, int, Point> send = (message, w, at) => wndProc.Invoke(text, new object[] { Message.Create(text.Handle, message, (IntPtr)w, (IntPtr)(at.Y << 16 | at.X)) });
+			Point before = text.GetPositionFromCharIndex(6) + new Size(1, 4);
+			bool failed = false;
+			for (int i = 0; i < 2; i++)
+			{
+				// Later than a double click would come.
+				System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime + 1);
+				send(0x201, 1, before);
+				send(0x202, 0, before);
+				Assert.Equal(6, text.SelectionStart);
+				Assert.Equal(0, text.SelectionLength);
+				// The colour dialog is answered with the colour it offers (the button's, red); an error dialog fails the test.
+				Answer<frmException>(error => { failed = true; error.Close(); }, () => Answer<Form>(dialog => dialog.DialogResult = DialogResult.OK, Field<UIButton>(editor, "uiColorFore").PerformClick));
+			}
+			Assert.False(failed);
+			foreach (char c in "big ") send(0x102, c, Point.Empty);
+			editor.Document.Name = "Colours";
+			Run(editor, "btncmdSaveDocument");
+		}
+		Documents documents = new Documents();
+		documents.Load(user, post);
+		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, Assert.Single(documents)))
+		{
+			TextControl text = Field<TextControl>(editor, "textDocument");
+			Assert.Equal("Hello big world", text.Text.TrimEnd('\n'));
+			text.Select(6, 3);
+			Assert.Equal(Color.Red.ToArgb(), text.SelectionColor.ToArgb());
+			text.Select(10, 5);
+			Assert.Equal(Color.Black.ToArgb(), text.SelectionColor.ToArgb());
 		}
 	}
 

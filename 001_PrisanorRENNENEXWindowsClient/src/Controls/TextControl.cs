@@ -66,6 +66,11 @@ namespace NorvoZo
 				Width = RightMargin = Math.Max(50, (int)((mPageSize.Width - mMargins.Left - mMargins.Right) * g.DpiX / 100));
 		}
 
+		/// <summary>A click leaves Mono's caret on the run that begins at it, past the empty run that a colour set on the empty selection leaves there;
+		/// a colour or font set on the empty selection then moves the caret to the next run, none after the line's last (SelectionColor throws).
+		/// Placed again as Select places it, the caret sits on the run that ends at it.</summary>
+		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); if (SelectionLength == 0) Select(SelectionStart, 0); }
+
 		private static readonly StringFormat Typographic = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces };
 
 		private class Piece { public string Text; public Font Font; public Color Fore; public float X, Width; }

@@ -245,12 +245,19 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 		private void uiColor_Click(object sender, EventArgs e)
 		{
-			bool fore = sender == uiColorFore;
-			using (ColorDialog dialog = new ColorDialog { Color = fore ? uiColorFore.ForeColor : uiColorBack.BackColor })
+			try
 			{
-				if (dialog.ShowDialog(this) != DialogResult.OK) return;
-				if (fore) textDocument.SelectionColor = uiColorFore.ForeColor = dialog.Color;
-				else textDocument.SelectionBackColor = uiColorBack.BackColor = dialog.Color;
+				bool fore = sender == uiColorFore;
+				using (ColorDialog dialog = new ColorDialog { Color = fore ? uiColorFore.ForeColor : uiColorBack.BackColor })
+				{
+					if (dialog.ShowDialog(this) != DialogResult.OK) return;
+					if (fore) textDocument.SelectionColor = uiColorFore.ForeColor = dialog.Color;
+					else textDocument.SelectionBackColor = uiColorBack.BackColor = dialog.Color;
+				}
+			}
+			catch (Exception ex)
+			{
+				ExceptionDialog(ex);
 			}
 		}
 
