@@ -313,6 +313,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 			return b;
 		}
 
+		/// <summary>The graph as Save to JPG draws it: at least 1024 pixels wide, in the tile's proportions.</summary>
+		public Bitmap RenderPicture()
+		{
+			int width = Math.Max(Width, 1024);
+			return Render(width, width * Height / Math.Max(Width, 1), false);
+		}
+
 		protected override void OnPaint(PaintEventArgs e)
 		{
 			base.OnPaint(e);
@@ -478,7 +485,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 		{
 			using (SaveFileDialog dlg = new SaveFileDialog { Filter = "JPEG (*.jpg)|*.jpg", DefaultExt = "jpg", FileName = m_statistic.Name + ".jpg" })
 				if (dlg.ShowDialog(this) == DialogResult.OK)
-					using (Bitmap b = Render(Math.Max(Width, 1024), Math.Max(Width, 1024) * Height / Math.Max(Width, 1), false)) b.Save(dlg.FileName, ImageFormat.Jpeg);
+					using (Bitmap b = RenderPicture()) b.Save(dlg.FileName, ImageFormat.Jpeg);
 		}
 
 		private void menuPrint_Click(object sender, EventArgs e)

@@ -12,6 +12,7 @@ using NorvoZo;
 using Prisanor.RENNENEX.Localization;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Controls;
+using Prisanor.RENNENEX.WindowsClient.Views;
 
 namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {
@@ -33,6 +34,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			if (user != null && user.UserID != 0) langID = user.Language;
 			else if (Program.Settings != null) langID = Program.Settings.LanguageID;
 			InitializeComponent();
+			btncmdInsertGraph.Enabled = post != null && ReportsView.PostStatistics(user, post).Count > 0;
 			OpenDocument(doc ?? new Document { ParentPost = post });
 			GetLocalizedText();
 			ShowTitle();
@@ -102,6 +104,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 					case "btncmdInsertPageBreak": t.SelectedText = "\f"; break;
 					case "btncmdInsertTextBox": string box = AskText(this.btncmdInsertTextBox.Text, ""); if (box != null) t.SelectedText = "\n" + box + "\n"; break;
 					case "btncmdInsertPicture": InsertPicture(); break;
+					case "btncmdInsertGraph": InsertGraph(); break;
 					case "btncmdPortrait": if (t.Landscape) t.PageSize = new Size(t.PageSize.Height, t.PageSize.Width); t.Modified = true; break;
 					case "btncmdLandscape": if (!t.Landscape) t.PageSize = new Size(t.PageSize.Height, t.PageSize.Width); t.Modified = true; break;
 					default:
@@ -233,12 +236,37 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			using (OpenFileDialog dialog = new OpenFileDialog { Filter = "Pictures|*.png;*.jpg;*.jpeg;*.bmp;*.gif" })
 			{
 				if (dialog.ShowDialog(this) != DialogResult.OK) return;
-				using (Image image = Image.FromFile(dialog.FileName))
-				using (MemoryStream ms = new MemoryStream())
+				using (Image image = Image.FromFile(dialog.FileName)) InsertPicture(image);
+			}
+		}
+
+		/// <summary>Puts the picture in at the selection, as PNG in the RTF handed to the text box (Mono's keeps a picture as one character).</summary>
+		private void InsertPicture(Image image)
+		{
+			using (MemoryStream ms = new MemoryStream())
+			{
+				image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
+				textDocument.SelectedRtf = string.Format("{{\\rtf1{{\\pict\\pngblip\\picw{0}\\pich{1}\\picwgoal{2}\\pichgoal{3} {4}}}}}", image.Width, image.Height,
+					(int)(image.Width * 1440 / image.HorizontalResolution), (int)(image.Height * 1440 / image.VerticalResolution), BitConverter.ToString(ms.ToArray()).Replace("-", ""));
+			}
+		}
+
+		/// <summary>Offers the post's statistics and puts the chosen one's graph in as a picture, loaded and drawn as its tile draws it for Save to JPG.</summary>
+		private void InsertGraph()
+		{
+			ComboBox box = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Name" };
+			box.Items.AddRange(ReportsView.PostStatistics(mUser, mPost).ToArray());
+			box.SelectedIndex = 0;
+			Statistic statistic = Ask(this.btncmdInsertGraph.Text, box, () => (Statistic)box.SelectedItem);
+			if (statistic == null) return;
+			using (Graph graph = new Graph(statistic) { User = mUser })
+			{
+				graph.LoadGraphData();
+				using (Bitmap picture = graph.RenderPicture())
 				{
-					image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
-					textDocument.SelectedRtf = string.Format("{{\\rtf1{{\\pict\\pngblip\\picw{0}\\pich{1}\\picwgoal{2}\\pichgoal{3} {4}}}}}", image.Width, image.Height,
-						(int)(image.Width * 1440 / image.HorizontalResolution), (int)(image.Height * 1440 / image.VerticalResolution), BitConverter.ToString(ms.ToArray()).Replace("-", ""));
+					// Mono gives a new bitmap no resolution (0 dpi), which the picture's size in the RTF is divided by; the graph is drawn at 96.
+					picture.SetResolution(96, 96);
+					InsertPicture(picture);
 				}
 			}
 		}
@@ -309,15 +337,22 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 		private string AskText(string caption, string text)
 		{
+			TextBox box = new TextBox { Text = text };
+			return Ask(caption, box, () => box.Text.Trim());
+		}
+
+		/// <summary>Shows the box in a small dialog with OK and Cancel: the answer read from it on OK, else the default.</summary>
+		private T Ask<T>(string caption, Control box, Func<T> answer)
+		{
 			using (Form form = new Form { Text = caption, ClientSize = new Size(320, 70), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, MinimizeBox = false, MaximizeBox = false })
 			{
-				TextBox box = new TextBox { Text = text, Bounds = new Rectangle(8, 8, 304, 22) };
+				box.Bounds = new Rectangle(8, 8, 304, 22);
 				Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK, Bounds = new Rectangle(156, 38, 75, 25) };
 				Button cancel = new Button { Text = LocalizationFunctions.GetLocalizedText(this.langID, "Common", "Cancel"), DialogResult = DialogResult.Cancel, Bounds = new Rectangle(237, 38, 75, 25) };
 				form.Controls.AddRange(new Control[] { box, ok, cancel });
 				form.AcceptButton = ok;
 				form.CancelButton = cancel;
-				return form.ShowDialog(this) == DialogResult.OK ? box.Text.Trim() : null;
+				return form.ShowDialog(this) == DialogResult.OK ? answer() : default(T);
 			}
 		}
 

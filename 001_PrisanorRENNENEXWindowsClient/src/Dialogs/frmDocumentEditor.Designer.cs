@@ -125,7 +125,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			this.btncmdInsertPageBreak = Command<ButtonCommand>("btncmdInsertPageBreak", "Page Break");
 			this.btncmdInsertPicture = Command<ButtonCommand>("btncmdInsertPicture", "Picture");
 			this.btncmdInsertGraph = Command<ButtonCommand>("btncmdInsertGraph", "Graph");
-			this.btncmdInsertGraph.Enabled = false;
 			this.btncmdPortrait = Command<ButtonCommand>("btncmdPortrait", "Portrait");
 			this.btncmdLandscape = Command<ButtonCommand>("btncmdLandscape", "Landscape");
 			this.uiComboPaperSize = new Janus.Windows.EditControls.UIComboBox { Name = "uiComboPaperSize", ComboStyle = Janus.Windows.EditControls.ComboStyle.DropDownList };
