@@ -109,6 +109,22 @@ public class DashboardTests
 	}
 
 	[Fact]
+	public void BattlePlanSavedThroughTheRibbonsWizardIsListedByTheBattleplansView()
+	{
+		OnDashboard((form, admin, company, stat) =>
+		{
+			Answer<frmBattleplanWizard>(wizard =>
+			{
+				Call(wizard, "uiNext_Click", wizard, EventArgs.Empty);
+				Get<Control>(wizard, "editUsersNameForBattleplan").Text = "Week 50";
+				Call(wizard, "uiFinish_Click", wizard, EventArgs.Empty);
+			}, () => Call(form, "btncmdWriteABattlePlan_Click", form, null));
+			IList rows = (IList)Get<GridEX>(Get<BattlePlanView>(form, "battlePlanViewDashboard"), "gridBattlePlans").DataSource;
+			Assert.Equal("Week 50", rows.Cast<object>().Select(o => o.GetType().GetProperty("Name").GetValue(o)).Single());
+		});
+	}
+
+	[Fact]
 	public void ComparisonDrawsFourStatisticsAndAChangedEndingDateMovesOne()
 	{
 		OnDashboard((form, admin, company, stat) =>

@@ -19,6 +19,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 		private Statistics mDashboardStatistics = new Statistics();
 		private StatisticGroups mDashboardGroups = new StatisticGroups();
 		private bool mboolDashboardDontUpdate;
+		private string[] mDashboardSelection = new string[6];
 
 		private Company DashboardCompany
 		{
@@ -27,7 +28,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		/// <summary>
 		/// Fills the dashboard lists from the chosen company: the posts the signed-in user's employees hold, the posts
-		/// below those (under their senior), and all the company's posts, groups, employees and statistics.
+		/// below those (under their senior), and all the company's posts, groups, employees and statistics. Each list keeps
+		/// its selected row (found again by its text).
 		/// </summary>
 		private void LoadDashboardLists()
 		{
@@ -36,6 +38,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 			Company company = DashboardCompany;
 			User user = Program.SignInUser;
 			mboolDashboardDontUpdate = true;
+			for (int i = 0; i < grids.Length; i++)
+				if (grids[i].CurrentRow != null) mDashboardSelection[i] = ((UIListBoxItem)grids[i].CurrentRow.DataRow).Text;
 			foreach (UIListBoxList list in lists)
 				list.ClearList();
 			mDashboardStatistics = new Statistics { myDataProvider = user.myDataProvider };
@@ -82,7 +86,10 @@ namespace Prisanor.RENNENEX.WindowsClient
 					muiStatisticsList.Add(new UIListBoxItem(muiStatisticsList, user, stat.Name, stat, false));
 			}
 			for (int i = 0; i < grids.Length; i++)
+			{
 				if (grids[i].DataSource != lists[i]) grids[i].DataSource = lists[i];
+				grids[i].Find(grids[i].RootTable.Columns["Text"], ConditionOperator.Equal, mDashboardSelection[i], 0, 1);
+			}
 			graphComparisonControls1.User = user;
 			graphComparisonControls1.Company = company;
 			statisticEntryView1.Company = company;

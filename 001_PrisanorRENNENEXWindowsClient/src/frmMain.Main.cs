@@ -551,6 +551,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			Company company = DashboardCompany;
 			using (Dialogs.frmWriteACondition write = new Dialogs.frmWriteACondition(Program.SignInUser, company, documentsViewDashboard.Post, null))
 				write.ShowDialog(this);
+			ShowCheckedDashboardList();
 		}
 
 		private void btncmdWriteABattlePlan_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
@@ -563,15 +564,17 @@ namespace Prisanor.RENNENEX.WindowsClient
 				wizard.Office2007ColorScheme = visualStyleManager1.DefaultColorScheme;
 				wizard.ShowDialog(this);
 			}
+			ShowCheckedDashboardList();
 		}
 
 		/// <summary>
-		/// Opens the document editor on a new document of the dashboard's selected post.
+		/// Opens the document editor on a new document of the dashboard's selected post; each save reloads the dashboard views.
 		/// </summary>
 		private void btncmdWriteADocument_Click(object sender, Janus.Windows.Ribbon.CommandEventArgs e)
 		{
 			if (!CheckUserSignIn() || documentsViewDashboard.Post == null) return;
 			Dialogs.frmDocumentEditor editor = new Dialogs.frmDocumentEditor(Program.SignInUser, documentsViewDashboard.Post, null);
+			editor.Saved += (s, args) => ShowCheckedDashboardList();
 			editor.Show(this);
 		}
 

@@ -258,7 +258,10 @@ namespace Janus.Windows.GridEX
 			set
 			{
 				DataGridViewColumn col = VisibleColumns.FirstOrDefault();
-				if (col != null && value >= 0 && value < RowCount) mView.CurrentCell = mView.Rows[value].Cells[col.Index];
+				if (col == null || value < 0 || value >= RowCount) return;
+				// Mono's grid that shows no row (hidden or too small) scrolls to a middle row from row -1 and fails; from the last row it scrolls back.
+				if (mView.DisplayedRowCount(false) == 0) { mFilling = true; mView.CurrentCell = mView.Rows[RowCount - 1].Cells[col.Index]; mFilling = false; }
+				mView.CurrentCell = mView.Rows[value].Cells[col.Index];
 			}
 		}
 

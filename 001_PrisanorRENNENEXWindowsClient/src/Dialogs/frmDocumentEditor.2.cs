@@ -43,6 +43,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 		public Document Document { get { return mDocument; } }
 
+		/// <summary>Raised after the document is saved to the post's documents.</summary>
+		public event EventHandler Saved;
+
 		private void OpenDocument(Document doc)
 		{
 			mDocument = doc;
@@ -129,6 +132,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			mDocument.Save(mUser);
 			textDocument.Modified = false;
 			ShowTitle();
+			if (Saved != null) Saved(this, EventArgs.Empty);
 			return true;
 		}
 
