@@ -138,7 +138,7 @@ public class DashboardTests
 				Get<UIComboBox[]>(controls, "comboStatistics")[i].SelectedIndex = i + 1;
 			Graph[] Graphs() { return Get<GraphComparisonView>(form, "graphComparisonView1").Controls[0].Controls.OfType<Graph>().ToArray(); }
 			Assert.Equal(new[] { "Calls", "Letters out", "Sales", "Visits" }, Graphs().Select(g => g.Statistic.Name));
-			Get<DateTimePicker[]>(controls, "dateEndings")[2].Value = new DateTime(2024, 6, 30);
+			Get<Janus.Windows.CalendarCombo.CalendarCombo[]>(controls, "dateEndings")[2].Value = new DateTime(2024, 6, 30);
 			Assert.Equal(new[] { false, false, true, false }, Graphs().Select(g => g.EndDate < new DateTime(2024, 7, 7)));
 		});
 	}

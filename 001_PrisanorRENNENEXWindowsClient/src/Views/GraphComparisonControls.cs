@@ -19,7 +19,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
         private UIComboBox comboPeriod;
         private Label[] lblStatistics = new Label[4];
         private UIComboBox[] comboStatistics = new UIComboBox[4];
-        private DateTimePicker[] dateEndings = new DateTimePicker[4];
+        private Janus.Windows.CalendarCombo.CalendarCombo[] dateEndings = new Janus.Windows.CalendarCombo.CalendarCombo[4];
         private User mUser;
         private Company mCompany;
         private Statistic.StatPeriodType mPeriod;
@@ -40,8 +40,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                 lblStatistics[i].SetBounds(6, top, 214, 18);
                 comboStatistics[i] = NewCombo(6, top + 18, 214);
                 comboStatistics[i].SelectedIndexChanged += (s, e) => ComparisonChanged(index);
-                dateEndings[i] = new DateTimePicker();
-                dateEndings[i].Format = DateTimePickerFormat.Short;
+                dateEndings[i] = new Janus.Windows.CalendarCombo.CalendarCombo();
                 dateEndings[i].SetBounds(6, top + 44, 214, 20);
                 dateEndings[i].Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
                 dateEndings[i].ValueChanged += (s, e) => ComparisonChanged(index);
