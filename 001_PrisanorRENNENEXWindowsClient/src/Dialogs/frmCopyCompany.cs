@@ -43,6 +43,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             copy.PostalCode = mCompany.PostalCode;
             copy.Country = mCompany.Country;
             copy.Phone = mCompany.Phone;
+            copy.Phone2 = mCompany.Phone2;
+            copy.Fax = mCompany.Fax;
+            copy.Email = mCompany.Email;
+            copy.Contact = mCompany.Contact;
             copy.IsActive = mCompany.IsActive;
             copy.myDataProvider = mUser.myDataProvider;
             copy.Save(mUser);
