@@ -122,6 +122,22 @@ public class DashboardTests
 	}
 
 	[Fact]
+	public void BattlePlanSavedThroughTheRibbonsWizardIsListedByTheBattleplansView()
+	{
+		OnDashboard((form, admin, company, stat) =>
+		{
+			Answer<frmBattleplanWizard>(wizard =>
+			{
+				Call(wizard, "uiNext_Click", wizard, EventArgs.Empty);
+				Get<Control>(wizard, "editUsersNameForBattleplan").Text = "Week 50";
+				Call(wizard, "uiFinish_Click", wizard, EventArgs.Empty);
+			}, () => Call(form, "btncmdWriteABattlePlan_Click", form, null));
+			IList rows = (IList)Get<GridEX>(Get<BattlePlanView>(form, "battlePlanViewDashboard"), "gridBattlePlans").DataSource;
+			Assert.Equal("Week 50", rows.Cast<object>().Select(o => o.GetType().GetProperty("Name").GetValue(o)).Single());
+		});
+	}
+
+	[Fact]
 	public void ComparisonDrawsFourStatisticsAndAChangedEndingDateMovesOne()
 	{
 		OnDashboard((form, admin, company, stat) =>
@@ -135,7 +151,7 @@ public class DashboardTests
 				Get<UIComboBox[]>(controls, "comboStatistics")[i].SelectedIndex = i + 1;
 			Graph[] Graphs() { return Get<GraphComparisonView>(form, "graphComparisonView1").Controls[0].Controls.OfType<Graph>().ToArray(); }
 			Assert.Equal(new[] { "Calls", "Letters out", "Sales", "Visits" }, Graphs().Select(g => g.Statistic.Name));
-			Get<DateTimePicker[]>(controls, "dateEndings")[2].Value = new DateTime(2024, 6, 30);
+			Get<Janus.Windows.CalendarCombo.CalendarCombo[]>(controls, "dateEndings")[2].Value = new DateTime(2024, 6, 30);
 			Assert.Equal(new[] { false, false, true, false }, Graphs().Select(g => g.EndDate < new DateTime(2024, 7, 7)));
 		});
 	}

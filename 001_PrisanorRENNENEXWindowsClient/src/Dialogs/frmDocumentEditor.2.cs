@@ -45,6 +45,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 		public Document Document { get { return mDocument; } }
 
+		/// <summary>Raised after the document is saved to the post's documents.</summary>
+		public event EventHandler Saved;
+
 		private void OpenDocument(Document doc)
 		{
 			mDocument = doc;
@@ -132,6 +135,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			mDocument.Save(mUser);
 			textDocument.Modified = false;
 			ShowTitle();
+			if (Saved != null) Saved(this, EventArgs.Empty);
 			return true;
 		}
 
