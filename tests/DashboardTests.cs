@@ -77,30 +77,41 @@ public class DashboardTests
 	{
 		OnDashboard((form, admin, company, stat) =>
 		{
+			// Rows enough for a second page.
+			for (int n = 10; n < 60; n++)
+				new Statistic { CompanyID = company.CompanyID, PostID = stat.PostID, Name = "Row" + n }.Save(admin);
+			Call(form, "cmdRefresh_Click", form, null);
 			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
 			Call(form, "SelectCentrePanel", Get<Janus.Windows.UI.Dock.UIPanel>(form, "uipanelDashboardReports"));
 			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), text = "";
 			Directory.CreateDirectory(folder);
 			string[] old = Directory.GetFiles(folder);
 			Call(form, "cmdPrint_Click", form, null);
-			for (int i = 0; i < 60 && !text.Contains(">Letters<"); i++)
+			for (int i = 0; i < 60 && !text.Contains(">Row59<"); i++)
 			{
 				System.Threading.Thread.Sleep(500);
 				text = string.Concat(Directory.GetFiles(folder).Except(old).Select(file => System.Diagnostics.Process.Start(
 					new System.Diagnostics.ProcessStartInfo("pdftotext", "-bbox \"" + file + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }).StandardOutput.ReadToEnd()));
 			}
-			// A word's box in points, xMin, yMin, xMax, yMax; the 1-inch margins put the grid's top-left corner at (72, 72).
-			double[] Box(string word)
+			string[] pages = text.Split(new[] { "<page " }, StringSplitOptions.None);
+			Assert.Equal(3, pages.Length);
+			// A word's box in points, xMin, yMin, xMax, yMax; the 1-inch margins put the page header's top-left corner at (72, 72), the grid below it.
+			double[] Box(int page, string word)
 			{
-				Match m = Regex.Match(text, "xMin=\"([\\d.]+)\" yMin=\"([\\d.]+)\" xMax=\"([\\d.]+)\" yMax=\"([\\d.]+)\">" + word + "<");
+				Match m = Regex.Match(pages[page], "xMin=\"([\\d.]+)\" yMin=\"([\\d.]+)\" xMax=\"([\\d.]+)\" yMax=\"([\\d.]+)\">" + word + "<");
 				return Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
 			}
-			double[] header = Box("Statistic"), value = Box("Letters");
+			double[] header = Box(1, "Statistic"), value = Box(1, "Letters"), next = Box(2, "Row\\d+");
 			double line = value[1] - header[1], pageWidth = double.Parse(Regex.Match(text, "page width=\"([\\d.]+)\"").Groups[1].Value, CultureInfo.InvariantCulture);
-			Assert.InRange(header[1], 72, 72 + line);
-			Assert.InRange(value[0], 72, Box("Weekly")[0]);
-			Assert.InRange(value[1], 72 + line, 72 + 2 * line);
-			Assert.InRange(Box("Trend")[2], 72, pageWidth - 72);
+			Assert.InRange(Box(1, "Clerk")[1], 72, 72 + line);
+			Assert.InRange(header[1], 72 + line, 72 + 2 * line);
+			Assert.InRange(value[0], 72, Box(1, "Weekly")[0]);
+			Assert.InRange(value[1], 72 + 2 * line, 72 + 3 * line);
+			Assert.InRange(Box(1, "Trend")[2], 72, pageWidth - 72);
+			// The second page's first row where the first page's is, its text as high.
+			Assert.Equal(value[0], next[0], 0.5);
+			Assert.Equal(value[1], next[1], 0.5);
+			Assert.Equal(value[3] - value[1], next[3] - next[1], 0.5);
 		});
 	}
 

@@ -533,7 +533,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 					PdfSharp.Pdf.PdfPage page = doc.AddPage();
 					page.Width = PdfSharp.Drawing.XUnit.FromPoint(792);
 					page.Height = PdfSharp.Drawing.XUnit.FromPoint(612);
-					using (Bitmap b = graph.Render(2232, 1584, true))
+					using (Bitmap b = graph.Render(2160, 1620, true))
 					using (MemoryStream stream = new MemoryStream())
 					{
 						b.Save(stream, ImageFormat.Jpeg);

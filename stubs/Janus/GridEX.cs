@@ -376,6 +376,7 @@ namespace Janus.Windows.GridEX
 	public class GridEXPrintDocument : PrintDocument
 	{
 		int mRowsPerPage = 1, mNextRow;
+		PageSettings mLandscape;
 		public GridEX GridEX { get; set; }
 		public int HeaderDistance { get; set; }
 		public int FooterDistance { get; set; }
@@ -409,14 +410,36 @@ namespace Janus.Windows.GridEX
 			mNextRow = 0;
 		}
 
-		protected override void OnBeginPrint(PrintEventArgs e) { PrepareDocument(); base.OnBeginPrint(e); }
+		protected override void OnBeginPrint(PrintEventArgs e)
+		{
+			// Landscape as the sheet turned, in page settings of the print's own: Mono asks CUPS for "landscape" as well, when the print
+			// ends, which turns every page after the first once more.
+			mLandscape = DefaultPageSettings.Landscape ? DefaultPageSettings : null;
+			if (mLandscape != null)
+			{
+				PaperSize paper = mLandscape.PaperSize;
+				DefaultPageSettings = (PageSettings)mLandscape.Clone();
+				DefaultPageSettings.Landscape = false;
+				DefaultPageSettings.PaperSize = new PaperSize(paper.PaperName, paper.Height, paper.Width);
+			}
+			PrepareDocument();
+			base.OnBeginPrint(e);
+		}
+
+		protected override void OnEndPrint(PrintEventArgs e)
+		{
+			base.OnEndPrint(e);
+			if (mLandscape != null) DefaultPageSettings = mLandscape;
+		}
 
 		protected override void OnPrintPage(PrintPageEventArgs e)
 		{
 			base.OnPrintPage(e);
 			Graphics g = e.Graphics;
-			// Hundredths of an inch as points scaled by 0.72: Mono's printer graphics place text in points, whatever the page unit.
+			// Hundredths of an inch as points scaled by 0.72: Mono's printer graphics place text in points, whatever the page unit,
+			// and keep the transform from page to page.
 			g.PageUnit = GraphicsUnit.Point;
+			g.ResetTransform();
 			g.ScaleTransform(0.72f, 0.72f);
 			Font font = GridEX.Font;
 			Rectangle r = Body(e.PageBounds, e.MarginBounds);

@@ -30,8 +30,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 			mDocument.BeginPrint += (s, e) => mRow = 0;
 			mDocument.PrintPage += (s, e) =>
 			{
-				// Hundredths of an inch as points scaled by 0.72: Mono's printer graphics place text in points, whatever the page unit.
+				// Hundredths of an inch as points scaled by 0.72: Mono's printer graphics place text in points, whatever the page unit,
+				// and keep the transform from page to page.
 				e.Graphics.PageUnit = GraphicsUnit.Point;
+				e.Graphics.ResetTransform();
 				e.Graphics.ScaleTransform(0.72f, 0.72f);
 				e.HasMorePages = DrawPage(e.Graphics, e.MarginBounds);
 			};

@@ -171,6 +171,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                     mPrintDocument.PrinterSettings = frmPrint.Document.PrinterSettings;
                     mPrintDocument.DefaultPageSettings.Landscape = frmPrint.Landscape;
                     mPrintDocument.DefaultPageSettings.Margins = new Margins((int)(frmPrint.MarginLeftInInches * 100f), (int)(frmPrint.MarginRightInInches * 100f), (int)(frmPrint.MarginTopInInches * 100f), (int)(frmPrint.MarginBottomInInches * 100f));
+                    mPrintDocument.HeaderDistance = (int)(frmPrint.MarginTopInInches * 100f);
+                    mPrintDocument.FooterDistance = (int)(frmPrint.MarginBottomInInches * 100f);
                     mPrintDocument.PageHeaderCenter = mGrid.RootTable.Caption;
                     mPrintDocument.PageHeaderRight = string.Format(LocalizationFunctions.GetLocalizedText(LangID, "Common", "ByUserOn"), User.UserName, DateTime.Today.ToShortDateString(), DateTime.Now.ToShortTimeString());
                     mPrintDocument.FitColumns = FitColumnsMode.SizingColumns;

@@ -42,6 +42,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             {
                 gridEXPrintDocument1.DocumentName = string.IsNullOrEmpty(DefaultFileName) ? Localized("ReportsView") : DefaultFileName;
                 gridEXPrintDocument1.PageHeaderCenter = mPost == null ? "" : mPost.Title;
+                gridEXPrintDocument1.HeaderDistance = gridEXPrintDocument1.DefaultPageSettings.Margins.Top;
+                gridEXPrintDocument1.FooterDistance = gridEXPrintDocument1.DefaultPageSettings.Margins.Bottom;
                 gridEXPrintDocument1.FitColumns = FitColumnsMode.SizingColumns;
                 gridEXPrintDocument1.Print();
             }
