@@ -62,27 +62,53 @@ public class DocumentEditorTests
 			TextControl text = Field<TextControl>(editor, "textDocument");
 			text.Text = "Hello world";
 			Application.DoEvents();
-			// Mouse and keys as the window system hands them to the text box (button down 0x201, up 0x202, character 0x102);
-			// the click is on the left half of "world"'s first letter, nothing selected.
+			// Mouse and keys as the window system hands them to the text box (button down 0x201, up 0x202, key down 0x100, character 0x102).
 			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
 			Action<int, int, Point> send = (message, w, at) => wndProc.Invoke(text, new object[] { Message.Create(text.Handle, message, (IntPtr)w, (IntPtr)(at.Y << 16 | at.X)) });
-			Point before = text.GetPositionFromCharIndex(6) + new Size(1, 4);
 			bool failed = false;
+			// A click with nothing selected (later than a double click would come), then the colour dialog answered with the colour it offers
+			// (the button's); an error dialog fails the test.
+			Action<Point> click = at =>
+			{
+				System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime + 1);
+				send(0x201, 1, at);
+				send(0x202, 0, at);
+				Assert.Equal(0, text.SelectionLength);
+			};
+			Action<Color> colour = c =>
+			{
+				Field<UIButton>(editor, "uiColorFore").ForeColor = c;
+				Answer<frmException>(error => { failed = true; error.Close(); }, () => Answer<Form>(dialog => dialog.DialogResult = DialogResult.OK, Field<UIButton>(editor, "uiColorFore").PerformClick));
+			};
+			// Twice on the left half of "world"'s first letter.
+			Point before = text.GetPositionFromCharIndex(6) + new Size(1, 4);
 			for (int i = 0; i < 2; i++)
 			{
-				// Later than a double click would come.
-				System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime + 1);
-				send(0x201, 1, before);
-				send(0x202, 0, before);
+				click(before);
 				Assert.Equal(6, text.SelectionStart);
-				Assert.Equal(0, text.SelectionLength);
-				// The colour dialog is answered with the colour it offers (the button's, red); an error dialog fails the test.
-				Answer<frmException>(error => { failed = true; error.Close(); }, () => Answer<Form>(dialog => dialog.DialogResult = DialogResult.OK, Field<UIButton>(editor, "uiColorFore").PerformClick));
+				colour(Color.Red);
 			}
 			Assert.False(failed);
 			foreach (char c in "big ") send(0x102, c, Point.Empty);
 			editor.Document.Name = "Colours";
 			Run(editor, "btncmdSaveDocument");
+			// Colours at three carets, the last at the line's end twice; then the whole line deleted and the text box painted.
+			foreach (Point at in new[] { text.GetPositionFromCharIndex(2) + new Size(1, 4), text.GetPositionFromCharIndex(12) + new Size(1, 4), new Point(text.ClientSize.Width - 4, before.Y), new Point(text.ClientSize.Width - 4, before.Y) })
+			{
+				click(at);
+				colour(Color.Blue);
+				colour(Color.Green);
+			}
+			text.SelectAll();
+			send(0x100, (int)Keys.Delete, Point.Empty);
+			// An error in the paint would otherwise open Mono's own error dialog.
+			System.Threading.ThreadExceptionEventHandler paintError = (s, e) => failed = true;
+			Application.ThreadException += paintError;
+			text.Refresh();
+			Application.ThreadException -= paintError;
+			Assert.False(failed);
+			Assert.Equal("", text.Text);
+			text.Modified = false;
 		}
 		Documents documents = new Documents();
 		documents.Load(user, post);

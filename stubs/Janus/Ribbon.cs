@@ -137,7 +137,7 @@ namespace Janus.Windows.Ribbon
 		internal override Control CreateView(Ribbon owner, int height, bool large)
 		{
 			large = large && SizeStyle == CommandSizeStyle.Large;
-			Button b = new Button
+			Button b = new CommandButton
 			{
 				Image = large ? BigImage : SmallImage, FlatStyle = FlatStyle.Flat, Height = height, MinimumSize = new Size(large ? 56 : 0, 0),
 				TextImageRelation = large ? TextImageRelation.ImageAboveText : TextImageRelation.ImageBeforeText
@@ -200,11 +200,31 @@ namespace Janus.Windows.Ribbon
 			FlowLayoutPanel view = new FlowLayoutPanel { AutoScroll = true, Height = height, Width = MaxGalleryColumns * (ItemsWidth + 2) + SystemInformation.VerticalScrollBarWidth + 4, Padding = new Padding(0), BackColor = ItemsBackColor.IsEmpty ? SystemColors.Window : ItemsBackColor };
 			foreach (GalleryItem item in GalleryItems)
 			{
-				Button b = item.View(new Button { Size = new Size(ItemsWidth, ItemsHeight), Margin = new Padding(1), FlatStyle = FlatStyle.Flat, BackColor = item.BackColor, UseVisualStyleBackColor = false });
+				Button b = item.View(new CommandButton { Size = new Size(ItemsWidth, ItemsHeight), Margin = new Padding(1), FlatStyle = FlatStyle.Flat, BackColor = item.BackColor, UseVisualStyleBackColor = false });
 				b.Click += (s, e) => { SelectedItem = item; PerformClick(owner); };
 				view.Controls.Add(b);
 			}
 			return View(view);
+		}
+	}
+
+	/// <summary>A command's button: a click leaves the keyboard where it was.</summary>
+	class CommandButton : Button
+	{
+		public CommandButton() { SetStyle(ControlStyles.Selectable, false); }
+	}
+
+	/// <summary>The ribbon's tabs: a click leaves the keyboard where it was (Mono's tab control takes it on a change of tab).</summary>
+	class RibbonTabs : TabControl
+	{
+		public RibbonTabs() { SetStyle(ControlStyles.Selectable, false); }
+
+		protected override void OnMouseDown(MouseEventArgs e)
+		{
+			Control keyboard = FindForm();
+			while (keyboard is ContainerControl c && c.ActiveControl != null) keyboard = c.ActiveControl;
+			base.OnMouseDown(e);
+			keyboard?.Focus();
 		}
 	}
 
@@ -326,7 +346,7 @@ namespace Janus.Windows.Ribbon
 	public class Ribbon : Control, ISupportInitialize
 	{
 		readonly FlowLayoutPanel mQuick = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 26, WrapContents = false };
-		readonly TabControl mTabs = new TabControl { Dock = DockStyle.Fill };
+		readonly TabControl mTabs = new RibbonTabs { Dock = DockStyle.Fill };
 		readonly List<Ribbon> mMerged = new List<Ribbon>();
 		int mItemRows = 3;
 		bool mBuilt;
@@ -350,8 +370,8 @@ namespace Janus.Windows.Ribbon
 		public List<RibbonTab> Tabs { get; private set; }
 		public JanusSuperTip SuperTipComponent { get; private set; }
 		public bool HandlesTitleBar { get; set; }
-		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; mQuick.BackColor = SchemeColor(value, mCustomColor); } }
-		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; mQuick.BackColor = SchemeColor(mScheme, value); } }
+		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; Paint(mQuick, value, mCustomColor); } }
+		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; Paint(mQuick, mScheme, value); } }
 		public string SettingsKey { get; set; }
 		public Font TitleBarFont { get; set; }
 		public int ItemRows { get { return mItemRows; } set { mItemRows = Math.Max(1, value); if (mBuilt) Build(); } }
@@ -369,6 +389,13 @@ namespace Janus.Windows.Ribbon
 				case Office2007ColorScheme.Black: return Color.FromArgb(83, 83, 83);
 				default: return custom.IsEmpty ? SystemColors.Control : custom;
 			}
+		}
+
+		/// <summary>Paints the control the scheme's colour, its text light on a dark colour.</summary>
+		internal static void Paint(Control control, Office2007ColorScheme scheme, Color custom)
+		{
+			Color back = control.BackColor = SchemeColor(scheme, custom);
+			control.ForeColor = back.R * 299 + back.G * 587 + back.B * 114 < 128000 ? Color.White : SystemColors.ControlText;
 		}
 
 		public void MergeRibbon(Ribbon ribbon)
@@ -400,7 +427,7 @@ namespace Janus.Windows.Ribbon
 			mBuilt = true;
 			int selected = mTabs.SelectedIndex;
 			foreach (Control c in mQuick.Controls.Cast<Control>().Concat(mTabs.TabPages.Cast<Control>()).ToList()) c.Dispose();
-			Button menuButton = new Button { Text = "\u2261", Size = new Size(30, 22), FlatStyle = FlatStyle.Flat };
+			Button menuButton = new CommandButton { Text = "\u2261", Size = new Size(30, 22), FlatStyle = FlatStyle.Flat };
 			menuButton.Click += (s, e) =>
 			{
 				ContextMenuStrip menu = new ContextMenuStrip();
@@ -440,8 +467,8 @@ namespace Janus.Windows.Ribbon
 		public CommandCollection RightPanelCommands { get; private set; }
 		public JanusSuperTip SuperTipComponent { get; private set; }
 		public Size ImageSize { get; set; }
-		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; BackColor = Ribbon.SchemeColor(value, mCustomColor); } }
-		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; BackColor = Ribbon.SchemeColor(mScheme, value); } }
+		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; Ribbon.Paint(this, value, mCustomColor); } }
+		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; Ribbon.Paint(this, mScheme, value); } }
 		public bool ShowToolTips { get; set; }
 		public bool UseCompatibleTextRendering { get; set; }
 

@@ -66,10 +66,43 @@ namespace NorvoZo
 				Width = RightMargin = Math.Max(50, (int)((mPageSize.Width - mMargins.Left - mMargins.Right) * g.DpiX / 100));
 		}
 
-		/// <summary>A click leaves Mono's caret on the run that begins at it, past the empty run that a colour set on the empty selection leaves there;
-		/// a colour or font set on the empty selection then moves the caret to the next run, none after the line's last (SelectionColor throws).
-		/// Placed again as Select places it, the caret sits on the run that ends at it.</summary>
-		protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); if (SelectionLength == 0) Select(SelectionStart, 0); }
+		// A font or colour chosen with nothing selected waits at the caret for the next typed character: Mono's text box would keep it as an
+		// empty run, which its paint cannot draw once the text around it is deleted.
+		private int mCaret = -1;
+		private Font mCaretFont;
+		private Color mCaretColor, mCaretBackColor;
+
+		public new Font SelectionFont { get { return AtCaret && mCaretFont != null ? mCaretFont : base.SelectionFont; } set { if (HoldAtCaret()) mCaretFont = value; else base.SelectionFont = value; } }
+		public new Color SelectionColor { get { return AtCaret && !mCaretColor.IsEmpty ? mCaretColor : base.SelectionColor; } set { if (HoldAtCaret()) mCaretColor = value; else base.SelectionColor = value; } }
+		public new Color SelectionBackColor { get { return AtCaret && !mCaretBackColor.IsEmpty ? mCaretBackColor : base.SelectionBackColor; } set { if (HoldAtCaret()) mCaretBackColor = value; else base.SelectionBackColor = value; } }
+
+		private bool AtCaret { get { return mCaret == SelectionStart && SelectionLength == 0; } }
+
+		/// <summary>True when nothing is selected, so that what is set waits at the caret.</summary>
+		private bool HoldAtCaret()
+		{
+			if (SelectionLength > 0) return false;
+			if (!AtCaret) { mCaret = SelectionStart; mCaretFont = null; mCaretColor = mCaretBackColor = Color.Empty; }
+			return true;
+		}
+
+		protected override void OnSelectionChanged(EventArgs e) { if (!AtCaret) mCaret = -1; base.OnSelectionChanged(e); }
+
+		/// <summary>The character typed at a caret that holds a font or colour is put in with them; text typed after it takes them from it.</summary>
+		protected override void OnKeyPress(KeyPressEventArgs e)
+		{
+			base.OnKeyPress(e);
+			if (e.Handled || !AtCaret || char.IsControl(e.KeyChar)) return;
+			int at = mCaret;
+			mCaret = -1;
+			SelectedText = e.KeyChar.ToString();
+			Select(at, 1);
+			if (mCaretFont != null) base.SelectionFont = mCaretFont;
+			if (!mCaretColor.IsEmpty) base.SelectionColor = mCaretColor;
+			if (!mCaretBackColor.IsEmpty) base.SelectionBackColor = mCaretBackColor;
+			Select(at + 1, 0);
+			e.Handled = true;
+		}
 
 		private static readonly StringFormat Typographic = new StringFormat(StringFormat.GenericTypographic) { FormatFlags = StringFormatFlags.MeasureTrailingSpaces };
 

@@ -252,6 +252,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 				image.Save(ms, System.Drawing.Imaging.ImageFormat.Png);
 				textDocument.SelectedRtf = string.Format("{{\\rtf1{{\\pict\\pngblip\\picw{0}\\pich{1}\\picwgoal{2}\\pichgoal{3} {4}}}}}", image.Width, image.Height,
 					(int)(image.Width * 1440 / image.HorizontalResolution), (int)(image.Height * 1440 / image.VerticalResolution), BitConverter.ToString(ms.ToArray()).Replace("-", ""));
+				textDocument.Modified = true;
 			}
 		}
 
@@ -290,6 +291,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			catch (Exception ex)
 			{
 				ExceptionDialog(ex);
+			}
+			finally
+			{
+				textDocument.Focus();
 			}
 		}
 
