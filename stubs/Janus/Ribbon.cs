@@ -370,8 +370,8 @@ namespace Janus.Windows.Ribbon
 		public List<RibbonTab> Tabs { get; private set; }
 		public JanusSuperTip SuperTipComponent { get; private set; }
 		public bool HandlesTitleBar { get; set; }
-		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; Paint(mQuick, value, mCustomColor); } }
-		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; Paint(mQuick, mScheme, value); } }
+		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; PaintScheme(mQuick, value, mCustomColor); } }
+		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; PaintScheme(mQuick, mScheme, value); } }
 		public string SettingsKey { get; set; }
 		public Font TitleBarFont { get; set; }
 		public int ItemRows { get { return mItemRows; } set { mItemRows = Math.Max(1, value); if (mBuilt) Build(); } }
@@ -392,7 +392,7 @@ namespace Janus.Windows.Ribbon
 		}
 
 		/// <summary>Paints the control the scheme's colour, its text light on a dark colour.</summary>
-		internal static void Paint(Control control, Office2007ColorScheme scheme, Color custom)
+		internal static void PaintScheme(Control control, Office2007ColorScheme scheme, Color custom)
 		{
 			Color back = control.BackColor = SchemeColor(scheme, custom);
 			control.ForeColor = back.R * 299 + back.G * 587 + back.B * 114 < 128000 ? Color.White : SystemColors.ControlText;
@@ -467,8 +467,8 @@ namespace Janus.Windows.Ribbon
 		public CommandCollection RightPanelCommands { get; private set; }
 		public JanusSuperTip SuperTipComponent { get; private set; }
 		public Size ImageSize { get; set; }
-		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; Ribbon.Paint(this, value, mCustomColor); } }
-		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; Ribbon.Paint(this, mScheme, value); } }
+		public Office2007ColorScheme Office2007ColorScheme { get { return mScheme; } set { mScheme = value; Ribbon.PaintScheme(this, value, mCustomColor); } }
+		public Color Office2007CustomColor { get { return mCustomColor; } set { mCustomColor = value; Ribbon.PaintScheme(this, mScheme, value); } }
 		public bool ShowToolTips { get; set; }
 		public bool UseCompatibleTextRendering { get; set; }
 
