@@ -78,7 +78,7 @@ public class DashboardTests
 		OnDashboard((form, admin, company, stat) =>
 		{
 			// Rows enough for a second page.
-			for (int n = 10; n < 60; n++)
+			for (int n = 10; n < 100; n++)
 				new Statistic { CompanyID = company.CompanyID, PostID = stat.PostID, Name = "Row" + n }.Save(admin);
 			Call(form, "cmdRefresh_Click", form, null);
 			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
@@ -87,7 +87,7 @@ public class DashboardTests
 			Directory.CreateDirectory(folder);
 			string[] old = Directory.GetFiles(folder);
 			Call(form, "cmdPrint_Click", form, null);
-			for (int i = 0; i < 60 && !text.Contains(">Row59<"); i++)
+			for (int i = 0; i < 60 && !text.Contains(">Row99<"); i++)
 			{
 				System.Threading.Thread.Sleep(500);
 				text = string.Concat(Directory.GetFiles(folder).Except(old).Select(file => System.Diagnostics.Process.Start(
@@ -102,12 +102,16 @@ public class DashboardTests
 				return Enumerable.Range(1, 4).Select(i => double.Parse(m.Groups[i].Value, CultureInfo.InvariantCulture)).ToArray();
 			}
 			double[] header = Box(1, "Statistic"), value = Box(1, "Letters"), next = Box(2, "Row\\d+");
-			double line = value[1] - header[1], pageWidth = double.Parse(Regex.Match(text, "page width=\"([\\d.]+)\"").Groups[1].Value, CultureInfo.InvariantCulture);
+			double line = value[1] - header[1], pageWidth = double.Parse(Regex.Match(text, "page width=\"([\\d.]+)\"").Groups[1].Value, CultureInfo.InvariantCulture),
+				pageHeight = double.Parse(Regex.Match(text, "height=\"([\\d.]+)\"").Groups[1].Value, CultureInfo.InvariantCulture);
 			Assert.InRange(Box(1, "Clerk")[1], 72, 72 + line);
 			Assert.InRange(header[1], 72 + line, 72 + 2 * line);
 			Assert.InRange(value[0], 72, Box(1, "Weekly")[0]);
 			Assert.InRange(value[1], 72 + 2 * line, 72 + 3 * line);
 			Assert.InRange(Box(1, "Trend")[2], 72, pageWidth - 72);
+			// Page 1 fills down to the footer's line above the bottom margin.
+			double last = Regex.Matches(pages[1], "yMin=\"([\\d.]+)\"[^>]*>Row\\d+<").Cast<Match>().Max(m => double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture));
+			Assert.InRange(last, pageHeight - 72 - 3 * line, pageHeight - 72 - line);
 			// The second page's first row where the first page's is, its text as high.
 			Assert.Equal(value[0], next[0], 0.5);
 			Assert.Equal(value[1], next[1], 0.5);

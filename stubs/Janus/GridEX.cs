@@ -402,8 +402,10 @@ namespace Janus.Windows.GridEX
 
 		public void PrepareDocument()
 		{
-			Rectangle b = DefaultPageSettings.Bounds;
+			// The page and margin bounds that OnPrintPage is given: the whole sheet, and the margins within it.
+			PaperSize paper = DefaultPageSettings.PaperSize;
 			Margins m = DefaultPageSettings.Margins;
+			Rectangle b = DefaultPageSettings.Landscape ? new Rectangle(0, 0, paper.Height, paper.Width) : new Rectangle(0, 0, paper.Width, paper.Height);
 			mRowsPerPage = Math.Max(1, Body(b, Rectangle.FromLTRB(m.Left, m.Top, b.Right - m.Right, b.Bottom - m.Bottom)).Height / LineHeight - 1);
 			TotalPages = Math.Max(1, (GridEX.RowCount + mRowsPerPage - 1) / mRowsPerPage);
 			Page = 1;
