@@ -90,10 +90,15 @@ public class DocumentEditorTests
 			}
 			Assert.False(failed);
 			foreach (char c in "big ") send(0x102, c, Point.Empty);
+			// At the line's end each typed character takes the colour, not the last one alone.
+			Point end = new Point(text.ClientSize.Width - 4, before.Y);
+			click(end);
+			colour(Color.Blue);
+			foreach (char c in "xyz") send(0x102, c, Point.Empty);
 			editor.Document.Name = "Colours";
 			Run(editor, "btncmdSaveDocument");
 			// Colours at three carets, the last at the line's end twice; then the whole line deleted and the text box painted.
-			foreach (Point at in new[] { text.GetPositionFromCharIndex(2) + new Size(1, 4), text.GetPositionFromCharIndex(12) + new Size(1, 4), new Point(text.ClientSize.Width - 4, before.Y), new Point(text.ClientSize.Width - 4, before.Y) })
+			foreach (Point at in new[] { text.GetPositionFromCharIndex(2) + new Size(1, 4), text.GetPositionFromCharIndex(12) + new Size(1, 4), end, end })
 			{
 				click(at);
 				colour(Color.Blue);
@@ -115,11 +120,13 @@ public class DocumentEditorTests
 		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, Assert.Single(documents)))
 		{
 			TextControl text = Field<TextControl>(editor, "textDocument");
-			Assert.Equal("Hello big world", text.Text.TrimEnd('\n'));
+			Assert.Equal("Hello big worldxyz", text.Text.TrimEnd('\n'));
 			text.Select(6, 3);
 			Assert.Equal(Color.Red.ToArgb(), text.SelectionColor.ToArgb());
 			text.Select(10, 5);
 			Assert.Equal(Color.Black.ToArgb(), text.SelectionColor.ToArgb());
+			text.Select(15, 3);
+			Assert.Equal(Color.Blue.ToArgb(), text.SelectionColor.ToArgb());
 		}
 	}
 

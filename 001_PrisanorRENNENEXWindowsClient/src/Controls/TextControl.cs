@@ -66,9 +66,9 @@ namespace NorvoZo
 				Width = RightMargin = Math.Max(50, (int)((mPageSize.Width - mMargins.Left - mMargins.Right) * g.DpiX / 100));
 		}
 
-		// A font or colour chosen with nothing selected waits at the caret for the next typed character: Mono's text box would keep it as an
-		// empty run, which its paint cannot draw once the text around it is deleted.
-		private int mCaret = -1;
+		// A font or colour chosen with nothing selected waits at the caret for the characters typed there: Mono's text box would keep it as an
+		// empty run, which its paint cannot draw once the text around it is deleted. mTyped is where those characters begin.
+		private int mCaret = -1, mTyped = -1;
 		private Font mCaretFont;
 		private Color mCaretColor, mCaretBackColor;
 
@@ -83,12 +83,14 @@ namespace NorvoZo
 		{
 			if (SelectionLength > 0) return false;
 			if (!AtCaret) { mCaret = SelectionStart; mCaretFont = null; mCaretColor = mCaretBackColor = Color.Empty; }
+			mTyped = mCaret;
 			return true;
 		}
 
 		protected override void OnSelectionChanged(EventArgs e) { if (!AtCaret) mCaret = -1; base.OnSelectionChanged(e); }
 
-		/// <summary>The character typed at a caret that holds a font or colour is put in with them; text typed after it takes them from it.</summary>
+		/// <summary>Each character typed at a caret that holds a font or colour is put in with them, and so are those typed there before it:
+		/// at a line's end Mono's text box moves a run one character long on to the next character inserted.</summary>
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			base.OnKeyPress(e);
@@ -96,11 +98,12 @@ namespace NorvoZo
 			int at = mCaret;
 			mCaret = -1;
 			SelectedText = e.KeyChar.ToString();
-			Select(at, 1);
+			Select(mTyped, at + 1 - mTyped);
 			if (mCaretFont != null) base.SelectionFont = mCaretFont;
 			if (!mCaretColor.IsEmpty) base.SelectionColor = mCaretColor;
 			if (!mCaretBackColor.IsEmpty) base.SelectionBackColor = mCaretBackColor;
 			Select(at + 1, 0);
+			mCaret = at + 1;
 			e.Handled = true;
 		}
 
