@@ -214,17 +214,28 @@ namespace Janus.Windows.Ribbon
 		public CommandButton() { SetStyle(ControlStyles.Selectable, false); }
 	}
 
-	/// <summary>The ribbon's tabs: a click leaves the keyboard where it was (Mono's tab control takes it on a change of tab).</summary>
+	/// <summary>The ribbon's tabs: a click or a change of tab leaves the keyboard where it was (Mono's tab control takes it on a change of tab,
+	/// including the first tab's selection when the ribbon is built).</summary>
 	class RibbonTabs : TabControl
 	{
+		Control mKeyboard;
+
 		public RibbonTabs() { SetStyle(ControlStyles.Selectable, false); }
 
-		protected override void OnMouseDown(MouseEventArgs e)
+		protected override void OnDeselecting(TabControlCancelEventArgs e)
 		{
-			Control keyboard = FindForm();
-			while (keyboard is ContainerControl c && c.ActiveControl != null) keyboard = c.ActiveControl;
-			base.OnMouseDown(e);
-			keyboard?.Focus();
+			mKeyboard = FindForm();
+			while (mKeyboard is ContainerControl c && c.ActiveControl != null) mKeyboard = c.ActiveControl;
+			base.OnDeselecting(e);
+		}
+
+		protected override void OnSelectedIndexChanged(EventArgs e)
+		{
+			base.OnSelectedIndexChanged(e);
+			Form form = FindForm();
+			// A form not shown yet keeps the control as its active one, which it selects when shown.
+			if (mKeyboard != null && mKeyboard != this && form != null && form.Contains(mKeyboard) && !mKeyboard.Focus()) form.ActiveControl = mKeyboard;
+			mKeyboard = null;
 		}
 	}
 

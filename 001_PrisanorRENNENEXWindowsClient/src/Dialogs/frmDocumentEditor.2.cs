@@ -41,6 +41,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			foreach (ContainerControlCommand c in new[] { containerMarginTop, containerMarginLeft, containerMarginRight, containerMarginBottom })
 				c.Control.Controls[1].Text = c.Text;
 			ShowMargins();
+			ActiveControl = textDocument;
 		}
 
 		public Document Document { get { return mDocument; } }
