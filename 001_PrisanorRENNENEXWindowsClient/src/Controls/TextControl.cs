@@ -96,7 +96,6 @@ namespace NorvoZo
 			base.OnKeyPress(e);
 			if (e.Handled || !AtCaret || char.IsControl(e.KeyChar)) return;
 			int at = mCaret;
-			mCaret = -1;
 			SelectedText = e.KeyChar.ToString();
 			Select(mTyped, at + 1 - mTyped);
 			if (mCaretFont != null) base.SelectionFont = mCaretFont;
