@@ -5,6 +5,7 @@ using Janus.Windows.GridEX;
 using Prisanor.RENNENEX.DataAccess;
 using Prisanor.RENNENEX.Platform;
 using Prisanor.RENNENEX.WindowsClient.Controls;
+using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Prisanor.RENNENEX.WindowsClient.Views;
 using Xunit;
 using static App;
@@ -81,6 +82,15 @@ public class DashViewsTests
 		Assert.Equal(42m, Provider.ExecuteScalar("SELECT value FROM entries WHERE statistic_id = @p0 AND entry_date = @p1", stat.StatisticID, end));
 	}
 
+	/// <summary>Pastes the text with the view's paste command; true when the paste failed with an error dialog.</summary>
+	private static bool Paste(StatisticEntryView view, string text)
+	{
+		bool failed = false;
+		Clipboard.SetText(text);
+		Answer<frmException>(dialog => { failed = true; dialog.Close(); }, () => Field<Button>(view, "btnPaste").PerformClick());
+		return failed;
+	}
+
 	[Fact]
 	public void PastedValuesAreSavedAsChangedEntries()
 	{
@@ -89,14 +99,24 @@ public class DashViewsTests
 		NewPost(user, out company);
 		Statistic stat = new Statistic { CompanyID = company.CompanyID, Name = "Calls made", Abbreviation = "CM" };
 		stat.Save(user);
+		new Statistic { CompanyID = company.CompanyID, Name = "Hours worked", Abbreviation = "HW", UnitType = Statistic.StatUnitType.INTERVAL }.Save(user);
 		DateTime end;
 		using (StatisticEntryView view = new StatisticEntryView { User = user, Company = company })
 		{
-			Clipboard.SetText("cm\t9\tpasted\r\n");
-			Field<Button>(view, "btnPaste").PerformClick();
+			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
+			Assert.False(Paste(view, "cm\t" + end.ToShortDateString() + "\r\n"));
+			Assert.False(Paste(view, "cm\t9\tpasted\r\n"));
 			Assert.Equal("9", Row(Field<GridEX>(view, "gridEntries"), 0).Cells[1].Value);
 			Field<Button>(view, "btnSave").PerformClick();
-			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
+
+			// Realtime: a row of a name alone is an entry with no value; an unreadable interval is reported and skipped.
+			Field<TabControl>(view, "tabEntries").SelectedTab = Field<TabPage>(view, "tabRealtime");
+			bool told = false;
+			Answer<frmMessageBox>(box => { told = true; box.DialogResult = DialogResult.OK; }, () => Assert.False(Paste(view, "hw\tlater\tnote\r\ncm")));
+			Assert.True(told);
+			GridEX realtime = Field<GridEX>(view, "gridRealtime");
+			Assert.Equal(1, realtime.RowCount);
+			Assert.Equal(new object[] { "Calls made", "" }, new[] { Row(realtime, 0).Cells[1].Value, Row(realtime, 0).Cells[2].Value });
 		}
 		Assert.Equal("pasted", Provider.ExecuteScalar("SELECT note FROM entries WHERE statistic_id = @p0 AND entry_date = @p1 AND value = 9", stat.StatisticID, end));
 	}

@@ -99,9 +99,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                                     object objStatisticValue = null;
                                     string strNote = "";
                                     decimal decValue = 0;
-                                    // An empty value column leaves the value null, so the entry is
-                                    // created with no value.
-                                    if (strColumns[intPos] != "")
+                                    // An empty or missing value column leaves the value null, so the
+                                    // entry is created with no value.
+                                    if (strColumns.Length > intPos && strColumns[intPos] != "")
                                     {
                                         // Interval statistics are typed as hours and minutes and
                                         // converted to a decimal. All other unit types must parse
@@ -364,7 +364,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                                 DateTime dtmEntryDate = new DateTime();
                                 // Only the calendar day is compared here. The time is set by the
                                 // next column or by the tick counter.
-                                if (DateTime.TryParse(strColumns[intPos], out dtmEntryDate))
+                                if (strColumns.Length > intPos && DateTime.TryParse(strColumns[intPos], out dtmEntryDate))
                                 {
                                     //check if date matches the date in the grid
                                     if (dtmEntryDate.Date != calEntryDateRealtime.Value.Date)
@@ -388,7 +388,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                                 // A column that parses as a time is added as a time of day to the
                                 // entry date. For example, a date of 2 March plus "14:30" gives 2
                                 // March 14:30.
-                                if (DateTime.TryParse(strColumns[intPos], out dtmEntryTime))
+                                if (strColumns.Length > intPos && DateTime.TryParse(strColumns[intPos], out dtmEntryTime))
                                 {
                                     dtmEntryDate = dtmEntryDate + dtmEntryTime.TimeOfDay;
                                     intPos++;
@@ -401,7 +401,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                                 object objStatisticValue = null;
                                 string strNote = "";
                                 decimal decValue = 0;
-                                if (strColumns[intPos] != "")
+                                if (strColumns.Length > intPos && strColumns[intPos] != "")
                                 {
                                     if (statistic.UnitType != Statistic.StatUnitType.INTERVAL)
                                     {
@@ -429,6 +429,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                                             // Interval values are quoted in the report so that
                                             // blank or space-only text stays visible.
                                             strStatisticNameValues += "\r\n'" + strColumns[intPos] + "'";
+                                            continue;
                                         }
                                     }
                                     intPos++;
