@@ -184,6 +184,9 @@ public class AdminViewsTests
 		company.Save(Admin());
 		using (frmMain form = Start())
 		{
+			// A view first given an administrator in the settings' language has its texts too.
+			using (AdminCompaniesView first = new AdminCompaniesView { User = Admin() })
+				Assert.Equal("Print", Get<Janus.Windows.Ribbon.ButtonCommand>(first, "btncmdPrint").Text);
 			Call(form, "SignInAs", SignIn("admin"));
 			Get<UIPanelGroup>(form, "uiPanelOutlookBar").SelectedPanel = Get<UIPanelBase>(form, "uipAdministration");
 			AdminCompaniesView view = Get<AdminCompaniesView>(form, "adminCompaniesView1");

@@ -130,6 +130,14 @@ public class MainWindowTests
 			Get<Janus.Windows.GridEX.EditControls.EditBox>(form, "editBoxAdminCompanyFilter").Text = company.Name.Substring(6);
 			Assert.Equal(1, Get<GridEX>(form, "gridAdminCompanyList").RowCount);
 			Assert.True(Get<GridEX>(view, "gridAdminCompanies").RowCount > 0);
+			// A company that fails to load, here for a database that is not there, leaves the next selection working.
+			new Employee().Save(admin, company.CompanyID, "Una Employee");
+			DataProvider provider = Program.SignInUser.myDataProvider;
+			Program.SignInUser.myDataProvider = new DataProvider(DataProvider.BuildConnectionString("localhost", 5432, Database + "_absent", "rennenex", "rennenex"));
+			Answer<frmException>(dialog => dialog.Close(), () => Call(form, "gridAdminCompanyList_SelectionChanged", form, EventArgs.Empty));
+			Program.SignInUser.myDataProvider = provider;
+			Call(form, "gridAdminCompanyList_SelectionChanged", form, EventArgs.Empty);
+			Assert.Single(Program.AdminCompany.Employees);
 			company.Delete(admin);
 		}
 	}

@@ -129,8 +129,7 @@ namespace Prisanor.RENNENEX.WindowsClient
                 {
                     this.Cursor = Cursors.WaitCursor;
 
-                    // Returning here leaves the wait cursor set, because this handler has no
-                    // finally to restore it.
+                    // Returning here leaves the wait cursor to the finally block below.
                     if (!CheckUserSignIn()){return;}
 
                     SetPanelTabVisibility();
@@ -145,6 +144,10 @@ namespace Prisanor.RENNENEX.WindowsClient
             {
                 EventLog.SaveExceptionEntry(exception, "Main Window", "AdminOptionChaned", Program.SignInUser);
                 ExceptionDialog(exception);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Arrow;
             }
         }
 
@@ -167,11 +170,16 @@ namespace Prisanor.RENNENEX.WindowsClient
                         // Raise the flag before LoadAll so that selection changes raised while the
                         // company loads return without reloading or re-entering this handler.
                         mboolAdminDontUpdate = true;
-                        Program.AdminCompany.LoadAll(Program.SignInUser, Common.ProjectConstants.ShowFilterType.Inactive);
-
-                        // The flag is reset only when LoadAll returns normally; if it throws, the
-                        // flag stays set and later selection changes are ignored.
-                        mboolAdminDontUpdate = false;
+                        // The flag is reset however LoadAll ends, so a failed load leaves later
+                        // selection changes working.
+                        try
+                        {
+                            Program.AdminCompany.LoadAll(Program.SignInUser, Common.ProjectConstants.ShowFilterType.Inactive);
+                        }
+                        finally
+                        {
+                            mboolAdminDontUpdate = false;
+                        }
                         // Views are refreshed only while the Administration panel is showing;
                         // otherwise the company is loaded but nothing is redrawn.
                         if (this.uiPanelOutlookBar.SelectedPanel.Name == "uipAdministration")

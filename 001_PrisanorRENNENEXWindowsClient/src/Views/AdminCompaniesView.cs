@@ -21,8 +21,13 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             mTable = new Janus.Windows.GridEX.GridEXTable();
             mUICompanyList = new Prisanor.RENNENEX.WindowsClient.ViewDataHandlers.UICompanyList();
 
+            // The texts are loaded in the language langID names, so that the User setter, which
+            // reloads them only when the language changes, never leaves the designer's texts.
             if (Program.Settings != null)
+            {
                 this.langID = Program.Settings.LanguageID;
+                GetLocalizedText();
+            }
             else
                 langID = 1;
 
@@ -81,7 +86,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 
         /// <summary>
         /// Reads Program.Settings directly, so it must not run while Program.Settings is null. The
-        /// User setter calls it only inside that check.
+        /// constructor and the User setter call it only inside that check.
         /// </summary>
         public void GetLocalizedText()
         {
