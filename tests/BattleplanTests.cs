@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -34,8 +35,17 @@ public class BattleplanTests
 		{
 			Click(wizard, "uiNext_Click");
 			((Control)Field(wizard, "editUsersNameForBattleplan")).Text = "Week 50";
-			object target = ((IList)Field(wizard, "muiNewBattleplan"))[0];
+			IList targets = (IList)Field(wizard, "muiNewBattleplan");
+			object target = targets[0];
 			target.GetType().GetProperty("Target").SetValue(target, "Hire a clerk");
+			// A row added with no section yet is passed over by a rename; deleting a section no target is in removes none.
+			((IBindingList)targets).AddNew();
+			((Control)Field(wizard, "editBoxSectionName")).Text = "Hiring";
+			bool failed = false;
+			Answer<frmException>(dialog => { failed = true; dialog.Close(); }, () => Click(wizard, "editBoxSectionName_Leave"));
+			Assert.False(failed);
+			targets.GetType().GetMethod("DeleteSection").Invoke(targets, new object[] { "Stale" });
+			Assert.Equal(2, targets.Count);
 			Click(wizard, "uiFinish_Click");
 			Assert.Equal(DialogResult.OK, wizard.DialogResult);
 		}
@@ -45,6 +55,7 @@ public class BattleplanTests
 		Assert.Equal("Week 50", plan.Name);
 		Assert.Equal(StatPeriodType.Weekly, plan.Period);
 		Assert.Contains("Text=\"Hire a clerk\"", plan.Targets);
+		Assert.Contains("Section=\"Hiring\"", plan.Targets);
 	}
 
 	[Fact]

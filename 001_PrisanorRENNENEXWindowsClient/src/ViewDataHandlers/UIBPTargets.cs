@@ -154,9 +154,9 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
       UIBPTarget stm = null;
       foreach (UIBPTarget t in this.InnerList)
       {
-        // Substring(3) yields the bare name and throws for a Section shorter than three
-        // characters, such as the empty one AddNew gives.
-        if (t.Section.Substring(3) == sectionName)
+        // Substring(3) yields the bare name. A Section shorter than three characters, such as the
+        // empty one AddNew gives, has no name and is passed over.
+        if (t.Section.Length >= 3 && t.Section.Substring(3) == sectionName)
         {
           stm = t;
           break;
@@ -568,7 +568,8 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
     public void DeleteSection(string SectionName)
     {
       int i;
-      int index = 0;
+      // With no target in the section, index stays at the end of the list and nothing is removed.
+      int index = InnerList.Count;
       int endIndex = -1;
 
       for (i = 0; i < InnerList.Count; i++)
@@ -611,8 +612,9 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
       foreach (UIBPTarget t in this.InnerList)
       {
         // Keeps each target's three-character prefix and swaps only the name. If the new name
-        // equals a neighbouring section's, the parse joins them into one section.
-        if (t.Section.Substring(3) == OldSectionName)
+        // equals a neighbouring section's, the parse joins them into one section. A Section
+        // shorter than the prefix, such as the empty one AddNew gives, is left as it is.
+        if (t.Section.Length >= 3 && t.Section.Substring(3) == OldSectionName)
         {
           sectionNumber = t.Section.Substring(0,3);
           t.Section = sectionNumber + NewSectionName;
