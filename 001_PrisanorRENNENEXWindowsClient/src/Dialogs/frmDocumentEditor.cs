@@ -140,13 +140,12 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             // could match.
             insert = this.uiComboPaperSize.Items.Add(LocalizationFunctions.GetLocalizedText(this.langID, "Common", "PaperSize.A3"), PageSizes.A3);
             // The A sizes use a tolerance of 5 either side instead of an exact match. For example,
-            // a width of 830 and a height of 1170 select A4, and 1651 x 1169 selects A3.
-            if ((this.textDocument.PageSize.Width >= 1645 && this.textDocument.PageSize.Width <= 1655) && (this.textDocument.PageSize.Height >= 1165 && this.textDocument.PageSize.Height <= 1175))
+            // a width of 830 and a height of 1170 select A4, and 1169 x 1651 selects A3.
+            if ((this.textDocument.PageSize.Width >= 1164 && this.textDocument.PageSize.Width <= 1174) && (this.textDocument.PageSize.Height >= 1649 && this.textDocument.PageSize.Height <= 1659))
                 this.uiComboPaperSize.SelectedItem = insert;
 
             insert = this.uiComboPaperSize.Items.Add(LocalizationFunctions.GetLocalizedText(this.langID, "Common", "PaperSize.A4"), PageSizes.A4);
-            // A4 shares its height range with the A3 check above. Only the width range tells them
-            // apart.
+            // A4's height range is the A3 check's width range above.
             if ((this.textDocument.PageSize.Width >= 825 && this.textDocument.PageSize.Width <= 835) && (this.textDocument.PageSize.Height >= 1165 && this.textDocument.PageSize.Height <= 1175))
                 this.uiComboPaperSize.SelectedItem = insert;
 
@@ -186,10 +185,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
                 // Keeps the page size the document was opened with, since it does not match any
                 // standard entry.
                 this.mCustomSizedOpened = new System.Drawing.Size(this.textDocument.PageSize.Width, this.textDocument.PageSize.Height);
-                // Adds the document's own width and height to the Custom label. For example, a 900
-                // x 1200 page shows as the Custom text followed by (900" x 1200"). The raw
-                // PageSize values are printed unchanged.
-                insert.Text = insert.Text + " (" + this.textDocument.PageSize.Width.ToString() + "\" x " + this.textDocument.PageSize.Height.ToString() + "\")";
+                // Adds the document's own width and height in inches to the Custom label. For
+                // example, a 900 x 1200 page (hundredths of an inch) shows as the Custom text
+                // followed by (9" x 12").
+                insert.Text = insert.Text + " (" + (this.textDocument.PageSize.Width / 100.0).ToString() + "\" x " + (this.textDocument.PageSize.Height / 100.0).ToString() + "\")";
                 this.uiComboPaperSize.SelectedItem = insert;
             }
             // Cleared only after the selection is settled, so later changes to the combo count as
