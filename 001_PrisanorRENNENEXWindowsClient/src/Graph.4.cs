@@ -1443,6 +1443,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 						titleStringTop,
 						rectBorder.Right+axisRightThird/2,
 						titleStringTop);
+					pen.Dispose();
 				}
 
 				// If this graphic is showing one post
@@ -2223,6 +2224,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 				// The clip is lifted here, so the frame, labels and dates can be drawn outside the
 				// plot.
 				g.Clip = oldRegion;
+				r.Dispose();
+				oldRegion.Dispose();
 
 				if (gridStyle == Statistic.GraphGridStyle.Full)
 				{
@@ -2713,7 +2716,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									sizeString = g.MeasureString(scaleText, fontScales);
 			
 									// if we're really close to the the edge of the screen, and we haven't shrunk the text too much
-									if ((float)(axis3 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
+									if ((float)(axis3 + (sizeString.Width*1.02F)) > rectBounding.Right && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
 										scaleNeedsShrinking = false;
@@ -2832,7 +2835,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									sizeString = g.MeasureString(scaleText, fontScales);
 			
 									// if we're really close to the the edge of the screen, and we haven't shrunk the text too much
-									if ((float)(axis2 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
+									if ((float)(axis2 + (sizeString.Width*1.02F)) > rectBounding.Right && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
 										scaleNeedsShrinking = false;
@@ -4033,9 +4036,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// plot height along. The size drops by 0.25 pt per step, down to 3 pt.
 							if ( (sizeStringValue.Height > (float)(dx*0.8F) || sizeStringValue.Width > rectBorder.Height*0.28) && theHeight > 3)
 							{
+								// The loop's next pass makes the font in the smaller size.
 								theHeight = theHeight - 0.25F;
 								fontValues.Dispose();
-								fontValues = new Font(fontNameValue, theHeight, fontStyleValue);
 							}
 							else
 							{

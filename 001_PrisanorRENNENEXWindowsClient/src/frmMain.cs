@@ -41,10 +41,7 @@ namespace Prisanor.RENNENEX.WindowsClient
             cmdRefresh.SuperTipSettings.ToolTipStyle = ToolTipStyle.CustomSuperTip;
             cmdRefresh.SuperTipSettings.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, cmdRefresh.Name + ".Tooltip");
 
-            // The caption is looked up with Program.Settings.LanguageID, while the tooltip just
-            // below uses langID. The two texts come from different languages whenever those two
-            // values differ.
-            cmdWebAccess.Text = LocalizationFunctions.GetLocalizedText(Program.Settings.LanguageID, this.Name, cmdWebAccess.Name);
+            cmdWebAccess.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, cmdWebAccess.Name);
             cmdWebAccess.SuperTipSettings.ToolTipStyle = ToolTipStyle.CustomSuperTip;
             cmdWebAccess.SuperTipSettings.Text = LocalizationFunctions.GetLocalizedText(langID, this.Name, cmdWebAccess.Name + ".Tooltip");
 

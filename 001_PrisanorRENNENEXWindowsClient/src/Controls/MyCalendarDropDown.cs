@@ -128,6 +128,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 			}
 			set
 			{
+				// The old manager is let go, so it neither calls this control again nor keeps it alive.
+				if (mVisualStyleManager != null)
+					mVisualStyleManager.ColorSchemeChanged -= new ColorSchemeChangedEventHandler(mVisualStyleManager_ColorSchemeChanged);
 				mVisualStyleManager = value;
 				if (mVisualStyleManager != null)
 					mVisualStyleManager.ColorSchemeChanged+=new ColorSchemeChangedEventHandler(mVisualStyleManager_ColorSchemeChanged);
@@ -508,6 +511,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 				{
 					components.Dispose();
 				}
+				VisualStyleManager = null;
 			}
 			base.Dispose( disposing );
 		}

@@ -116,6 +116,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
         public int CheckPasswordStrength(string password)
         {
             int score = ComputeStrength(password);
+            // Each resource read makes a new bitmap, so the one it replaces is released below.
+            Image oldImage = this.BackgroundImage;
 
             // Bands are: below 22, 22-49, 50-61, 62-84, and 85 or more. Negative scores land in
             // the first band.
@@ -145,6 +147,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
                 mPasswordStrength = Strength.VeryStrong;
             }
 
+            if (oldImage != null) oldImage.Dispose();
             lblText.Text = LocalizationFunctions.GetLocalizedText(langID, "PasswordStrength", mPasswordStrength.ToString());
             return score;
         }

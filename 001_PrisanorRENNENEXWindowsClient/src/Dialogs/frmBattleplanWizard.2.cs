@@ -469,6 +469,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
                 // grids keep the row colour set by the scheme.
                 if (this.office2007ColorScheme == "Custom")
                 {
+                    this.gridRowColor = this.office2007CustomColor;
                     SetGridColors();
                 }
             }

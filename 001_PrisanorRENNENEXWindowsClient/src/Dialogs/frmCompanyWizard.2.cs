@@ -88,9 +88,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
          // value.
          for (int i = 1; !(i > Contants.Countries.Length); i++)
          {
-            // Country names are always looked up with language 1, not langID, so this list never
-            // changes language with the rest of the form.
-            string countryText = LocalizationFunctions.GetLocalizedText(1, "Common", "Country" + i.ToString());
+            string countryText = LocalizationFunctions.GetLocalizedText(langID, "Common", "Country" + i.ToString());
             uiComboCountry.Items.Add(countryText, Contants.Countries[i - 1]);
          }
          #endregion Panel 2: Company info

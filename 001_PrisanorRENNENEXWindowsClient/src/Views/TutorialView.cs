@@ -129,7 +129,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 		/// </summary>
 		public void GetLocalizedText ()
 		{
-			btncmdDockUndockTutorialView.Text = "Undock Tutorial Panel";
+			// The caption names the action the button takes in the panel's present state.
+			btncmdDockUndockTutorialView.Text = Panel != null && Panel.DockState != Janus.Windows.UI.Dock.PanelDockState.Docked ? "Dock Tutorial Panel" : "Undock Tutorial Panel";
 		}
 
 		public override bool AppIsClosing ()
@@ -180,8 +181,9 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 				if (User == null || User.AccountID == 0)
 				{
 					// With no user, or a user with account ID 0, the program-wide language
-					// applies. Text is reloaded only when the language changed.
-					if (langID != Program.Settings.LanguageID)
+					// applies once settings are available. Text is reloaded only when the
+					// language changed.
+					if (Program.Settings != null && langID != Program.Settings.LanguageID)
 					{
 						langID = Program.Settings.LanguageID;
 						GetLocalizedText();
