@@ -1333,6 +1333,10 @@ internal unsafe partial class Module1
             IntAt(image, 156) = 0;
             IntAt(image, 160) = 0;
         }
+        if ((IntAt(image, 124) & 131072) != 0 && IntAt(image, 148) != 0)
+        {
+            FreeHeap(ce, 0u, (void*)IntAt(image, 148));
+        }
         IntAt(image, 0) = 0;
         IntAt(image, 108) = 0;
         IntAt(image, 112) = 0;
