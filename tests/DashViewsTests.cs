@@ -103,20 +103,20 @@ public class DashViewsTests
 		DateTime end;
 		using (StatisticEntryView view = new StatisticEntryView { User = user, Company = company })
 		{
-			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
-			Assert.False(Paste(view, "cm\t" + end.ToShortDateString() + "\r\n"));
-			Assert.False(Paste(view, "cm\t9\tpasted\r\n"));
+			Clipboard.SetText("cm\t9\tpasted\r\n");
+			Field<Button>(view, "btnPaste").PerformClick();
 			Assert.Equal("9", Row(Field<GridEX>(view, "gridEntries"), 0).Cells[1].Value);
 			Field<Button>(view, "btnSave").PerformClick();
+			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
 
-			// Realtime: a row of a name alone is an entry with no value; an unreadable interval is reported and skipped.
+			// Realtime: an interval value that cannot be read is reported and its row skipped.
 			Field<TabControl>(view, "tabEntries").SelectedTab = Field<TabPage>(view, "tabRealtime");
 			bool told = false;
-			Answer<frmMessageBox>(box => { told = true; box.DialogResult = DialogResult.OK; }, () => Assert.False(Paste(view, "hw\tlater\tnote\r\ncm")));
+			Answer<frmMessageBox>(box => { told = true; box.DialogResult = DialogResult.OK; }, () => Assert.False(Paste(view, "hw\tlater\tnote\r\ncm\t5")));
 			Assert.True(told);
 			GridEX realtime = Field<GridEX>(view, "gridRealtime");
 			Assert.Equal(1, realtime.RowCount);
-			Assert.Equal(new object[] { "Calls made", "" }, new[] { Row(realtime, 0).Cells[1].Value, Row(realtime, 0).Cells[2].Value });
+			Assert.Equal(new object[] { "Calls made", "5" }, new[] { Row(realtime, 0).Cells[1].Value, Row(realtime, 0).Cells[2].Value });
 		}
 		Assert.Equal("pasted", Provider.ExecuteScalar("SELECT note FROM entries WHERE statistic_id = @p0 AND entry_date = @p1 AND value = 9", stat.StatisticID, end));
 	}

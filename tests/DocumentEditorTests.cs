@@ -133,17 +133,17 @@ public class DocumentEditorTests
 	[Fact]
 	public void PaperSizeIsKeptWithTheDocumentAndPicksTheComboEntryOrCustom()
 	{
-		string a3, custom;
+		string a5, custom;
 		using (frmDocumentEditor editor = new frmDocumentEditor(null, null, null))
 		{
 			UIComboBox combo = Field<UIComboBox>(editor, "uiComboPaperSize");
-			combo.SelectedItem = combo.Items[0];
-			a3 = Field<TextControl>(editor, "textDocument").DocumentRtf;
+			combo.SelectedItem = combo.Items[2];
+			a5 = Field<TextControl>(editor, "textDocument").DocumentRtf;
 			Field<TextControl>(editor, "textDocument").PageSize = new Size(900, 1200);
 			custom = Field<TextControl>(editor, "textDocument").DocumentRtf;
 		}
-		using (frmDocumentEditor editor = new frmDocumentEditor(null, null, new Document { Content = a3 }))
-			Assert.Same(Field<UIComboBox>(editor, "uiComboPaperSize").Items[0], Field<UIComboBox>(editor, "uiComboPaperSize").SelectedItem);
+		using (frmDocumentEditor editor = new frmDocumentEditor(null, null, new Document { Content = a5 }))
+			Assert.Same(Field<UIComboBox>(editor, "uiComboPaperSize").Items[2], Field<UIComboBox>(editor, "uiComboPaperSize").SelectedItem);
 		using (frmDocumentEditor editor = new frmDocumentEditor(null, null, new Document { Content = custom }))
 			Assert.EndsWith("(9\" x 12\")", Field<UIComboBox>(editor, "uiComboPaperSize").SelectedItem.Text);
 	}
