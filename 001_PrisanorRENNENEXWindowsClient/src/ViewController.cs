@@ -98,7 +98,7 @@ namespace Prisanor.RENNENEX.WindowsClient
                         case ViewDataHandlerType.AdminCompanies:
                         case ViewDataHandlerType.AdminEmployees:
                         case ViewDataHandlerType.AdminPosts:
-                            if(isAccountAdmin || isProducer)  vc.User = this.mUser;
+                            if((mUser != null && mUser.IsAccountAdmin()) || isProducer)  vc.User = this.mUser;
                             else
                             {
                                 vc.User = null;
