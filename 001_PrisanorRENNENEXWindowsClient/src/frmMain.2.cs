@@ -135,9 +135,8 @@ namespace Prisanor.RENNENEX.WindowsClient
                     SetPanelTabVisibility();
                     DisplayAdminSelection();
 
-                    // Lets the views repaint before the cursor goes back to the arrow.
+                    // Lets the views repaint before the finally block puts the cursor back to the arrow.
                     System.Windows.Forms.Application.DoEvents();
-                    this.Cursor = Cursors.Arrow;
                 }
             }
             catch (Exception exception)
