@@ -35,7 +35,7 @@ namespace Prisanor.RENNENEX.WindowsClient
     /// Finishes the designer setup by calling EndInit and ResumeLayout on every panel, grid and the
     /// form, so it must run after all other component configuration.
     /// </summary>
-    private void InitializeComponentPart6()
+    private void InitializeAdminPanelsAndForm()
     {
       System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
       Janus.Windows.ExplorerBar.ExplorerBarGroup explorerBarActions_Group_0 = new Janus.Windows.ExplorerBar.ExplorerBarGroup();

@@ -13,7 +13,7 @@ namespace Prisanor.RENNENEX.WindowsClient
         /// <summary>
         /// Registers dock and floating layouts by panel GUID before each panel's own settings.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializePanelLayoutAndDashboardPanels()
         {
             this.uiPanelManager1.AddDockPanelInfo(new System.Guid("f328722f-26f6-4bfc-b9db-3fc00cbfd7bb"), new System.Guid("046fe4fd-9557-43a3-9d19-c82867efea83"), 293, true);
             this.uiPanelManager1.AddDockPanelInfo(new System.Guid("c52e0f90-b415-4127-8a27-0aaec76b3168"), new System.Guid("3cd91f4d-2cac-4be4-a03d-ad790347cf17"), -1, true);

@@ -7,7 +7,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 	partial class frmMain
 	{
 
-		private void InitializeComponentPart5()
+		private void InitializeListsAndSidebars()
 		{
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
 			this.gridAdminCompanyList.VisualStyleManager = this.visualStyleManager1;

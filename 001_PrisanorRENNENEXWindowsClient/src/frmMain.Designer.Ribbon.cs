@@ -16,7 +16,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 		/// <summary>
 		/// Default scheme is CornflowerBlue by name; the ribbon sets that colour separately.
 		/// </summary>
-		private void InitializeComponentPart2()
+		private void InitializeColorSchemesAndRibbon()
 		{
 			Janus.Windows.Common.JanusColorScheme janusColorScheme1 = new Janus.Windows.Common.JanusColorScheme();
 			Janus.Windows.Common.JanusColorScheme janusColorScheme2 = new Janus.Windows.Common.JanusColorScheme();

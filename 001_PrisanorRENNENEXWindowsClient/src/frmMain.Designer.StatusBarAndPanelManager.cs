@@ -2,7 +2,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 {
     public partial class frmMain : System.Windows.Forms.Form
     {
-        private void InitializeComponentPart3()
+        private void InitializeGalleryStatusBarAndPanelManager()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
 

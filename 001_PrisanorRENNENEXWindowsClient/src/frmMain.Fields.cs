@@ -279,15 +279,15 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		private void InitializeComponent()
 		{
-			InitializeComponentPart1();
-			InitializeComponentPart2();
-			InitializeComponentPart3();
-			InitializeComponentPart4();
-			InitializeComponentPart5();
-			InitializeComponentPart6();
+			CreateComponents();
+			InitializeColorSchemesAndRibbon();
+			InitializeGalleryStatusBarAndPanelManager();
+			InitializePanelLayoutAndDashboardPanels();
+			InitializeListsAndSidebars();
+			InitializeAdminPanelsAndForm();
 		}
 
-		private void InitializeComponentPart1()
+		private void CreateComponents()
 		{
 			this.components = new System.ComponentModel.Container();
 			this.visualStyleManager1 = new VisualStyleManager();
