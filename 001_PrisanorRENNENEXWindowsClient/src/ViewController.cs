@@ -169,13 +169,13 @@ namespace Prisanor.RENNENEX.WindowsClient
         {
             foreach (ViewControl vc in this.List)
             {
-                if (vc.Panel != null && ((UIPanelBase)vc.Panel).Name == panelName)
+                if (vc.Panel != null && vc.Panel.Name == panelName)
                 {
                     // Re-selecting the panel that is already shown only marks it active. Its
                     // ribbon is not unmerged and merged again.
-                    if (this.selectedPanel == null || ((UIPanelBase)this.selectedPanel).Name != panelName)
+                    if (this.selectedPanel == null || this.selectedPanel.Name != panelName)
                     {
-                        #region Step 1. Remove merged ribbon
+                        #region Remove merged ribbon
                         // The merged ribbon is removed before the new view activates, so two
                         // views' ribbons are never merged at once. A view with no ribbon keeps the
                         // current merge.
