@@ -49,17 +49,17 @@ namespace Prisanor.RENNENEX.WindowsClient
 
                 this.mUICompanyListAdminArea.ClearCompanyList();
 
-                foreach (Company Company in Program.SignInUser.Companies)
+                foreach (Company company in Program.SignInUser.Companies)
                 {
                     // An account admin sees every company of the user; anyone else sees only
                     // companies they administer.
-                    if (Program.SignInUser.IsAccountAdmin() || Program.SignInUser.IsCompanyAdmin(Company))
+                    if (Program.SignInUser.IsAccountAdmin() || Program.SignInUser.IsCompanyAdmin(company))
                     {
-                        UICompanyItem adminCompanyItem = new UICompanyItem(this.mUICompanyListAdminArea, Program.SignInUser, Company);
-                        int row1 = this.mUICompanyListAdminArea.Add(adminCompanyItem);
+                        UICompanyItem adminCompanyItem = new UICompanyItem(this.mUICompanyListAdminArea, Program.SignInUser, company);
+                        int row = this.mUICompanyListAdminArea.Add(adminCompanyItem);
                         // Reselects the company that was chosen before the rebuild, matched by
                         // name, so a refresh keeps the selection.
-                        if (Company.Name == selectedAdminCompanyName) this.gridAdminCompanyList.Row = row1;
+                        if (company.Name == selectedAdminCompanyName) this.gridAdminCompanyList.Row = row;
                     }
                 }
 
