@@ -20,18 +20,18 @@ namespace Prisanor.RENNENEX.Platform
 		// Any one bi-weekly ending date; the 3-day and 2-, 3-, 4-week periods count from it.
 		public DateTime BiWeeklyDate { get; set; } = new DateTime(2000, 1, 7);
 		public int SemiMonthlyDay1 { get; set; } = 15;
-		public int SemiMonthlyDay2 { get; set; } = 99;
-		public int MonthEndingDay { get; set; } = 99;
+		public int SemiMonthlyDay2 { get; set; } = (int)MonthEndingDays.LastDay;
+		public int MonthEndingDay { get; set; } = (int)MonthEndingDays.LastDay;
 		public MonthOfYear Quarter1EndingMonth { get; set; } = MonthOfYear.March;
 		public MonthOfYear Quarter2EndingMonth { get; set; } = MonthOfYear.June;
 		public MonthOfYear Quarter3EndingMonth { get; set; } = MonthOfYear.September;
 		public MonthOfYear Quarter4EndingMonth { get; set; } = MonthOfYear.December;
-		public int Quarter1EndDay { get; set; } = 99;
-		public int Quarter2EndDay { get; set; } = 99;
-		public int Quarter3EndDay { get; set; } = 99;
-		public int Quarter4EndDay { get; set; } = 99;
+		public int Quarter1EndDay { get; set; } = (int)MonthEndingDays.LastDay;
+		public int Quarter2EndDay { get; set; } = (int)MonthEndingDays.LastDay;
+		public int Quarter3EndDay { get; set; } = (int)MonthEndingDays.LastDay;
+		public int Quarter4EndDay { get; set; } = (int)MonthEndingDays.LastDay;
 		public MonthOfYear YearEndingMonth { get; set; } = MonthOfYear.December;
-		public int YearEndingDay { get; set; } = 99;
+		public int YearEndingDay { get; set; } = (int)MonthEndingDays.LastDay;
 
 		public DateTime NextBiWeeklyEndingDate(DateTime date)
 		{
