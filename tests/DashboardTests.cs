@@ -39,8 +39,7 @@ public class DashboardTests
 		frmMain form = App.Start();
 		Call(form, "SignInAs", SignIn("admin"));
 		UIComboBox combo = Get<UIComboBox>(form, "uicomboDashboardCompanies");
-		string name = company.Name;
-		combo.SelectedItem = combo.Items.First(i => i.Text == name);
+		combo.SelectedItem = combo.Items.First(i => i.Text == company.Name);
 		try
 		{
 			test(form, admin, company, stat);

@@ -105,7 +105,7 @@ public class MainWindowTests
 			try
 			{
 				Call(form, "cmdRefresh_Click", form, null);
-				Assert.Contains(company.Name, Get<Janus.Windows.EditControls.UIComboBox>(form, "uicomboDashboardCompanies").Items.Cast<Janus.Windows.EditControls.UIComboBoxItem>().Select(i => i.Text));
+				Assert.Contains(company.Name, Get<Janus.Windows.EditControls.UIComboBox>(form, "uicomboDashboardCompanies").Items.Select(i => i.Text));
 			}
 			finally
 			{

@@ -9,7 +9,7 @@ using Prisanor.RENNENEX.WindowsClient.Dialogs;
 using Xunit;
 using static App;
 
-public class Dialogs2Tests
+public class DialogsTests
 {
 	private static Control Find(Form form, string name) { return form.Controls.Find(name, true).Single(); }
 
