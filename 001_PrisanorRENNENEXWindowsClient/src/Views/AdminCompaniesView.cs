@@ -425,8 +425,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
         /// </summary>
         public override bool CheckUnsavedChanges()
         {
-            bool bChangesSaved = true;
-            return bChangesSaved;
+            return true;
         }
 
         public override bool AppIsClosing()
@@ -501,16 +500,16 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             companyIdColumn.BoundMode = Janus.Windows.GridEX.ColumnBoundMode.Bound;
             this.mTable.Columns.Add(companyIdColumn);
 
-            Janus.Windows.GridEX.GridEXColumn marketIdColumn = new Janus.Windows.GridEX.GridEXColumn("CompanyName", Janus.Windows.GridEX.ColumnType.Text, Janus.Windows.GridEX.EditType.NoEdit);
-            marketIdColumn.Caption = LocalizationFunctions.GetLocalizedText(User.Language, "AdminCompaniesView", "CompanyName");
-            marketIdColumn.AllowSize = true;
-            marketIdColumn.Visible = true;
-            marketIdColumn.AllowSort = true;
-            marketIdColumn.Width = 150;
-            marketIdColumn.BoundMode = Janus.Windows.GridEX.ColumnBoundMode.Bound;
-            marketIdColumn.CellStyle.LineAlignment = Janus.Windows.GridEX.TextAlignment.Center;
-            marketIdColumn.Selectable = false;
-            this.mTable.Columns.Add(marketIdColumn);
+            Janus.Windows.GridEX.GridEXColumn companyNameColumn = new Janus.Windows.GridEX.GridEXColumn("CompanyName", Janus.Windows.GridEX.ColumnType.Text, Janus.Windows.GridEX.EditType.NoEdit);
+            companyNameColumn.Caption = LocalizationFunctions.GetLocalizedText(User.Language, "AdminCompaniesView", "CompanyName");
+            companyNameColumn.AllowSize = true;
+            companyNameColumn.Visible = true;
+            companyNameColumn.AllowSort = true;
+            companyNameColumn.Width = 150;
+            companyNameColumn.BoundMode = Janus.Windows.GridEX.ColumnBoundMode.Bound;
+            companyNameColumn.CellStyle.LineAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            companyNameColumn.Selectable = false;
+            this.mTable.Columns.Add(companyNameColumn);
 
             Janus.Windows.GridEX.GridEXColumn addr1Column = new Janus.Windows.GridEX.GridEXColumn("Address1", Janus.Windows.GridEX.ColumnType.Text, Janus.Windows.GridEX.EditType.NoEdit);
             addr1Column.Caption = LocalizationFunctions.GetLocalizedText(User.Language, "AdminCompaniesView", "Address1");
@@ -635,17 +634,17 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             daysopenColumn.WordWrap = true;
             this.mTable.Columns.Add(daysopenColumn);
 
-            Janus.Windows.GridEX.GridEXColumn deldayColumn = new Janus.Windows.GridEX.GridEXColumn("WeekendingDay", Janus.Windows.GridEX.ColumnType.Text, Janus.Windows.GridEX.EditType.NoEdit);
-            deldayColumn.Caption = LocalizationFunctions.GetLocalizedText(User.Language, "AdminCompaniesView", "WeekendingDay");
-            deldayColumn.AllowSize = true;
-            deldayColumn.Visible = true;
-            deldayColumn.AllowSort = true;
-            deldayColumn.Width = 100;
-            deldayColumn.BoundMode = Janus.Windows.GridEX.ColumnBoundMode.Bound;
-            deldayColumn.MinLines = 1;
-            deldayColumn.CellStyle.LineAlignment = Janus.Windows.GridEX.TextAlignment.Center;
-            deldayColumn.Selectable = false;
-            this.mTable.Columns.Add(deldayColumn);
+            Janus.Windows.GridEX.GridEXColumn weekendingDayColumn = new Janus.Windows.GridEX.GridEXColumn("WeekendingDay", Janus.Windows.GridEX.ColumnType.Text, Janus.Windows.GridEX.EditType.NoEdit);
+            weekendingDayColumn.Caption = LocalizationFunctions.GetLocalizedText(User.Language, "AdminCompaniesView", "WeekendingDay");
+            weekendingDayColumn.AllowSize = true;
+            weekendingDayColumn.Visible = true;
+            weekendingDayColumn.AllowSort = true;
+            weekendingDayColumn.Width = 100;
+            weekendingDayColumn.BoundMode = Janus.Windows.GridEX.ColumnBoundMode.Bound;
+            weekendingDayColumn.MinLines = 1;
+            weekendingDayColumn.CellStyle.LineAlignment = Janus.Windows.GridEX.TextAlignment.Center;
+            weekendingDayColumn.Selectable = false;
+            this.mTable.Columns.Add(weekendingDayColumn);
 
             this.gridAdminCompanies.EnterKeyBehavior = Janus.Windows.GridEX.EnterKeyBehavior.None;
             this.gridAdminCompanies.TabKeyBehavior = Janus.Windows.GridEX.TabKeyBehavior.ControlNavigation;
@@ -665,7 +664,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             // ColumnSetRowCount belongs to the table, so this one setting gives every set three
             // rows.
             set1.Table.ColumnSetRowCount = 3;
-            set1.Add(marketIdColumn, 0);//Name
+            set1.Add(companyNameColumn, 0);//Name
             set1.Add(addr1Column, 1);//Address Line 1
             set1.Add(addr2Column, 2);//Address Line 2
             set1.Width = 250;
@@ -692,7 +691,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
             // DaysOpen takes more than one row in this set, leaving the last row for
             // WeekendingDay.
             set4.Add(daysopenColumn, 0, 0, 2, 1);//days open
-            set4.Add(deldayColumn, 2);//Weekending Day
+            set4.Add(weekendingDayColumn, 2);//Weekending Day
             set4.Width = 200;
             //End ColumnSet Layout Code
 
@@ -823,7 +822,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                                 this.mUICompanyList.Companies = this.User.ParentAccount.Companies;
                                 if (gridAdminCompanies.RowCount > 0)
                                 {
-                                    bool RowFound = gridAdminCompanies.Find(gridAdminCompanies.RootTable.Columns["CompanyName"], Janus.Windows.GridEX.ConditionOperator.Equal, SelectedCompany, 0, 1);
+                                    gridAdminCompanies.Find(gridAdminCompanies.RootTable.Columns["CompanyName"], Janus.Windows.GridEX.ConditionOperator.Equal, SelectedCompany, 0, 1);
                                 }
                             }
                         }
@@ -898,7 +897,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                 this.mUICompanyList.Companies = this.User.ParentAccount.Companies;
                 if (gridAdminCompanies.RowCount > 0)
                 {
-                    bool RowFound = gridAdminCompanies.Find(gridAdminCompanies.RootTable.Columns["CompanyName"], Janus.Windows.GridEX.ConditionOperator.Equal, SelectedItem.CompanyName, 0, 1);
+                    gridAdminCompanies.Find(gridAdminCompanies.RootTable.Columns["CompanyName"], Janus.Windows.GridEX.ConditionOperator.Equal, SelectedItem.CompanyName, 0, 1);
                 }
             }
             catch (Exception ex)
@@ -922,7 +921,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                 this.mUICompanyList.Companies = this.User.ParentAccount.Companies;
                 if (gridAdminCompanies.RowCount > 0)
                 {
-                    bool RowFound = gridAdminCompanies.Find(gridAdminCompanies.RootTable.Columns["CompanyName"], Janus.Windows.GridEX.ConditionOperator.Equal, SelectedItem.CompanyName, 0, 1);
+                    gridAdminCompanies.Find(gridAdminCompanies.RootTable.Columns["CompanyName"], Janus.Windows.GridEX.ConditionOperator.Equal, SelectedItem.CompanyName, 0, 1);
                 }
             }
             catch (Exception ex)
