@@ -151,22 +151,22 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
 
     public UIBPTarget FindFirstTargetBySectionName(string sectionName)
     {
-      UIBPTarget stm = null;
+      UIBPTarget found = null;
       foreach (UIBPTarget t in this.InnerList)
       {
         // Substring(3) yields the bare name. A Section shorter than three characters, such as the
         // empty one AddNew gives, has no name and is passed over.
         if (t.Section.Length >= 3 && t.Section.Substring(3) == sectionName)
         {
-          stm = t;
+          found = t;
           break;
         }
       }
-      return stm;
+      return found;
     }
     public void ParseBattlePlanXML()
     {
-      int I = 0;
+      int rootIndex = 0;
       int sectStart = 0;
       String LastSection = "ZzZzZzZzZzZzZzZzZz9999";
 
@@ -184,14 +184,14 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
         if (this.xmlTool.ChildNodes.Count <= 0) return;
 
         // Skips an XML declaration. Any other first node that is not BP makes the load throw.
-        if (this.xmlTool.ChildNodes[I].Name == "xml") I++;
+        if (this.xmlTool.ChildNodes[rootIndex].Name == "xml") rootIndex++;
 
-        if (this.xmlTool.ChildNodes[I].Name == "BP")
+        if (this.xmlTool.ChildNodes[rootIndex].Name == "BP")
         {
           mNumberOfSections = 0;
           int targetCount = 1;
 
-          foreach (XmlNode n1 in this.xmlTool.ChildNodes[I].ChildNodes)
+          foreach (XmlNode n1 in this.xmlTool.ChildNodes[rootIndex].ChildNodes)
           {
             // Every child of BP must be a Target element; a comment or any other node throws.
             if (n1.Name != "Target")
@@ -607,7 +607,7 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
 
     public void ChangeSectionName(string OldSectionName, string NewSectionName)
     {
-      string sectionNumber;
+      string sectionPrefix;
 
       foreach (UIBPTarget t in this.InnerList)
       {
@@ -616,8 +616,8 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
         // shorter than the prefix, such as the empty one AddNew gives, is left as it is.
         if (t.Section.Length >= 3 && t.Section.Substring(3) == OldSectionName)
         {
-          sectionNumber = t.Section.Substring(0,3);
-          t.Section = sectionNumber + NewSectionName;
+          sectionPrefix = t.Section.Substring(0,3);
+          t.Section = sectionPrefix + NewSectionName;
         }
       }
 
@@ -703,7 +703,7 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
     public void MoveSectionUp(String SectionName)
     {
       int i = 0, index = 0, sectionIndex = -1, insertIndex = 0;
-      String sectionBelow = "";
+      String sectionAbove = "";
       try
       {
         i = 0;
@@ -729,10 +729,10 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
         // and put back at the start of the section above.
         if (index > 0)  // if it is the first section, do nothing
         {
-          sectionBelow = this[index - 1].Section;
+          sectionAbove = this[index - 1].Section;
           for (i = index-1; i >=0; i--)
           {
-            if (this[i].Section != sectionBelow)
+            if (this[i].Section != sectionAbove)
             {
               break;
             }
