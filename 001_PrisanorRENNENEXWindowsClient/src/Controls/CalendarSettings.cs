@@ -26,7 +26,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
                 mUser = value;
                 // A null user or one with UserID 0 also clears the company, so no company stays
                 // attached without a real user.
-                if (((object)mUser == null) || (mUser.UserID == 0))
+                if ((mUser == null) || (mUser.UserID == 0))
                 {
                     mCompany = null;
                 }
@@ -39,7 +39,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
             {
                 mCompany = value;
                 // A null company or one with CompanyID 0 is stored as null.
-                if (((object)mCompany == null) || (mCompany.CompanyID == 0))
+                if ((mCompany == null) || (mCompany.CompanyID == 0))
                 {
                     mCompany = null;
                 }

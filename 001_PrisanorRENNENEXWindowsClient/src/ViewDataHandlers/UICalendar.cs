@@ -50,7 +50,7 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
 					mCalendarPeriod = "";
 					// 1753 is the earliest year the SQL Server datetime type holds, so a start at
 					// or before it is shown as the "first calendar" text.
-					if (mCalendar.CalendarStart.Year <= 1753)
+					if (mCalendar.CalendarStart.Year <= ProjectConstants.SQL_SERVER_MINIMUM_DATE.Year)
 					{
 						mCalendarPeriod = LocalizationFunctions.GetLocalizedText(mCalendars.User.Language, "Common", "FirstCalendar");
 					}

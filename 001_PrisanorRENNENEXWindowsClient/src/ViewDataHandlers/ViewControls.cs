@@ -31,14 +31,11 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
 		#region Methods
 		public ViewControl AddNewViewControl(ViewControl theControl)
 		{
-			
-			ViewControl obj = theControl;
-			
 			// Null is skipped, not stored, and handed back unchanged.
-			if(obj != null)
-				this.List.Add(obj);
+			if(theControl != null)
+				this.List.Add(theControl);
 
-			return obj;
+			return theControl;
 		}
 		public void ClearList()
 		{
