@@ -182,11 +182,11 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
                 else if (numberofnumericchars >= 2)
                     score = score + 18;
 
-                int numberofnonalphanumberic = CountCharacters(chararr, nonAlphaNumeric.ToCharArray());
+                int numberofnonalphanumeric = CountCharacters(chararr, nonAlphaNumeric.ToCharArray());
 
-                if (numberofnonalphanumberic == 1)
+                if (numberofnonalphanumeric == 1)
                     score = score + 12;
-                else if (numberofnonalphanumberic >= 2)
+                else if (numberofnonalphanumeric >= 2)
                     score = score + 18;
 
                 score = score - (CheckRepeatingCharacters(chararr) * 5);
@@ -221,8 +221,8 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
         /// </summary>
         private int CheckRepeatingCharacters(char[] pswchars)
         {
-           int pscore=0;
-           int rdcount=0;
+           int points=0;
+           int repeats=0;
            if(pswchars.Length<3)
                return 0;
 
@@ -231,19 +231,19 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
            {
                if(pswchars[i]==prev)
                {
-                   rdcount++;
-                   if(rdcount>=2)
+                   repeats++;
+                   if(repeats>=2)
                    {
-                       pscore++;
+                       points++;
                    }
                }
                else
                {
                    prev=pswchars[i];
-                   rdcount=0;
+                   repeats=0;
                }
            }
-           return pscore;
+           return points;
         }
         #endregion Private Methods
 
