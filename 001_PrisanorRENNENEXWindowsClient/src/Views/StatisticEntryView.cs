@@ -13,7 +13,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
 {
     public partial class StatisticEntryView : ViewControl
     {
-        #region Copy and Paste data into Excel Template
+        #region Paste of rows copied from a spreadsheet
 
         /// <summary>
         /// Pastes tab-separated rows (statistic name or abbreviation, optional date, value,
@@ -268,7 +268,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                         {
                             // Declining the merge abandons the whole paste. The finally block
                             // still resets the cursor.
-                            if (ParentForm != null) ParentForm.Cursor = Cursors.WaitCursor;
                             return;
                         }
                     }
