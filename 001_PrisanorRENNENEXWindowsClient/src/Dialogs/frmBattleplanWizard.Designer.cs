@@ -193,19 +193,19 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 			this.mPastBattleplansListTable.Columns.Add(colText);
 
-			GridEXColumn colTeam2 = new GridEXColumn("Column2Text", ColumnType.Text, EditType.NoEdit);
-			colTeam2.Caption = LocalizationFunctions.GetLocalizedText(Program.Settings.LanguageID, Name, "colColumn2");
-			colTeam2.HideWhenGrouped = InheritableBoolean.True;
-			colTeam2.AutoSizeMode = ColumnAutoSizeMode.DataWidth;
-			colTeam2.AllowSize = true;
-			colTeam2.Visible = true;
-			colTeam2.AllowSort = true;
-			colTeam2.BoundMode = ColumnBoundMode.Bound;
-			colTeam2.CellStyle.LineAlignment = TextAlignment.Near;
-			colTeam2.GroupEmptyString = "";
-			colTeam2.Selectable = false;
+			GridEXColumn colColumn2 = new GridEXColumn("Column2Text", ColumnType.Text, EditType.NoEdit);
+			colColumn2.Caption = LocalizationFunctions.GetLocalizedText(Program.Settings.LanguageID, Name, "colColumn2");
+			colColumn2.HideWhenGrouped = InheritableBoolean.True;
+			colColumn2.AutoSizeMode = ColumnAutoSizeMode.DataWidth;
+			colColumn2.AllowSize = true;
+			colColumn2.Visible = true;
+			colColumn2.AllowSort = true;
+			colColumn2.BoundMode = ColumnBoundMode.Bound;
+			colColumn2.CellStyle.LineAlignment = TextAlignment.Near;
+			colColumn2.GroupEmptyString = "";
+			colColumn2.Selectable = false;
 
-			this.mPastBattleplansListTable.Columns.Add(colTeam2);
+			this.mPastBattleplansListTable.Columns.Add(colColumn2);
 
 			//Final settings
 			gridPastBattleplansList.TabKeyBehavior = TabKeyBehavior.ControlNavigation;
@@ -269,24 +269,24 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 			this.mSelectedPastBattleplanTable.Columns.Add(colTargetNumber);
 
-			GridEXColumn colAction = new GridEXColumn("Target", ColumnType.Text, EditType.MultiLine);
-			colAction.Caption = LocalizationFunctions.GetLocalizedText(langID, "BattlePlans", "colTarget");
-			colAction.AllowDrag = true;
-			colAction.AllowSize = true;
-			colAction.ColumnType = ColumnType.Text;
-			colAction.EditButtonDisplayMode = CellButtonDisplayMode.FocusButtonOnly;
-			colAction.Visible = true;
-			colAction.Selectable = true;
-			colAction.BoundMode = ColumnBoundMode.Bound;
-			colAction.AllowSort = false;
-			colAction.Width = gridPastBattleplan.Width - 40;
-			colAction.WordWrap = true;
-			colAction.MinLines = 3;
-			colAction.MaxLines = 50;
-			colAction.LineAlignment = TextAlignment.Near;
-			colAction.EditTarget = EditTarget.Editor;
+			GridEXColumn colTarget = new GridEXColumn("Target", ColumnType.Text, EditType.MultiLine);
+			colTarget.Caption = LocalizationFunctions.GetLocalizedText(langID, "BattlePlans", "colTarget");
+			colTarget.AllowDrag = true;
+			colTarget.AllowSize = true;
+			colTarget.ColumnType = ColumnType.Text;
+			colTarget.EditButtonDisplayMode = CellButtonDisplayMode.FocusButtonOnly;
+			colTarget.Visible = true;
+			colTarget.Selectable = true;
+			colTarget.BoundMode = ColumnBoundMode.Bound;
+			colTarget.AllowSort = false;
+			colTarget.Width = gridPastBattleplan.Width - 40;
+			colTarget.WordWrap = true;
+			colTarget.MinLines = 3;
+			colTarget.MaxLines = 50;
+			colTarget.LineAlignment = TextAlignment.Near;
+			colTarget.EditTarget = EditTarget.Editor;
 
-			this.mSelectedPastBattleplanTable.Columns.Add(colAction);
+			this.mSelectedPastBattleplanTable.Columns.Add(colTarget);
 
 			GridEXColumn colStatus = new GridEXColumn("Status", ColumnType.Bool, EditType.CheckBox);
 			colStatus.Caption = LocalizationFunctions.GetLocalizedText(langID, "BattlePlans", "colStatus");
@@ -379,20 +379,20 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
 			this.mJuniorBPListTable.Columns.Add(colText);
 
-			GridEXColumn colTeam2 = new GridEXColumn("Column2Text", ColumnType.Text, EditType.NoEdit);
-			colTeam2.Caption = LocalizationFunctions.GetLocalizedText(Program.Settings.LanguageID, this.Name, "colColumn2");
-			colTeam2.HideWhenGrouped = InheritableBoolean.True;
-			colTeam2.AutoSizeMode = ColumnAutoSizeMode.DataWidth;
-			colTeam2.AllowSize = true;
-			colTeam2.Visible = true;
-			colTeam2.AllowSort = true;
-			colTeam2.Width = (int)((gridJuniorBPList.Width - 24) * 0.2);
-			colTeam2.BoundMode = ColumnBoundMode.Bound;
-			colTeam2.CellStyle.LineAlignment = TextAlignment.Near;
-			colTeam2.GroupEmptyString = "";
-			colTeam2.Selectable = false;
+			GridEXColumn colColumn2 = new GridEXColumn("Column2Text", ColumnType.Text, EditType.NoEdit);
+			colColumn2.Caption = LocalizationFunctions.GetLocalizedText(Program.Settings.LanguageID, this.Name, "colColumn2");
+			colColumn2.HideWhenGrouped = InheritableBoolean.True;
+			colColumn2.AutoSizeMode = ColumnAutoSizeMode.DataWidth;
+			colColumn2.AllowSize = true;
+			colColumn2.Visible = true;
+			colColumn2.AllowSort = true;
+			colColumn2.Width = (int)((gridJuniorBPList.Width - 24) * 0.2);
+			colColumn2.BoundMode = ColumnBoundMode.Bound;
+			colColumn2.CellStyle.LineAlignment = TextAlignment.Near;
+			colColumn2.GroupEmptyString = "";
+			colColumn2.Selectable = false;
 
-			this.mJuniorBPListTable.Columns.Add(colTeam2);
+			this.mJuniorBPListTable.Columns.Add(colColumn2);
 
 			//Final settings
 			gridJuniorBPList.TabKeyBehavior = TabKeyBehavior.ControlNavigation;
