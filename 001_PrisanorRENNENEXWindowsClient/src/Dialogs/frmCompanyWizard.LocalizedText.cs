@@ -59,8 +59,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
          uiPanelStep6.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, uiPanelStep6.Name);
          lblStep6.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, lblStep6.Name);
          // The instructions key is the label name with the current step number added, so each
-         // wizard step has its own text. Since this text is read only here, the label keeps the
-         // text of whatever step was current when this method last ran.
+         // wizard step has its own text. ShowPage sets it the same way for each step it shows.
          lblInstructions.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, lblInstructions.Name + mStep);
          lblCloseToImport.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, lblCloseToImport.Name);
          #endregion Panel 1: Welcome

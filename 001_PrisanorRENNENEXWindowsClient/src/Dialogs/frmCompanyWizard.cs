@@ -271,7 +271,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 				this.editBoxAddress3.Text			= "";
 				this.editBoxCity.Text				= "";
 				this.editBoxPostalCode.Text			= "";
-				// A new company always starts on the first country in the list.
+				// A new company starts on the first entry, the "select one" prompt, with no country chosen.
 				this.uiComboCountry.SelectedIndex = 0;
 				this.editBoxPhone.Text				= "";
 				this.uiCheckBoxIsActive.Checked		= true;

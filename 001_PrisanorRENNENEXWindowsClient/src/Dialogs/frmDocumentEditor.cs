@@ -27,8 +27,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
         {
             // Ribbon tabs
             this.title = LocalizationFunctions.GetLocalizedText(this.langID, this.Name, this.Name);
-            // Only stored in a field here and not applied to any control. Whatever later shows the
-            // read-only state uses this text.
+            // Only stored in a field here and not applied to any control; no code reads it.
             this.readOnly = LocalizationFunctions.GetLocalizedText(this.langID, this.Name, "ReadOnly");
             this.rtabHome.Text = LocalizationFunctions.GetLocalizedText(this.langID, this.Name, this.rtabHome.Name);
             this.rGroupDocument.Text = LocalizationFunctions.GetLocalizedText(this.langID, this.Name, this.rGroupDocument.Name);
