@@ -597,7 +597,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 
             // With no posts there is nothing to plan for, so Next stays disabled and the wizard
             // cannot go on.
-            if (!(posts.Count > 0)) uiNext.Enabled = false;
+            if (posts.Count <= 0) uiNext.Enabled = false;
         }
         #endregion
     }
