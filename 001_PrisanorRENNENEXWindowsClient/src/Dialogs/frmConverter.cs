@@ -40,7 +40,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
                 for (int i = 1; i < lines.Length; i++)
                 {
                     string[] f = lines[i].Split('\t');
-                    if (f.Length < frmExportData.Columns.Length || f[0].Trim() == "" || FindByName(f[0].Trim()))
+                    if (f.Length < frmExportData.Columns.Length || f[0].Trim() == "" || HasCompanyNamed(f[0].Trim()))
                         continue;
                     Company company = new Company();
                     company.Name = f[0].Trim();
@@ -66,7 +66,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
             }
         }
 
-        private bool FindByName(string name)
+        private bool HasCompanyNamed(string name)
         {
             foreach (Company c in mUser.ParentAccount.Companies)
                 if (string.Compare(c.Name, name, true) == 0) return true;
