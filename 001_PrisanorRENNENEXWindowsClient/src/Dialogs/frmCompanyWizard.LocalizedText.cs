@@ -59,8 +59,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
          uiPanelStep6.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, uiPanelStep6.Name);
          lblStep6.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, lblStep6.Name);
          // The instructions key is the label name with the current step number added, so each
-         // wizard step has its own text. Since this text is read only here, the label keeps the
-         // text of whatever step was current when this method last ran.
+         // wizard step has its own text. ShowPage sets it the same way for each step it shows.
          lblInstructions.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, lblInstructions.Name + mStep);
          lblCloseToImport.Text = Localization.LocalizationFunctions.GetLocalizedText(langID, this.Name, lblCloseToImport.Name);
          #endregion Panel 1: Welcome
@@ -86,7 +85,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
          // example, the keys are Country1 to Country3 and they match array items 0 to 2. If the
          // array and the text keys ever get out of step, a country name will sit next to the wrong
          // value.
-         for (int i = 1; !(i > Contants.Countries.Length); i++)
+         for (int i = 1; i <= Contants.Countries.Length; i++)
          {
             string countryText = LocalizationFunctions.GetLocalizedText(langID, "Common", "Country" + i.ToString());
             uiComboCountry.Items.Add(countryText, Contants.Countries[i - 1]);
