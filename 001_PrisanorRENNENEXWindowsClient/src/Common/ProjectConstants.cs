@@ -52,7 +52,7 @@ namespace Prisanor.RENNENEX.Common
 		SecondHalfByLastDay = 109
 	}
 
-	public static class Contants
+	public static class Constants
 	{
 		/// <summary>Country codes in the order of the language file's keys Country1, Country2, ...</summary>
 		public static readonly string[] Countries = { "US", "CA", "GB", "IE", "AU", "NZ", "ZA", "DE", "FR", "NL", "IT", "ES", "MX" };

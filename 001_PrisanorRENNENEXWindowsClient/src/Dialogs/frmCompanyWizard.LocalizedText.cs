@@ -85,10 +85,10 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
          // example, the keys are Country1 to Country3 and they match array items 0 to 2. If the
          // array and the text keys ever get out of step, a country name will sit next to the wrong
          // value.
-         for (int i = 1; i <= Contants.Countries.Length; i++)
+         for (int i = 1; i <= Constants.Countries.Length; i++)
          {
             string countryText = LocalizationFunctions.GetLocalizedText(langID, "Common", "Country" + i.ToString());
-            uiComboCountry.Items.Add(countryText, Contants.Countries[i - 1]);
+            uiComboCountry.Items.Add(countryText, Constants.Countries[i - 1]);
          }
          #endregion Panel 2: Company info
          #region Panel 2: Company calendar

@@ -179,7 +179,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 			{
 				string key = formula + "." + n, text = LocalizationFunctions.GetLocalizedText(langID, "ConditionFormulas", key);
 				if (text == key) break;
-				((IList)steps).Add(new UIConditionStep { Steps = steps, CondtionType = writeup.Formula, ConditionName = formula, UniqueName = key,
+				((IList)steps).Add(new UIConditionStep { Steps = steps, ConditionType = writeup.Formula, ConditionName = formula, UniqueName = key,
 					LocalizedName = n + ". " + text, Step = text });
 			}
 			UIConditionStep current = null;

@@ -72,6 +72,6 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
         public float MarginTopInInches { get { return (float)numMargins[1].Value; } }
         public float MarginRightInInches { get { return (float)numMargins[2].Value; } }
         public float MarginBottomInInches { get { return (float)numMargins[3].Value; } }
-        public bool ExpandCollaspedRows { get { return checkExpandRows.Checked; } }
+        public bool ExpandCollapsedRows { get { return checkExpandRows.Checked; } }
     }
 }

@@ -9,7 +9,7 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
     class UIConditionStep
     {
         /// <summary>
-        /// Starts as Formulas.None until CondtionType is assigned.
+        /// Starts as Formulas.None until ConditionType is assigned.
         /// </summary>
         private Prisanor.RENNENEX.Platform.ConditionFormulas.Formulas mConditionType = Prisanor.RENNENEX.Platform.ConditionFormulas.Formulas.None;
         /// <summary>
@@ -31,7 +31,7 @@ namespace Prisanor.RENNENEX.WindowsClient.ViewDataHandlers
             set { mSteps = value; }
         }
 
-        public Prisanor.RENNENEX.Platform.ConditionFormulas.Formulas CondtionType
+        public Prisanor.RENNENEX.Platform.ConditionFormulas.Formulas ConditionType
         {
             get { return mConditionType; }
             set { mConditionType = value; }

@@ -357,7 +357,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Views
                         gridEXPrintDocument1.DefaultPageSettings.Margins.Top = (int)(frmPrint.MarginTopInInches * 100f);
                         gridEXPrintDocument1.DefaultPageSettings.Margins.Right = (int)(frmPrint.MarginRightInInches * 100f) + 20;
                         gridEXPrintDocument1.DefaultPageSettings.Margins.Bottom = (int)(frmPrint.MarginBottomInInches * 100f);
-                        gridEXPrintDocument1.PrintCollapsedRows = frmPrint.ExpandCollaspedRows;
+                        gridEXPrintDocument1.PrintCollapsedRows = frmPrint.ExpandCollapsedRows;
                         gridEXPrintDocument1.PrintHierarchical = false;
                         // The header and footer sit at the same distance as the top and bottom
                         // margins.
