@@ -500,7 +500,7 @@ internal unsafe partial class Module1
             {
                 if ((IntAt(image, 124) & 4096) == 0)
                 {
-                    ᜅ(image);
+                    ScanMetafileRecords(image);
                 }
                 size = GetMetafileBits((NativeMetafile*)IntAt(image, 0), 0u, null) + 48u;
             }
@@ -510,7 +510,7 @@ internal unsafe partial class Module1
             size = (uint)(WideToMultiByte(0u, 0u, (char*)IntAt(image, 132), IntAt(image, 136), null, 0, null, null) + 26);
             if (IntAt(image, 144) != 0)
             {
-                size = size + (uint)ᜀ((uint)IntAt(image, 140), 0, 0);
+                size = size + (uint)GetAnsiLength((uint)IntAt(image, 140), 0, 0);
             }
             if ((flags & 512u) == 0u)
             {
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
         bool result = true;
         IntAt(settings, 104) = 260;
         IntAt(settings, 108) = 16;
-        if (ᜀ(image, 1u, (uint)IntAt(settings, 56), name, (char*)((byte*)settings + 1736), (uint*)((byte*)settings + 104), (char*)((byte*)settings + 2256), (uint*)((byte*)settings + 108), 0u) == 0u || IntAt(settings, 104) == 0)
+        if (GetFilterNameAndExtension(image, 1u, (uint)IntAt(settings, 56), name, (char*)((byte*)settings + 1736), (uint*)((byte*)settings + 104), (char*)((byte*)settings + 2256), (uint*)((byte*)settings + 108), 0u) == 0u || IntAt(settings, 104) == 0)
         {
             IntAt(settings, 104) = 0;
             IntAt(settings, 108) = 0;
@@ -567,7 +567,7 @@ internal unsafe partial class Module1
                         extension[index] = (char)(extension[index] + 32);
                     }
                 } while (index != 0u);
-                IntAt(settings, 68) = (int)ᜃ(extension);
+                IntAt(settings, 68) = (int)GetExportFormatBits(extension);
                 if (IntAt(settings, 68) != 0)
                 {
                     return result;
@@ -679,7 +679,7 @@ internal unsafe partial class Module1
         }
         if (IntAt(settings, 96) != 0)
         {
-            ᜆ((uint)IntAt(settings, 96));
+            FreeGlobal((uint)IntAt(settings, 96));
         }
         MemorySet(settings, 0, 2824u);
     }
@@ -687,14 +687,14 @@ internal unsafe partial class Module1
     internal static void AdjustFormat(ConverterSettings* settings)
     {
         int allowed = IntAt(settings, 64);
-        if (allowed != 0 && ((int)ᜉ((uint)IntAt(settings, 56)) & allowed) == 0)
+        if (allowed != 0 && ((int)FormatBit((uint)IntAt(settings, 56)) & allowed) == 0)
         {
             ShortAt(settings, 1736) = 0;
             ShortAt(settings, 2256) = 0;
             uint format;
             if (IntAt(settings, 60) != 0)
             {
-                format = ᜈ((uint)IntAt(settings, 60));
+                format = FormatFromBit((uint)IntAt(settings, 60));
             }
             else
             {
@@ -703,7 +703,7 @@ internal unsafe partial class Module1
                 {
                     bit = bit << 1;
                 }
-                format = ᜈ(bit);
+                format = FormatFromBit(bit);
             }
             if (format != 0u)
             {
@@ -719,12 +719,12 @@ internal unsafe partial class Module1
 
     internal static int HasFeature()
     {
-        return ᜀ((SystemFeature)5, 0) != null ? 1 : 0;
+        return GetFeature((SystemFeature)5, 0) != null ? 1 : 0;
     }
 
     internal static void* GetFirstHandle()
     {
-        return ᜇ(0u);
+        return LoadFilterList(0u);
     }
 
     internal static void* GetFirstHandleAsAnsi()
@@ -734,7 +734,7 @@ internal unsafe partial class Module1
 
     internal static void* GetSecondHandle()
     {
-        return ᜇ(1u);
+        return LoadFilterList(1u);
     }
 
     internal static void* GetSecondHandleAsAnsi()
@@ -752,7 +752,7 @@ internal unsafe partial class Module1
         {
             ReleaseAndResetCache((DeviceCache*)((byte*)image + 24));
         }
-        uint result = ᜃ(image, info);
+        uint result = LoadImageFile(image, info);
         if (result != 0u && IntAt(image, 24) != 0)
         {
             ReleaseAndResetCache((DeviceCache*)((byte*)image + 24));
@@ -1230,7 +1230,7 @@ internal unsafe partial class Module1
         {
             if ((IntAt(image, 124) & 4096) == 0)
             {
-                ᜅ(image);
+                ScanMetafileRecords(image);
             }
             if ((IntAt(image, 180) & 1) != 0)
             {
@@ -1317,7 +1317,7 @@ internal unsafe partial class Module1
         }
         if (IntAt(image, 140) != 0)
         {
-            ᜆ((uint)IntAt(image, 140));
+            FreeGlobal((uint)IntAt(image, 140));
         }
         if (IntAt(image, 164) != 0)
         {
@@ -1405,9 +1405,9 @@ internal unsafe partial class Module1
                 pixels = DibBits(record, available, 22);
                 if (pixels != null)
                 {
-                    ᜀ(parameters, true);
+                    SwitchStretchMode(parameters, true);
                     StretchDibBits((NativeDc*)IntAt(parameters, 0), IntAt(parameters, 8), IntAt(parameters, 12), IntAt(parameters, 16) - IntAt(parameters, 8), IntAt(parameters, 20) - IntAt(parameters, 12), 0, 0, IntAt(image, 212), IntAt(image, 216), pixels, (BitmapInfo*)(record + 22), 0u, 13369376u);
-                    ᜀ(parameters, false);
+                    SwitchStretchMode(parameters, false);
                     drawn = true;
                 }
                 break;
@@ -1415,9 +1415,9 @@ internal unsafe partial class Module1
                 pixels = DibBits(record, available, 26);
                 if (pixels != null)
                 {
-                    ᜀ(parameters, true);
+                    SwitchStretchMode(parameters, true);
                     StretchDibBits((NativeDc*)IntAt(parameters, 0), IntAt(parameters, 8), IntAt(parameters, 12), IntAt(parameters, 16) - IntAt(parameters, 8), IntAt(parameters, 20) - IntAt(parameters, 12), ShortAt(record, 16), ShortAt(record, 14), ShortAt(record, 12), ShortAt(record, 10), pixels, (BitmapInfo*)(record + 26), 0u, 13369376u);
-                    ᜀ(parameters, false);
+                    SwitchStretchMode(parameters, false);
                     drawn = true;
                 }
                 break;
@@ -1425,9 +1425,9 @@ internal unsafe partial class Module1
                 pixels = DibBits(record, available, 28);
                 if (pixels != null)
                 {
-                    ᜀ(parameters, true);
+                    SwitchStretchMode(parameters, true);
                     StretchDibBits((NativeDc*)IntAt(parameters, 0), IntAt(parameters, 8), IntAt(parameters, 12), IntAt(parameters, 16) - IntAt(parameters, 8), IntAt(parameters, 20) - IntAt(parameters, 12), ShortAt(record, 18), ShortAt(record, 16), ShortAt(record, 14), ShortAt(record, 12), pixels, (BitmapInfo*)(record + 28), UShortAt(record, 10), 13369376u);
-                    ᜀ(parameters, false);
+                    SwitchStretchMode(parameters, false);
                     drawn = true;
                 }
                 break;

@@ -130,7 +130,7 @@ internal unsafe partial class Module1
                     IntAt(&parameters, 52) = IntAt(&parameters, 20) - IntAt(&parameters, 12);
                     if ((IntAt(image, 124) & 4096) == 0)
                     {
-                        ᜅ(image);
+                        ScanMetafileRecords(image);
                     }
                     if (IntAt(image, 208) == 0 || !DrawEmbeddedBitmap(image, &parameters))
                     {
@@ -227,7 +227,7 @@ internal unsafe partial class Module1
         return length;
     }
 
-    internal static void* ᜇ(uint index)
+    internal static void* LoadFilterList(uint index)
     {
         char* names = stackalloc char[4096];
         char* extension = stackalloc char[260];
@@ -263,7 +263,7 @@ internal unsafe partial class Module1
         return list;
     }
 
-    internal static uint ᜀ(ImageData* image, uint mode, uint format, char* name, char* nameOut, uint* nameOutLen, char* extOut, uint* extOutLen, uint flags)
+    internal static uint GetFilterNameAndExtension(ImageData* image, uint mode, uint format, char* name, char* nameOut, uint* nameOutLen, char* extOut, uint* extOutLen, uint flags)
     {
         char* names = stackalloc char[4096];
         char* extension = stackalloc char[260];
@@ -283,7 +283,7 @@ internal unsafe partial class Module1
         return format;
     }
 
-    internal static uint ᜃ(char* lowerCaseExtension)
+    internal static uint GetExportFormatBits(char* lowerCaseExtension)
     {
         char* names = stackalloc char[4096];
         char* extension = stackalloc char[260];
@@ -310,12 +310,12 @@ internal unsafe partial class Module1
         return flags;
     }
 
-    internal static uint ᜉ(uint format)
+    internal static uint FormatBit(uint format)
     {
         return format - 1u < 32u ? 1u << (int)(format - 1u) : 0u;
     }
 
-    internal static uint ᜈ(uint formatOrBit)
+    internal static uint FormatFromBit(uint formatOrBit)
     {
         uint format = 0u;
         while (formatOrBit != 0u)
@@ -330,7 +330,7 @@ internal unsafe partial class Module1
         return 0u;
     }
 
-    internal static int ᜀ(uint handle, int start, int count)
+    internal static int GetAnsiLength(uint handle, int start, int count)
     {
         char* text = (char*)GlobalLock((void*)handle);
         if (text == null)
@@ -342,12 +342,12 @@ internal unsafe partial class Module1
         return length;
     }
 
-    internal static void ᜆ(uint handle)
+    internal static void FreeGlobal(uint handle)
     {
         GlobalFree((void*)handle);
     }
 
-    internal static void* ᜀ(SystemFeature feature, int index)
+    internal static void* GetFeature(SystemFeature feature, int index)
     {
         if (feature == SystemFeature.FilterModule && index >= 0 && index < filterModuleCount)
         {
@@ -356,7 +356,7 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static void ᜀ(DrawParams* parameters, [MarshalAs(UnmanagedType.U1)] bool enter)
+    internal static void SwitchStretchMode(DrawParams* parameters, [MarshalAs(UnmanagedType.U1)] bool enter)
     {
         if (enter)
         {
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ᜅ(ImageData* image)
+    internal static void ScanMetafileRecords(ImageData* image)
     {
         byte* bits = (byte*)GetMetafileBitsCopy((NativeMetafile*)IntAt(image, 0));
         if (bits == null)
@@ -404,7 +404,7 @@ internal unsafe partial class Module1
         FreeHeap(ce, 0u, bits);
     }
 
-    internal static uint ᜃ(ImageData* image, RenderInfo* info)
+    internal static uint LoadImageFile(ImageData* image, RenderInfo* info)
     {
         void* file = CreateFileAuto((char*)IntAt(image, 132), 2147483648u, 1u, null, 3u, 128u, null);
         if (file == (void*)(-1))
