@@ -229,7 +229,7 @@ internal unsafe partial class Module1
     {
         if (IntAt(cache, 0) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(cache, 0));
+            FreeHeap(processHeap, 0u, (void*)IntAt(cache, 0));
             IntAt(cache, 0) = 0;
         }
         ReleaseSelection(cache);
@@ -419,7 +419,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseComPtrA(ComPtrA* pointer)
     {
-        fk(pointer);
+        ReleaseComInterfaceA(pointer);
     }
 
     internal static ComInterfaceA* GetComPtrA(ComPtrA* pointer)
@@ -450,12 +450,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseComPtrB(ComPtrB* pointer)
     {
-        fl(pointer);
+        ReleaseComInterfaceB(pointer);
     }
 
     internal static ComInterfaceB** GetComPtrBAddress(ComPtrB* pointer)
     {
-        fl(pointer);
+        ReleaseComInterfaceB(pointer);
         IntAt(pointer, 0) = 0;
         return (ComInterfaceB**)pointer;
     }
@@ -658,7 +658,7 @@ internal unsafe partial class Module1
         {
             ConverterSettings* settings = (ConverterSettings*)IntAt(image, 168);
             ReleaseSettings(settings);
-            FreeHeap(ce, 0u, settings);
+            FreeHeap(processHeap, 0u, settings);
             IntAt(image, 168) = 0;
         }
     }
@@ -667,11 +667,11 @@ internal unsafe partial class Module1
     {
         if (IntAt(settings, 84) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(settings, 84));
+            FreeHeap(processHeap, 0u, (void*)IntAt(settings, 84));
         }
         if (IntAt(settings, 92) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(settings, 92));
+            FreeHeap(processHeap, 0u, (void*)IntAt(settings, 92));
         }
         if (IntAt(settings, 144) != 0)
         {
@@ -790,7 +790,7 @@ internal unsafe partial class Module1
         if ((IntAt(image, 124) & 131072) != 0)
         {
             IntAt(image, 124) = IntAt(image, 124) & ~131072;
-            FreeHeap(ce, 0u, (void*)IntAt(image, 148));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 148));
         }
         IntAt(image, 148) = 0;
         IntAt(image, 152) = 0;
@@ -829,13 +829,13 @@ internal unsafe partial class Module1
                     IntAt(image, 72) = IntAt(header, 32) - IntAt(header, 24);
                     IntAt(image, 76) = IntAt(header, 36) - IntAt(header, 28);
                 }
-                FreeHeap(ce, 0u, (void*)IntAt(image, 156));
+                FreeHeap(processHeap, 0u, (void*)IntAt(image, 156));
                 IntAt(image, 156) = 0;
                 IntAt(image, 160) = 0;
                 uint size = GetWinMetafileBits(enhanced, 0u, null, 8, dc);
                 if (size != 0u)
                 {
-                    buffer = (byte*)AllocateHeap(ce, 0u, size);
+                    buffer = (byte*)AllocateHeap(processHeap, 0u, size);
                     if (buffer != null && GetWinMetafileBits(enhanced, size, buffer, 8, dc) == size)
                     {
                         DeleteEnhMetafile(enhanced);
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
         }
         if (buffer != null)
         {
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         if (dc != (NativeDc*)IntAt(info, 340))
         {
@@ -893,8 +893,8 @@ internal unsafe partial class Module1
 
     internal static int TakePackedState()
     {
-        int packed = (int)((cl & 63u) | ((cl >> 6 & 63u) << 8) | ((cl >> 12 & 63u) << 16));
-        cl = 0u;
+        int packed = (int)((packedState & 63u) | ((packedState >> 6 & 63u) << 8) | ((packedState >> 12 & 63u) << 16));
+        packedState = 0u;
         return packed;
     }
 
@@ -1203,7 +1203,7 @@ internal unsafe partial class Module1
             int count = GetDeviceCaps(dc, 104);
             if (count != 0)
             {
-                buffer = (LogPalette*)AllocateHeap(ce, 0u, (uint)((count - 1) * 4 + 8));
+                buffer = (LogPalette*)AllocateHeap(processHeap, 0u, (uint)((count - 1) * 4 + 8));
                 if (buffer != null && GetSystemPaletteEntries(dc, 0u, (uint)count, (PaletteEntry*)((byte*)buffer + 4)) != 0u)
                 {
                     ShortAt(buffer, 0) = 768;
@@ -1218,7 +1218,7 @@ internal unsafe partial class Module1
         }
         if (buffer != null)
         {
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         return palette;
     }
@@ -1247,7 +1247,7 @@ internal unsafe partial class Module1
                             palette = CreatePalette((LogPalette*)(record + 6));
                         }
                     }
-                    FreeHeap(ce, 0u, bits);
+                    FreeHeap(processHeap, 0u, bits);
                 }
             }
         }
@@ -1257,7 +1257,7 @@ internal unsafe partial class Module1
     internal static NativePalette* CopyPalette(NativePalette* source)
     {
         NativePalette* palette = null;
-        LogPalette* buffer = (LogPalette*)AllocateHeap(ce, 0u, 1028u);
+        LogPalette* buffer = (LogPalette*)AllocateHeap(processHeap, 0u, 1028u);
         if (buffer != null)
         {
             int count = (int)GetPaletteEntries(source, 0u, 256u, (PaletteEntry*)((byte*)buffer + 4));
@@ -1267,7 +1267,7 @@ internal unsafe partial class Module1
                 ShortAt(buffer, 2) = (short)count;
                 palette = CreatePalette(buffer);
             }
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         return palette;
     }
@@ -1313,7 +1313,7 @@ internal unsafe partial class Module1
         }
         if (IntAt(image, 132) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(image, 132));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 132));
         }
         if (IntAt(image, 140) != 0)
         {
@@ -1329,13 +1329,13 @@ internal unsafe partial class Module1
         }
         if (IntAt(image, 156) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(image, 156));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 156));
             IntAt(image, 156) = 0;
             IntAt(image, 160) = 0;
         }
         if ((IntAt(image, 124) & 131072) != 0 && IntAt(image, 148) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(image, 148));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 148));
         }
         IntAt(image, 0) = 0;
         IntAt(image, 108) = 0;
@@ -1393,7 +1393,7 @@ internal unsafe partial class Module1
         uint recordOffset = (uint)IntAt(image, 208);
         if (recordOffset > bitsSize || bitsSize - recordOffset < 6u)
         {
-            FreeHeap(ce, 0u, bits);
+            FreeHeap(processHeap, 0u, bits);
             return false;
         }
         uint available = bitsSize - recordOffset;
@@ -1432,7 +1432,7 @@ internal unsafe partial class Module1
                 }
                 break;
         }
-        FreeHeap(ce, 0u, bits);
+        FreeHeap(processHeap, 0u, bits);
         return drawn;
     }
 
@@ -1443,10 +1443,10 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        void* buffer = AllocateHeap(ce, 0u, size);
+        void* buffer = AllocateHeap(processHeap, 0u, size);
         if (buffer != null && GetMetafileBits(metafile, size, buffer) == 0u)
         {
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
             buffer = null;
         }
         return buffer;
@@ -1519,7 +1519,7 @@ internal unsafe partial class Module1
         void* repaired;
         if ((IntAt(image, 124) & 131072) != 0)
         {
-            repaired = ReallocateHeap(ce, 8u, (void*)IntAt(image, 148), size);
+            repaired = ReallocateHeap(processHeap, 8u, (void*)IntAt(image, 148), size);
             if (repaired == null)
             {
                 return changed;
@@ -1527,7 +1527,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            repaired = AllocateHeap(ce, 8u, size);
+            repaired = AllocateHeap(processHeap, 8u, size);
             if (repaired == null)
             {
                 return changed;
@@ -1547,7 +1547,7 @@ internal unsafe partial class Module1
     internal static NativePalette* CreateHalftonePalette()
     {
         NativePalette* palette = null;
-        LogPalette* buffer = (LogPalette*)AllocateHeap(ce, 8u, 1032u);
+        LogPalette* buffer = (LogPalette*)AllocateHeap(processHeap, 8u, 1032u);
         if (buffer != null)
         {
             ShortAt(buffer, 0) = 768;
@@ -1574,7 +1574,7 @@ internal unsafe partial class Module1
                 }
             }
             palette = CreatePalette(buffer);
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         return palette;
     }
@@ -1582,7 +1582,7 @@ internal unsafe partial class Module1
     internal static NativeBitmap* CreateDib(int width, int height, int bitCount, byte** bits, [MarshalAs(UnmanagedType.U1)] bool topDown, NativeDc* dc)
     {
         NativeBitmap* bitmap = null;
-        BitmapInfo* header = (BitmapInfo*)AllocateHeap(ce, 8u, 44u);
+        BitmapInfo* header = (BitmapInfo*)AllocateHeap(processHeap, 8u, 44u);
         if (header != null)
         {
             IntAt(header, 0) = 40;
@@ -1593,7 +1593,7 @@ internal unsafe partial class Module1
             ShortAt(header, 14) = (short)bitCount;
             IntAt(header, 16) = 0;
             bitmap = CreateDibSection(dc, header, 0u, (void**)bits, null, 0u);
-            FreeHeap(ce, 0u, header);
+            FreeHeap(processHeap, 0u, header);
         }
         return bitmap;
     }
@@ -1625,7 +1625,7 @@ internal unsafe partial class Module1
 
     internal static uint RegisterFormatAuto(char* name)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return RegisterFormatW(name);
         }
@@ -1640,7 +1640,7 @@ internal unsafe partial class Module1
 
     internal static int UnregisterClassAuto(char* className, NativeModule* module)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return UnregisterClassW(className, module);
         }
@@ -1655,7 +1655,7 @@ internal unsafe partial class Module1
 
     internal static NativeModule* LoadLibraryAuto(char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return LoadLibraryW(path);
         }
@@ -1670,7 +1670,7 @@ internal unsafe partial class Module1
 
     internal static NativeWindow* CreateWindowAuto(uint exStyle, char* className, char* windowName, uint style, int x, int y, int width, int height, NativeWindow* parent, NativeMenu* menu, NativeModule* module, void* parameter)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateWindowW(exStyle, className, windowName, style, x, y, width, height, parent, menu, module, parameter);
         }
@@ -1702,7 +1702,7 @@ internal unsafe partial class Module1
 
     internal static uint GetModuleFileNameAuto(NativeModule* module, char* buffer, uint size)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetModuleFileNameW(module, buffer, size);
         }
@@ -1713,7 +1713,7 @@ internal unsafe partial class Module1
 
     internal static void* CreateFileAuto(char* path, uint access, uint share, SecurityAttributes* security, uint disposition, uint attributes, void* template)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateFileW(path, access, share, security, disposition, attributes, template);
         }
@@ -1728,7 +1728,7 @@ internal unsafe partial class Module1
 
     internal static int GetObjectAuto(void* handle, int size, void* buffer)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetObjectW(handle, size, buffer);
         }
@@ -1753,7 +1753,7 @@ internal unsafe partial class Module1
 
     internal static uint GetFileAttributesAuto(char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetFileAttributesW(path);
         }
@@ -1768,7 +1768,7 @@ internal unsafe partial class Module1
 
     internal static NativeDc* CreateMetafileDcAuto(char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateMetafileDcW(path);
         }
@@ -1783,7 +1783,7 @@ internal unsafe partial class Module1
 
     internal static NativeMetafile* CopyMetafileAuto(NativeMetafile* metafile, char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CopyMetafileW(metafile, path);
         }
@@ -1798,7 +1798,7 @@ internal unsafe partial class Module1
 
     internal static uint GetProfileStringAuto(char* section, char* key, char* defaultValue, char* buffer, uint size, char* fileName)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetProfileStringW(section, key, defaultValue, buffer, size, fileName);
         }
@@ -1841,7 +1841,7 @@ internal unsafe partial class Module1
 
     internal static int CreateDirectoryAuto(char* path, SecurityAttributes* security)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateDirectoryW(path, security);
         }

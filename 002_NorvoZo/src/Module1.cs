@@ -6,9 +6,9 @@ using System.Security;
 
 internal unsafe partial class Module1
 {
-    internal static void* ce;
-    internal static uint cl;
-    internal static int dl;
+    internal static void* processHeap;
+    internal static uint packedState;
+    internal static int unicodePlatform;
     private static NativeModule* libraryModule;
     private static char* configPath;
     private static int directoryLength;
@@ -48,12 +48,12 @@ internal unsafe partial class Module1
 
     static Module1()
     {
-        ce = GetProcessHeap();
-        dl = (GetSystemVersion() & 2147483648u) == 0u ? 1 : 0;
+        processHeap = GetProcessHeap();
+        unicodePlatform = (GetSystemVersion() & 2147483648u) == 0u ? 1 : 0;
         fixed (char* location = new System.Uri(typeof(Module1).Assembly.CodeBase).LocalPath, fileName = "NorvoZo.ini")
         {
             libraryModule = LoadLibrarySilently(location);
-            configPath = (char*)AllocateHeap(ce, 8u, 1040u);
+            configPath = (char*)AllocateHeap(processHeap, 8u, 1040u);
             directoryLength = GetModuleDirectory(libraryModule, configPath, 500u);
             CopyString(configPath + directoryLength, fileName);
         }
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
         switch (message)
         {
             case 1u:
-                image = (ImageData*)AllocateHeap(ce, 8u, 228u);
+                image = (ImageData*)AllocateHeap(processHeap, 8u, 228u);
                 if (image == null)
                 {
                     return (void*)(-1);
@@ -107,7 +107,7 @@ internal unsafe partial class Module1
                 {
                     ClearImage(image);
                     DestroyImage(image);
-                    FreeHeap(ce, 0u, image);
+                    FreeHeap(processHeap, 0u, image);
                     SetWindowLongW(window, 0, 0);
                 }
                 return null;
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
             }
             if (filterModuleCount % 16 == 0)
             {
-                filterModules = (int*)(filterModules == null ? AllocateHeap(ce, 8u, 64u) : ReallocateHeap(ce, 8u, filterModules, (uint)(filterModuleCount + 16) * 4u));
+                filterModules = (int*)(filterModules == null ? AllocateHeap(processHeap, 8u, 64u) : ReallocateHeap(processHeap, 8u, filterModules, (uint)(filterModuleCount + 16) * 4u));
             }
             filterModules[filterModuleCount++] = (int)loaded;
             CopyString(target, name);
@@ -401,7 +401,7 @@ internal unsafe partial class Module1
             }
         }
         IntAt(image, 124) = IntAt(image, 124) | 4096;
-        FreeHeap(ce, 0u, bits);
+        FreeHeap(processHeap, 0u, bits);
     }
 
     internal static uint LoadImageFile(ImageData* image, RenderInfo* info)
@@ -413,7 +413,7 @@ internal unsafe partial class Module1
         }
         uint size = GetFileSize(file, null);
         uint read = 0u;
-        byte* bits = (byte*)AllocateHeap(ce, 0u, size);
+        byte* bits = (byte*)AllocateHeap(processHeap, 0u, size);
         bool loaded = bits != null && ReadFile(file, bits, size, &read, null) != 0 && read == size && size >= 44u;
         CloseHandle(file);
         if (loaded && IntAt(bits, 0) == 1 && IntAt(bits, 40) == 1179469088)
@@ -438,12 +438,12 @@ internal unsafe partial class Module1
         }
         if (bits != null)
         {
-            FreeHeap(ce, 0u, bits);
+            FreeHeap(processHeap, 0u, bits);
         }
         return 12800u;
     }
 
-    internal static void fk(ComPtrA* pointer)
+    internal static void ReleaseComInterfaceA(ComPtrA* pointer)
     {
         if (IntAt(pointer, 0) != 0)
         {
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void fl(ComPtrB* pointer)
+    internal static void ReleaseComInterfaceB(ComPtrB* pointer)
     {
         if (IntAt(pointer, 0) != 0)
         {
