@@ -63,7 +63,7 @@ internal unsafe partial class Module1
     [DllImport("gdi32.dll", EntryPoint = "DeleteEnhMetaFile", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int DeleteEnhMetafile(NativeEnhMetafile* p0);
     [DllImport("user32.dll", EntryPoint = "GetWindowRect", SetLastError = true), SuppressUnmanagedCodeSecurity]
-    public static extern int GetClientRect(NativeWindow* p0, NativeRect* p1);
+    public static extern int GetWindowRect(NativeWindow* p0, NativeRect* p1);
     [DllImport("user32.dll", EntryPoint = "GetParent", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeWindow* GetParentWindow(NativeWindow* p0);
     [DllImport("user32.dll", EntryPoint = "ScreenToClient", SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -722,24 +722,24 @@ internal unsafe partial class Module1
         return GetFeature((SystemFeature)5, 0) != null ? 1 : 0;
     }
 
-    internal static void* GetFirstHandle()
+    internal static void* GetImportFilterList()
     {
         return LoadFilterList(0u);
     }
 
-    internal static void* GetFirstHandleAsAnsi()
+    internal static void* GetImportFilterListAsAnsi()
     {
-        return ConvertGlobalTextToAnsi(GetFirstHandle(), 0);
+        return ConvertGlobalTextToAnsi(GetImportFilterList(), 0);
     }
 
-    internal static void* GetSecondHandle()
+    internal static void* GetExportFilterList()
     {
         return LoadFilterList(1u);
     }
 
-    internal static void* GetSecondHandleAsAnsi()
+    internal static void* GetExportFilterListAsAnsi()
     {
-        return ConvertGlobalTextToAnsi(GetSecondHandle(), 0);
+        return ConvertGlobalTextToAnsi(GetExportFilterList(), 0);
     }
 
     internal static uint PrepareRendering(ImageData* image, RenderInfo* info)
@@ -903,7 +903,7 @@ internal unsafe partial class Module1
         if ((IntAt(image, 124) & 1) == 0)
         {
             NativeWindow* window = (NativeWindow*)IntAt(image, 116);
-            GetClientRect(window, (NativeRect*)((byte*)image + 84));
+            GetWindowRect(window, (NativeRect*)((byte*)image + 84));
             NativeWindow* parent = GetParentWindow(window);
             MapPointToWindow(parent, (NativePoint*)((byte*)image + 84));
             MapPointToWindow(parent, (NativePoint*)((byte*)image + 92));

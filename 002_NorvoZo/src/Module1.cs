@@ -170,12 +170,12 @@ internal unsafe partial class Module1
 
     internal static void* GetImportFilters()
     {
-        return GetFirstHandle();
+        return GetImportFilterList();
     }
 
     internal static void* GetExportFilters()
     {
-        return GetSecondHandle();
+        return GetExportFilterList();
     }
 
     internal static uint FilterNames(uint list, char* names, uint size)
