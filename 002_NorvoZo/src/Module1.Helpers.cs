@@ -719,7 +719,7 @@ internal unsafe partial class Module1
 
     internal static int HasFeature()
     {
-        return GetFeature((SystemFeature)5, 0) != null ? 1 : 0;
+        return GetFeature(SystemFeature.FilterModule, 0) != null ? 1 : 0;
     }
 
     internal static void* GetImportFilterList()
@@ -1045,8 +1045,8 @@ internal unsafe partial class Module1
         }
         byte* sourceBits = (byte*)IntAt(source, 20);
         int sourceStride = IntAt(source, 12);
-        double scaleX = (double)sourceWidth / (double)targetWidth;
-        double scaleY = (double)sourceHeight / (double)targetHeight;
+        double scaleX = (double)sourceWidth / targetWidth;
+        double scaleY = (double)sourceHeight / targetHeight;
         double area = scaleY * scaleX;
         double sourceY = 0d;
         for (int y = 0; y != targetHeight; y++)
@@ -1865,7 +1865,7 @@ internal unsafe partial class Module1
             {
                 length++;
             }
-            if (target != null && (void*)target != (void*)text)
+            if (target != null && target != text)
             {
                 if (WideToMultiByte(0u, 0u, text, (int)length + 1, target, (int)length * 2 + 1, null, null) == 0)
                 {

@@ -11,8 +11,7 @@ namespace NorvoZo
 			/// </summary>
 			public unsafe static void* CreateControl(void* hWndParent, uint uiId, void* lprWnd, void* lpExParams)
 			{
-        void* hwnd = Module1.CreateImageControl(hWndParent, uiId, lprWnd, lpExParams);
-        return hwnd;
+				return Module1.CreateImageControl(hWndParent, uiId, lprWnd, lpExParams);
 			}
 
 			public static int FreeAllLibraries()
