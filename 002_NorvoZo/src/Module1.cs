@@ -6,9 +6,9 @@ using System.Security;
 
 internal unsafe partial class Module1
 {
-    internal static void* ce;
-    internal static uint cl;
-    internal static int dl;
+    internal static void* processHeap;
+    internal static uint packedState;
+    internal static int unicodePlatform;
     private static NativeModule* libraryModule;
     private static char* configPath;
     private static int directoryLength;
@@ -48,12 +48,12 @@ internal unsafe partial class Module1
 
     static Module1()
     {
-        ce = GetProcessHeap();
-        dl = (GetSystemVersion() & 2147483648u) == 0u ? 1 : 0;
+        processHeap = GetProcessHeap();
+        unicodePlatform = (GetSystemVersion() & 2147483648u) == 0u ? 1 : 0;
         fixed (char* location = new System.Uri(typeof(Module1).Assembly.CodeBase).LocalPath, fileName = "NorvoZo.ini")
         {
             libraryModule = LoadLibrarySilently(location);
-            configPath = (char*)AllocateHeap(ce, 8u, 1040u);
+            configPath = (char*)AllocateHeap(processHeap, 8u, 1040u);
             directoryLength = GetModuleDirectory(libraryModule, configPath, 500u);
             CopyString(configPath + directoryLength, fileName);
         }
@@ -92,7 +92,7 @@ internal unsafe partial class Module1
         switch (message)
         {
             case 1u:
-                image = (ImageData*)AllocateHeap(ce, 8u, 228u);
+                image = (ImageData*)AllocateHeap(processHeap, 8u, 228u);
                 if (image == null)
                 {
                     return (void*)(-1);
@@ -107,7 +107,7 @@ internal unsafe partial class Module1
                 {
                     ClearImage(image);
                     DestroyImage(image);
-                    FreeHeap(ce, 0u, image);
+                    FreeHeap(processHeap, 0u, image);
                     SetWindowLongW(window, 0, 0);
                 }
                 return null;
@@ -130,7 +130,7 @@ internal unsafe partial class Module1
                     IntAt(&parameters, 52) = IntAt(&parameters, 20) - IntAt(&parameters, 12);
                     if ((IntAt(image, 124) & 4096) == 0)
                     {
-                        ᜅ(image);
+                        ScanMetafileRecords(image);
                     }
                     if (IntAt(image, 208) == 0 || !DrawEmbeddedBitmap(image, &parameters))
                     {
@@ -170,12 +170,12 @@ internal unsafe partial class Module1
 
     internal static void* GetImportFilters()
     {
-        return GetFirstHandle();
+        return GetImportFilterList();
     }
 
     internal static void* GetExportFilters()
     {
-        return GetSecondHandle();
+        return GetExportFilterList();
     }
 
     internal static uint FilterNames(uint list, char* names, uint size)
@@ -227,7 +227,7 @@ internal unsafe partial class Module1
         return length;
     }
 
-    internal static void* ᜇ(uint index)
+    internal static void* LoadFilterList(uint index)
     {
         char* names = stackalloc char[4096];
         char* extension = stackalloc char[260];
@@ -253,7 +253,7 @@ internal unsafe partial class Module1
             }
             if (filterModuleCount % 16 == 0)
             {
-                filterModules = (int*)(filterModules == null ? AllocateHeap(ce, 8u, 64u) : ReallocateHeap(ce, 8u, filterModules, (uint)(filterModuleCount + 16) * 4u));
+                filterModules = (int*)(filterModules == null ? AllocateHeap(processHeap, 8u, 64u) : ReallocateHeap(processHeap, 8u, filterModules, (uint)(filterModuleCount + 16) * 4u));
             }
             filterModules[filterModuleCount++] = (int)loaded;
             CopyString(target, name);
@@ -263,7 +263,7 @@ internal unsafe partial class Module1
         return list;
     }
 
-    internal static uint ᜀ(ImageData* image, uint mode, uint format, char* name, char* nameOut, uint* nameOutLen, char* extOut, uint* extOutLen, uint flags)
+    internal static uint GetFilterNameAndExtension(ImageData* image, uint mode, uint format, char* name, char* nameOut, uint* nameOutLen, char* extOut, uint* extOutLen, uint flags)
     {
         char* names = stackalloc char[4096];
         char* extension = stackalloc char[260];
@@ -283,7 +283,7 @@ internal unsafe partial class Module1
         return format;
     }
 
-    internal static uint ᜃ(char* lowerCaseExtension)
+    internal static uint GetExportFormatBits(char* lowerCaseExtension)
     {
         char* names = stackalloc char[4096];
         char* extension = stackalloc char[260];
@@ -310,12 +310,12 @@ internal unsafe partial class Module1
         return flags;
     }
 
-    internal static uint ᜉ(uint format)
+    internal static uint FormatBit(uint format)
     {
         return format - 1u < 32u ? 1u << (int)(format - 1u) : 0u;
     }
 
-    internal static uint ᜈ(uint formatOrBit)
+    internal static uint FormatFromBit(uint formatOrBit)
     {
         uint format = 0u;
         while (formatOrBit != 0u)
@@ -330,7 +330,7 @@ internal unsafe partial class Module1
         return 0u;
     }
 
-    internal static int ᜀ(uint handle, int start, int count)
+    internal static int GetAnsiLength(uint handle, int start, int count)
     {
         char* text = (char*)GlobalLock((void*)handle);
         if (text == null)
@@ -342,12 +342,12 @@ internal unsafe partial class Module1
         return length;
     }
 
-    internal static void ᜆ(uint handle)
+    internal static void FreeGlobal(uint handle)
     {
         GlobalFree((void*)handle);
     }
 
-    internal static void* ᜀ(SystemFeature feature, int index)
+    internal static void* GetFeature(SystemFeature feature, int index)
     {
         if (feature == SystemFeature.FilterModule && index >= 0 && index < filterModuleCount)
         {
@@ -356,7 +356,7 @@ internal unsafe partial class Module1
         return null;
     }
 
-    internal static void ᜀ(DrawParams* parameters, [MarshalAs(UnmanagedType.U1)] bool enter)
+    internal static void SwitchStretchMode(DrawParams* parameters, [MarshalAs(UnmanagedType.U1)] bool enter)
     {
         if (enter)
         {
@@ -368,7 +368,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void ᜅ(ImageData* image)
+    internal static void ScanMetafileRecords(ImageData* image)
     {
         byte* bits = (byte*)GetMetafileBitsCopy((NativeMetafile*)IntAt(image, 0));
         if (bits == null)
@@ -401,10 +401,10 @@ internal unsafe partial class Module1
             }
         }
         IntAt(image, 124) = IntAt(image, 124) | 4096;
-        FreeHeap(ce, 0u, bits);
+        FreeHeap(processHeap, 0u, bits);
     }
 
-    internal static uint ᜃ(ImageData* image, RenderInfo* info)
+    internal static uint LoadImageFile(ImageData* image, RenderInfo* info)
     {
         void* file = CreateFileAuto((char*)IntAt(image, 132), 2147483648u, 1u, null, 3u, 128u, null);
         if (file == (void*)(-1))
@@ -413,7 +413,7 @@ internal unsafe partial class Module1
         }
         uint size = GetFileSize(file, null);
         uint read = 0u;
-        byte* bits = (byte*)AllocateHeap(ce, 0u, size);
+        byte* bits = (byte*)AllocateHeap(processHeap, 0u, size);
         bool loaded = bits != null && ReadFile(file, bits, size, &read, null) != 0 && read == size && size >= 44u;
         CloseHandle(file);
         if (loaded && IntAt(bits, 0) == 1 && IntAt(bits, 40) == 1179469088)
@@ -438,12 +438,12 @@ internal unsafe partial class Module1
         }
         if (bits != null)
         {
-            FreeHeap(ce, 0u, bits);
+            FreeHeap(processHeap, 0u, bits);
         }
         return 12800u;
     }
 
-    internal static void fk(ComPtrA* pointer)
+    internal static void ReleaseComInterfaceA(ComPtrA* pointer)
     {
         if (IntAt(pointer, 0) != 0)
         {
@@ -451,7 +451,7 @@ internal unsafe partial class Module1
         }
     }
 
-    internal static void fl(ComPtrB* pointer)
+    internal static void ReleaseComInterfaceB(ComPtrB* pointer)
     {
         if (IntAt(pointer, 0) != 0)
         {

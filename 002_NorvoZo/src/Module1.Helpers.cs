@@ -63,7 +63,7 @@ internal unsafe partial class Module1
     [DllImport("gdi32.dll", EntryPoint = "DeleteEnhMetaFile", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern int DeleteEnhMetafile(NativeEnhMetafile* p0);
     [DllImport("user32.dll", EntryPoint = "GetWindowRect", SetLastError = true), SuppressUnmanagedCodeSecurity]
-    public static extern int GetClientRect(NativeWindow* p0, NativeRect* p1);
+    public static extern int GetWindowRect(NativeWindow* p0, NativeRect* p1);
     [DllImport("user32.dll", EntryPoint = "GetParent", SetLastError = true), SuppressUnmanagedCodeSecurity]
     public static extern NativeWindow* GetParentWindow(NativeWindow* p0);
     [DllImport("user32.dll", EntryPoint = "ScreenToClient", SetLastError = true), SuppressUnmanagedCodeSecurity]
@@ -229,7 +229,7 @@ internal unsafe partial class Module1
     {
         if (IntAt(cache, 0) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(cache, 0));
+            FreeHeap(processHeap, 0u, (void*)IntAt(cache, 0));
             IntAt(cache, 0) = 0;
         }
         ReleaseSelection(cache);
@@ -419,7 +419,7 @@ internal unsafe partial class Module1
 
     internal static void ReleaseComPtrA(ComPtrA* pointer)
     {
-        fk(pointer);
+        ReleaseComInterfaceA(pointer);
     }
 
     internal static ComInterfaceA* GetComPtrA(ComPtrA* pointer)
@@ -450,12 +450,12 @@ internal unsafe partial class Module1
 
     internal static void ReleaseComPtrB(ComPtrB* pointer)
     {
-        fl(pointer);
+        ReleaseComInterfaceB(pointer);
     }
 
     internal static ComInterfaceB** GetComPtrBAddress(ComPtrB* pointer)
     {
-        fl(pointer);
+        ReleaseComInterfaceB(pointer);
         IntAt(pointer, 0) = 0;
         return (ComInterfaceB**)pointer;
     }
@@ -500,7 +500,7 @@ internal unsafe partial class Module1
             {
                 if ((IntAt(image, 124) & 4096) == 0)
                 {
-                    ᜅ(image);
+                    ScanMetafileRecords(image);
                 }
                 size = GetMetafileBits((NativeMetafile*)IntAt(image, 0), 0u, null) + 48u;
             }
@@ -510,7 +510,7 @@ internal unsafe partial class Module1
             size = (uint)(WideToMultiByte(0u, 0u, (char*)IntAt(image, 132), IntAt(image, 136), null, 0, null, null) + 26);
             if (IntAt(image, 144) != 0)
             {
-                size = size + (uint)ᜀ((uint)IntAt(image, 140), 0, 0);
+                size = size + (uint)GetAnsiLength((uint)IntAt(image, 140), 0, 0);
             }
             if ((flags & 512u) == 0u)
             {
@@ -545,7 +545,7 @@ internal unsafe partial class Module1
         bool result = true;
         IntAt(settings, 104) = 260;
         IntAt(settings, 108) = 16;
-        if (ᜀ(image, 1u, (uint)IntAt(settings, 56), name, (char*)((byte*)settings + 1736), (uint*)((byte*)settings + 104), (char*)((byte*)settings + 2256), (uint*)((byte*)settings + 108), 0u) == 0u || IntAt(settings, 104) == 0)
+        if (GetFilterNameAndExtension(image, 1u, (uint)IntAt(settings, 56), name, (char*)((byte*)settings + 1736), (uint*)((byte*)settings + 104), (char*)((byte*)settings + 2256), (uint*)((byte*)settings + 108), 0u) == 0u || IntAt(settings, 104) == 0)
         {
             IntAt(settings, 104) = 0;
             IntAt(settings, 108) = 0;
@@ -567,7 +567,7 @@ internal unsafe partial class Module1
                         extension[index] = (char)(extension[index] + 32);
                     }
                 } while (index != 0u);
-                IntAt(settings, 68) = (int)ᜃ(extension);
+                IntAt(settings, 68) = (int)GetExportFormatBits(extension);
                 if (IntAt(settings, 68) != 0)
                 {
                     return result;
@@ -658,7 +658,7 @@ internal unsafe partial class Module1
         {
             ConverterSettings* settings = (ConverterSettings*)IntAt(image, 168);
             ReleaseSettings(settings);
-            FreeHeap(ce, 0u, settings);
+            FreeHeap(processHeap, 0u, settings);
             IntAt(image, 168) = 0;
         }
     }
@@ -667,11 +667,11 @@ internal unsafe partial class Module1
     {
         if (IntAt(settings, 84) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(settings, 84));
+            FreeHeap(processHeap, 0u, (void*)IntAt(settings, 84));
         }
         if (IntAt(settings, 92) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(settings, 92));
+            FreeHeap(processHeap, 0u, (void*)IntAt(settings, 92));
         }
         if (IntAt(settings, 144) != 0)
         {
@@ -679,7 +679,7 @@ internal unsafe partial class Module1
         }
         if (IntAt(settings, 96) != 0)
         {
-            ᜆ((uint)IntAt(settings, 96));
+            FreeGlobal((uint)IntAt(settings, 96));
         }
         MemorySet(settings, 0, 2824u);
     }
@@ -687,14 +687,14 @@ internal unsafe partial class Module1
     internal static void AdjustFormat(ConverterSettings* settings)
     {
         int allowed = IntAt(settings, 64);
-        if (allowed != 0 && ((int)ᜉ((uint)IntAt(settings, 56)) & allowed) == 0)
+        if (allowed != 0 && ((int)FormatBit((uint)IntAt(settings, 56)) & allowed) == 0)
         {
             ShortAt(settings, 1736) = 0;
             ShortAt(settings, 2256) = 0;
             uint format;
             if (IntAt(settings, 60) != 0)
             {
-                format = ᜈ((uint)IntAt(settings, 60));
+                format = FormatFromBit((uint)IntAt(settings, 60));
             }
             else
             {
@@ -703,7 +703,7 @@ internal unsafe partial class Module1
                 {
                     bit = bit << 1;
                 }
-                format = ᜈ(bit);
+                format = FormatFromBit(bit);
             }
             if (format != 0u)
             {
@@ -719,27 +719,27 @@ internal unsafe partial class Module1
 
     internal static int HasFeature()
     {
-        return ᜀ((SystemFeature)5, 0) != null ? 1 : 0;
+        return GetFeature(SystemFeature.FilterModule, 0) != null ? 1 : 0;
     }
 
-    internal static void* GetFirstHandle()
+    internal static void* GetImportFilterList()
     {
-        return ᜇ(0u);
+        return LoadFilterList(0u);
     }
 
-    internal static void* GetFirstHandleAsAnsi()
+    internal static void* GetImportFilterListAsAnsi()
     {
-        return ConvertGlobalTextToAnsi(GetFirstHandle(), 0);
+        return ConvertGlobalTextToAnsi(GetImportFilterList(), 0);
     }
 
-    internal static void* GetSecondHandle()
+    internal static void* GetExportFilterList()
     {
-        return ᜇ(1u);
+        return LoadFilterList(1u);
     }
 
-    internal static void* GetSecondHandleAsAnsi()
+    internal static void* GetExportFilterListAsAnsi()
     {
-        return ConvertGlobalTextToAnsi(GetSecondHandle(), 0);
+        return ConvertGlobalTextToAnsi(GetExportFilterList(), 0);
     }
 
     internal static uint PrepareRendering(ImageData* image, RenderInfo* info)
@@ -752,7 +752,7 @@ internal unsafe partial class Module1
         {
             ReleaseAndResetCache((DeviceCache*)((byte*)image + 24));
         }
-        uint result = ᜃ(image, info);
+        uint result = LoadImageFile(image, info);
         if (result != 0u && IntAt(image, 24) != 0)
         {
             ReleaseAndResetCache((DeviceCache*)((byte*)image + 24));
@@ -790,7 +790,7 @@ internal unsafe partial class Module1
         if ((IntAt(image, 124) & 131072) != 0)
         {
             IntAt(image, 124) = IntAt(image, 124) & ~131072;
-            FreeHeap(ce, 0u, (void*)IntAt(image, 148));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 148));
         }
         IntAt(image, 148) = 0;
         IntAt(image, 152) = 0;
@@ -829,13 +829,13 @@ internal unsafe partial class Module1
                     IntAt(image, 72) = IntAt(header, 32) - IntAt(header, 24);
                     IntAt(image, 76) = IntAt(header, 36) - IntAt(header, 28);
                 }
-                FreeHeap(ce, 0u, (void*)IntAt(image, 156));
+                FreeHeap(processHeap, 0u, (void*)IntAt(image, 156));
                 IntAt(image, 156) = 0;
                 IntAt(image, 160) = 0;
                 uint size = GetWinMetafileBits(enhanced, 0u, null, 8, dc);
                 if (size != 0u)
                 {
-                    buffer = (byte*)AllocateHeap(ce, 0u, size);
+                    buffer = (byte*)AllocateHeap(processHeap, 0u, size);
                     if (buffer != null && GetWinMetafileBits(enhanced, size, buffer, 8, dc) == size)
                     {
                         DeleteEnhMetafile(enhanced);
@@ -855,7 +855,7 @@ internal unsafe partial class Module1
         }
         if (buffer != null)
         {
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         if (dc != (NativeDc*)IntAt(info, 340))
         {
@@ -893,8 +893,8 @@ internal unsafe partial class Module1
 
     internal static int TakePackedState()
     {
-        int packed = (int)((cl & 63u) | ((cl >> 6 & 63u) << 8) | ((cl >> 12 & 63u) << 16));
-        cl = 0u;
+        int packed = (int)((packedState & 63u) | ((packedState >> 6 & 63u) << 8) | ((packedState >> 12 & 63u) << 16));
+        packedState = 0u;
         return packed;
     }
 
@@ -903,7 +903,7 @@ internal unsafe partial class Module1
         if ((IntAt(image, 124) & 1) == 0)
         {
             NativeWindow* window = (NativeWindow*)IntAt(image, 116);
-            GetClientRect(window, (NativeRect*)((byte*)image + 84));
+            GetWindowRect(window, (NativeRect*)((byte*)image + 84));
             NativeWindow* parent = GetParentWindow(window);
             MapPointToWindow(parent, (NativePoint*)((byte*)image + 84));
             MapPointToWindow(parent, (NativePoint*)((byte*)image + 92));
@@ -1045,8 +1045,8 @@ internal unsafe partial class Module1
         }
         byte* sourceBits = (byte*)IntAt(source, 20);
         int sourceStride = IntAt(source, 12);
-        double scaleX = (double)sourceWidth / (double)targetWidth;
-        double scaleY = (double)sourceHeight / (double)targetHeight;
+        double scaleX = (double)sourceWidth / targetWidth;
+        double scaleY = (double)sourceHeight / targetHeight;
         double area = scaleY * scaleX;
         double sourceY = 0d;
         for (int y = 0; y != targetHeight; y++)
@@ -1203,7 +1203,7 @@ internal unsafe partial class Module1
             int count = GetDeviceCaps(dc, 104);
             if (count != 0)
             {
-                buffer = (LogPalette*)AllocateHeap(ce, 0u, (uint)((count - 1) * 4 + 8));
+                buffer = (LogPalette*)AllocateHeap(processHeap, 0u, (uint)((count - 1) * 4 + 8));
                 if (buffer != null && GetSystemPaletteEntries(dc, 0u, (uint)count, (PaletteEntry*)((byte*)buffer + 4)) != 0u)
                 {
                     ShortAt(buffer, 0) = 768;
@@ -1218,7 +1218,7 @@ internal unsafe partial class Module1
         }
         if (buffer != null)
         {
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         return palette;
     }
@@ -1230,7 +1230,7 @@ internal unsafe partial class Module1
         {
             if ((IntAt(image, 124) & 4096) == 0)
             {
-                ᜅ(image);
+                ScanMetafileRecords(image);
             }
             if ((IntAt(image, 180) & 1) != 0)
             {
@@ -1247,7 +1247,7 @@ internal unsafe partial class Module1
                             palette = CreatePalette((LogPalette*)(record + 6));
                         }
                     }
-                    FreeHeap(ce, 0u, bits);
+                    FreeHeap(processHeap, 0u, bits);
                 }
             }
         }
@@ -1257,7 +1257,7 @@ internal unsafe partial class Module1
     internal static NativePalette* CopyPalette(NativePalette* source)
     {
         NativePalette* palette = null;
-        LogPalette* buffer = (LogPalette*)AllocateHeap(ce, 0u, 1028u);
+        LogPalette* buffer = (LogPalette*)AllocateHeap(processHeap, 0u, 1028u);
         if (buffer != null)
         {
             int count = (int)GetPaletteEntries(source, 0u, 256u, (PaletteEntry*)((byte*)buffer + 4));
@@ -1267,7 +1267,7 @@ internal unsafe partial class Module1
                 ShortAt(buffer, 2) = (short)count;
                 palette = CreatePalette(buffer);
             }
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         return palette;
     }
@@ -1313,11 +1313,11 @@ internal unsafe partial class Module1
         }
         if (IntAt(image, 132) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(image, 132));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 132));
         }
         if (IntAt(image, 140) != 0)
         {
-            ᜆ((uint)IntAt(image, 140));
+            FreeGlobal((uint)IntAt(image, 140));
         }
         if (IntAt(image, 164) != 0)
         {
@@ -1329,13 +1329,13 @@ internal unsafe partial class Module1
         }
         if (IntAt(image, 156) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(image, 156));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 156));
             IntAt(image, 156) = 0;
             IntAt(image, 160) = 0;
         }
         if ((IntAt(image, 124) & 131072) != 0 && IntAt(image, 148) != 0)
         {
-            FreeHeap(ce, 0u, (void*)IntAt(image, 148));
+            FreeHeap(processHeap, 0u, (void*)IntAt(image, 148));
         }
         IntAt(image, 0) = 0;
         IntAt(image, 108) = 0;
@@ -1393,7 +1393,7 @@ internal unsafe partial class Module1
         uint recordOffset = (uint)IntAt(image, 208);
         if (recordOffset > bitsSize || bitsSize - recordOffset < 6u)
         {
-            FreeHeap(ce, 0u, bits);
+            FreeHeap(processHeap, 0u, bits);
             return false;
         }
         uint available = bitsSize - recordOffset;
@@ -1405,9 +1405,9 @@ internal unsafe partial class Module1
                 pixels = DibBits(record, available, 22);
                 if (pixels != null)
                 {
-                    ᜀ(parameters, true);
+                    SwitchStretchMode(parameters, true);
                     StretchDibBits((NativeDc*)IntAt(parameters, 0), IntAt(parameters, 8), IntAt(parameters, 12), IntAt(parameters, 16) - IntAt(parameters, 8), IntAt(parameters, 20) - IntAt(parameters, 12), 0, 0, IntAt(image, 212), IntAt(image, 216), pixels, (BitmapInfo*)(record + 22), 0u, 13369376u);
-                    ᜀ(parameters, false);
+                    SwitchStretchMode(parameters, false);
                     drawn = true;
                 }
                 break;
@@ -1415,9 +1415,9 @@ internal unsafe partial class Module1
                 pixels = DibBits(record, available, 26);
                 if (pixels != null)
                 {
-                    ᜀ(parameters, true);
+                    SwitchStretchMode(parameters, true);
                     StretchDibBits((NativeDc*)IntAt(parameters, 0), IntAt(parameters, 8), IntAt(parameters, 12), IntAt(parameters, 16) - IntAt(parameters, 8), IntAt(parameters, 20) - IntAt(parameters, 12), ShortAt(record, 16), ShortAt(record, 14), ShortAt(record, 12), ShortAt(record, 10), pixels, (BitmapInfo*)(record + 26), 0u, 13369376u);
-                    ᜀ(parameters, false);
+                    SwitchStretchMode(parameters, false);
                     drawn = true;
                 }
                 break;
@@ -1425,14 +1425,14 @@ internal unsafe partial class Module1
                 pixels = DibBits(record, available, 28);
                 if (pixels != null)
                 {
-                    ᜀ(parameters, true);
+                    SwitchStretchMode(parameters, true);
                     StretchDibBits((NativeDc*)IntAt(parameters, 0), IntAt(parameters, 8), IntAt(parameters, 12), IntAt(parameters, 16) - IntAt(parameters, 8), IntAt(parameters, 20) - IntAt(parameters, 12), ShortAt(record, 18), ShortAt(record, 16), ShortAt(record, 14), ShortAt(record, 12), pixels, (BitmapInfo*)(record + 28), UShortAt(record, 10), 13369376u);
-                    ᜀ(parameters, false);
+                    SwitchStretchMode(parameters, false);
                     drawn = true;
                 }
                 break;
         }
-        FreeHeap(ce, 0u, bits);
+        FreeHeap(processHeap, 0u, bits);
         return drawn;
     }
 
@@ -1443,10 +1443,10 @@ internal unsafe partial class Module1
         {
             return null;
         }
-        void* buffer = AllocateHeap(ce, 0u, size);
+        void* buffer = AllocateHeap(processHeap, 0u, size);
         if (buffer != null && GetMetafileBits(metafile, size, buffer) == 0u)
         {
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
             buffer = null;
         }
         return buffer;
@@ -1519,7 +1519,7 @@ internal unsafe partial class Module1
         void* repaired;
         if ((IntAt(image, 124) & 131072) != 0)
         {
-            repaired = ReallocateHeap(ce, 8u, (void*)IntAt(image, 148), size);
+            repaired = ReallocateHeap(processHeap, 8u, (void*)IntAt(image, 148), size);
             if (repaired == null)
             {
                 return changed;
@@ -1527,7 +1527,7 @@ internal unsafe partial class Module1
         }
         else
         {
-            repaired = AllocateHeap(ce, 8u, size);
+            repaired = AllocateHeap(processHeap, 8u, size);
             if (repaired == null)
             {
                 return changed;
@@ -1547,7 +1547,7 @@ internal unsafe partial class Module1
     internal static NativePalette* CreateHalftonePalette()
     {
         NativePalette* palette = null;
-        LogPalette* buffer = (LogPalette*)AllocateHeap(ce, 8u, 1032u);
+        LogPalette* buffer = (LogPalette*)AllocateHeap(processHeap, 8u, 1032u);
         if (buffer != null)
         {
             ShortAt(buffer, 0) = 768;
@@ -1574,7 +1574,7 @@ internal unsafe partial class Module1
                 }
             }
             palette = CreatePalette(buffer);
-            FreeHeap(ce, 0u, buffer);
+            FreeHeap(processHeap, 0u, buffer);
         }
         return palette;
     }
@@ -1582,7 +1582,7 @@ internal unsafe partial class Module1
     internal static NativeBitmap* CreateDib(int width, int height, int bitCount, byte** bits, [MarshalAs(UnmanagedType.U1)] bool topDown, NativeDc* dc)
     {
         NativeBitmap* bitmap = null;
-        BitmapInfo* header = (BitmapInfo*)AllocateHeap(ce, 8u, 44u);
+        BitmapInfo* header = (BitmapInfo*)AllocateHeap(processHeap, 8u, 44u);
         if (header != null)
         {
             IntAt(header, 0) = 40;
@@ -1593,7 +1593,7 @@ internal unsafe partial class Module1
             ShortAt(header, 14) = (short)bitCount;
             IntAt(header, 16) = 0;
             bitmap = CreateDibSection(dc, header, 0u, (void**)bits, null, 0u);
-            FreeHeap(ce, 0u, header);
+            FreeHeap(processHeap, 0u, header);
         }
         return bitmap;
     }
@@ -1625,7 +1625,7 @@ internal unsafe partial class Module1
 
     internal static uint RegisterFormatAuto(char* name)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return RegisterFormatW(name);
         }
@@ -1640,7 +1640,7 @@ internal unsafe partial class Module1
 
     internal static int UnregisterClassAuto(char* className, NativeModule* module)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return UnregisterClassW(className, module);
         }
@@ -1655,7 +1655,7 @@ internal unsafe partial class Module1
 
     internal static NativeModule* LoadLibraryAuto(char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return LoadLibraryW(path);
         }
@@ -1670,7 +1670,7 @@ internal unsafe partial class Module1
 
     internal static NativeWindow* CreateWindowAuto(uint exStyle, char* className, char* windowName, uint style, int x, int y, int width, int height, NativeWindow* parent, NativeMenu* menu, NativeModule* module, void* parameter)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateWindowW(exStyle, className, windowName, style, x, y, width, height, parent, menu, module, parameter);
         }
@@ -1702,7 +1702,7 @@ internal unsafe partial class Module1
 
     internal static uint GetModuleFileNameAuto(NativeModule* module, char* buffer, uint size)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetModuleFileNameW(module, buffer, size);
         }
@@ -1713,7 +1713,7 @@ internal unsafe partial class Module1
 
     internal static void* CreateFileAuto(char* path, uint access, uint share, SecurityAttributes* security, uint disposition, uint attributes, void* template)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateFileW(path, access, share, security, disposition, attributes, template);
         }
@@ -1728,7 +1728,7 @@ internal unsafe partial class Module1
 
     internal static int GetObjectAuto(void* handle, int size, void* buffer)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetObjectW(handle, size, buffer);
         }
@@ -1753,7 +1753,7 @@ internal unsafe partial class Module1
 
     internal static uint GetFileAttributesAuto(char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetFileAttributesW(path);
         }
@@ -1768,7 +1768,7 @@ internal unsafe partial class Module1
 
     internal static NativeDc* CreateMetafileDcAuto(char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateMetafileDcW(path);
         }
@@ -1783,7 +1783,7 @@ internal unsafe partial class Module1
 
     internal static NativeMetafile* CopyMetafileAuto(NativeMetafile* metafile, char* path)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CopyMetafileW(metafile, path);
         }
@@ -1798,7 +1798,7 @@ internal unsafe partial class Module1
 
     internal static uint GetProfileStringAuto(char* section, char* key, char* defaultValue, char* buffer, uint size, char* fileName)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return GetProfileStringW(section, key, defaultValue, buffer, size, fileName);
         }
@@ -1841,7 +1841,7 @@ internal unsafe partial class Module1
 
     internal static int CreateDirectoryAuto(char* path, SecurityAttributes* security)
     {
-        if (dl == 1)
+        if (unicodePlatform == 1)
         {
             return CreateDirectoryW(path, security);
         }
@@ -1865,7 +1865,7 @@ internal unsafe partial class Module1
             {
                 length++;
             }
-            if (target != null && (void*)target != (void*)text)
+            if (target != null && target != text)
             {
                 if (WideToMultiByte(0u, 0u, text, (int)length + 1, target, (int)length * 2 + 1, null, null) == 0)
                 {
