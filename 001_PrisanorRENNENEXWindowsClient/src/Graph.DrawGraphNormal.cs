@@ -25,7 +25,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 			// finally block always releases fonts and pens, even after an early return.
 			try
 			{
-				int theFund = 0;
+				int changedEmployeeCount = 0;
 				float axis0;
 				float axis1 = 0;
 				float axis2 = 0;
@@ -41,7 +41,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 				if (bDontRedrawNow) return;
 				if (m_statistic == null) return;
 
-				bool normalizeValues = false;
+				bool combinedUpsideDown = false;
 
 				g.SmoothingMode = SmoothingMode.AntiAlias;
 				// All layout below is in fractions of this rectangle, so the drawing scales with
@@ -1462,15 +1462,15 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// which sizes the array. Each such employee fills at most one slot
 							// below.
 							if ( (pe.DateAssigned > startDate && pe.DateAssigned < endDate) || (pe.DateRemoved > startDate && pe.DateRemoved < endDate) )
-								theFund ++;
+								changedEmployeeCount ++;
 						}
 		
 						// found some in time span
-						if (theFund > 0)
+						if (changedEmployeeCount > 0)
 						{
 							// A struct array is used, so each slot starts with zeroed fields until
 							// one of the cases below fills it.
-							postedEmployeeStruct = new PostedEmployeeStruct[theFund];
+							postedEmployeeStruct = new PostedEmployeeStruct[changedEmployeeCount];
 							int j = 0;
 							foreach (PostedEmployee pe in m_statistic.AssignedPost.PostedEmployees)
 							{
@@ -1594,19 +1594,19 @@ namespace Prisanor.RENNENEX.WindowsClient
 					// Determine whether the combined scale is upside down
 					if (comboStat0 != null && comboStat0.StatisticID > 0)
 					{
-						normalizeValues = comboStat0.UpsideDown;
+						combinedUpsideDown = comboStat0.UpsideDown;
 					}
 					else if (comboStat1 != null && comboStat1.StatisticID > 0)
 					{
-						normalizeValues = comboStat1.UpsideDown;
+						combinedUpsideDown = comboStat1.UpsideDown;
 					}
 					else if (comboStat2 != null && comboStat2.StatisticID > 0)
 					{
-						normalizeValues = comboStat2.UpsideDown;
+						combinedUpsideDown = comboStat2.UpsideDown;
 					}
 					else if (comboStat3 != null && comboStat3.StatisticID > 0)
 					{
-						normalizeValues = comboStat3.UpsideDown;
+						combinedUpsideDown = comboStat3.UpsideDown;
 					}
 
 
@@ -1620,7 +1620,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// direction.
 							if (graphY0[i] != null) 
 								if (m_statistic.CombinationGraphSettings.MatchScales)
-									graphPoint0[i].Y = ValueToYPixel(normalizeValues, Convert.ToDecimal(graphY0[i]), graphScaleSettingsCombined);
+									graphPoint0[i].Y = ValueToYPixel(combinedUpsideDown, Convert.ToDecimal(graphY0[i]), graphScaleSettingsCombined);
 								else
 									graphPoint0[i].Y = ValueToYPixel(comboStat0.UpsideDown, Convert.ToDecimal(graphY0[i]), graphScaleSettings0);
 						}
@@ -1633,7 +1633,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							graphPoint1[i].X = rectBorder.X + dx*i;
 							if (graphY1[i] != null) 
 								if (m_statistic.CombinationGraphSettings.MatchScales)
-									graphPoint1[i].Y = ValueToYPixel(normalizeValues, Convert.ToDecimal(graphY1[i]), graphScaleSettingsCombined);
+									graphPoint1[i].Y = ValueToYPixel(combinedUpsideDown, Convert.ToDecimal(graphY1[i]), graphScaleSettingsCombined);
 								else
 									graphPoint1[i].Y = ValueToYPixel(comboStat1.UpsideDown, Convert.ToDecimal(graphY1[i]), graphScaleSettings1);
 						}
@@ -1646,7 +1646,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							graphPoint2[i].X = rectBorder.X + dx*i;
 							if (graphY2[i] != null) 
 								if (m_statistic.CombinationGraphSettings.MatchScales)
-									graphPoint2[i].Y = ValueToYPixel(normalizeValues, Convert.ToDecimal(graphY2[i]), graphScaleSettingsCombined);
+									graphPoint2[i].Y = ValueToYPixel(combinedUpsideDown, Convert.ToDecimal(graphY2[i]), graphScaleSettingsCombined);
 								else
 									graphPoint2[i].Y = ValueToYPixel(comboStat2.UpsideDown, Convert.ToDecimal(graphY2[i]), graphScaleSettings2);
 						}
@@ -1659,7 +1659,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							graphPoint3[i].X = rectBorder.X + dx*i;
 							if (graphY3[i] != null) 
 								if (m_statistic.CombinationGraphSettings.MatchScales)
-									graphPoint3[i].Y = ValueToYPixel(normalizeValues, Convert.ToDecimal(graphY3[i]), graphScaleSettingsCombined);
+									graphPoint3[i].Y = ValueToYPixel(combinedUpsideDown, Convert.ToDecimal(graphY3[i]), graphScaleSettingsCombined);
 								else
 									graphPoint3[i].Y = ValueToYPixel(comboStat3.UpsideDown, Convert.ToDecimal(graphY3[i]), graphScaleSettings3);
 						}
@@ -1930,7 +1930,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								// With the shared direction the comparisons are strict, so a flat
 								// segment is black. Without it, the rule matches the
 								// single-statistic case.
-								if (!normalizeValues)
+								if (!combinedUpsideDown)
 								{
 									if ((thisGraphTop <= nextGraphBottom && !comboStat0.UpsideDown)||(thisGraphTop >= nextGraphBottom && comboStat0.UpsideDown))
 									{
@@ -2007,7 +2007,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								float thisGraphTop = System.Convert.ToSingle(graphY1[returnI]);
 								float nextGraphBottom = System.Convert.ToSingle(graphY1[returnI + 1]);
 
-								if (!normalizeValues)
+								if (!combinedUpsideDown)
 								{
 									if ((thisGraphTop <= nextGraphBottom && !comboStat1.UpsideDown)||(thisGraphTop >= nextGraphBottom && comboStat1.UpsideDown))
 									{
@@ -2082,7 +2082,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								float thisGraphTop = System.Convert.ToSingle(graphY2[returnI]);
 								float nextGraphBottom = System.Convert.ToSingle(graphY2[returnI + 1]);
 
-								if (!normalizeValues)
+								if (!combinedUpsideDown)
 								{
 									if ((thisGraphTop <= nextGraphBottom && !comboStat2.UpsideDown)||(thisGraphTop >= nextGraphBottom && comboStat2.UpsideDown))
 									{
@@ -2157,7 +2157,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								float thisGraphTop = System.Convert.ToSingle(graphY3[returnI]);
 								float nextGraphBottom = System.Convert.ToSingle(graphY3[returnI + 1]);
 
-								if (!normalizeValues)
+								if (!combinedUpsideDown)
 								{
 									if ((thisGraphTop <= nextGraphBottom && !comboStat3.UpsideDown)||(thisGraphTop >= nextGraphBottom && comboStat3.UpsideDown))
 									{
@@ -2572,13 +2572,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// Each pass starts from the configured scale size, and each pass that
 						// finds a label reaching past the left edge makes the font 1 pt smaller.
 						// It stops when all labels fit or the size reaches 5.
-						bool scaleNeedsShrinking = true;
+						bool scaleFits = true;
 						float sizeToTry = (float)fontSizeScale;
 
 						// Do the loop until either we've shrunk it too much or we found at most one that is too wide
 						while(true)
 						{
-							scaleNeedsShrinking = true;
+							scaleFits = true;
 
 							if (!m_statistic.UpsideDown)
 								theGraphStepUpDown = graphScaleSettings0.Top;
@@ -2600,7 +2600,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								if ((float)(axis0 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
 								{
 									// This means we're too close to the edge
-									scaleNeedsShrinking = false;
+									scaleFits = false;
 				
 									// shrink the size
 									sizeToTry--;
@@ -2621,7 +2621,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							}
 
 							// if we're here, all our text is good now
-							if (scaleNeedsShrinking)
+							if (scaleFits)
 							{
 								break;
 							}
@@ -2693,13 +2693,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// Each stat or set of stats get its own
 						if  (fontAutoShrinkScale)
 						{
-							bool scaleNeedsShrinking = true;
+							bool scaleFits = true;
 							float sizeToTry = (float)fontSizeScale;
 
 							// Do the loop until either we've shrunk it too much or we found at most one that is too wide
 							while(true)
 							{
-								scaleNeedsShrinking = true;
+								scaleFits = true;
 
 								if (!comboStat3.UpsideDown)
 									theGraphStepUpDown = gssp.Top;
@@ -2719,7 +2719,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									if ((float)(axis3 + (sizeString.Width*1.02F)) > rectBounding.Right && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
-										scaleNeedsShrinking = false;
+										scaleFits = false;
 				
 										// shrink the size
 										sizeToTry--;
@@ -2740,7 +2740,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								}
 
 								// if we're here, all our text is good now
-								if (scaleNeedsShrinking)
+								if (scaleFits)
 								{
 									break;
 								}
@@ -2812,13 +2812,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// Each stat or set of stats get its own
 						if  (fontAutoShrinkScale)
 						{
-							bool scaleNeedsShrinking = true;
+							bool scaleFits = true;
 							float sizeToTry = (float)fontSizeScale;
 
 							// Do the loop until either we've shrunk it too much or we found at most one that is too wide
 							while(true)
 							{
-								scaleNeedsShrinking = true;
+								scaleFits = true;
 
 								if (!comboStat2.UpsideDown)
 									theGraphStepUpDown = gssp.Top;
@@ -2838,7 +2838,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									if ((float)(axis2 + (sizeString.Width*1.02F)) > rectBounding.Right && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
-										scaleNeedsShrinking = false;
+										scaleFits = false;
 				
 										// shrink the size
 										sizeToTry--;
@@ -2859,7 +2859,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								}
 
 								// if we're here, all our text is good now
-								if (scaleNeedsShrinking)
+								if (scaleFits)
 								{
 									break;
 								}
@@ -2937,13 +2937,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// Each stat or set of stats get its own
 						if  (fontAutoShrinkScale)
 						{
-							bool scaleNeedsShrinking = true;
+							bool scaleFits = true;
 							float sizeToTry = (float)fontSizeScale;
 
 							// Do the loop until either we've shrunk it too much or we found at most one that is too wide
 							while(true)
 							{
-								scaleNeedsShrinking = true;
+								scaleFits = true;
 
 								if (!comboStat1.UpsideDown)
 									theGraphStepUpDown = gssp.Top;
@@ -2963,7 +2963,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									if ((float)(axis1 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
-										scaleNeedsShrinking = false;
+										scaleFits = false;
 				
 										// shrink the size
 										sizeToTry--;
@@ -2984,7 +2984,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								}
 
 								// if we're here, all our text is good now
-								if (scaleNeedsShrinking)
+								if (scaleFits)
 								{
 									break;
 								}
@@ -3061,13 +3061,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// Each stat or set of stats get its own
 						if  (fontAutoShrinkScale)
 						{
-							bool scaleNeedsShrinking = true;
+							bool scaleFits = true;
 							float sizeToTry = (float)fontSizeScale;
 
 							// Do the loop until either we've shrunk it too much or we found at most one that is too wide
 							while(true)
 							{
-								scaleNeedsShrinking = true;
+								scaleFits = true;
 
 								if (!comboStat0.UpsideDown)
 									theGraphStepUpDown = gssp.Top;
@@ -3087,7 +3087,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									if ((float)(axis0 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
-										scaleNeedsShrinking = false;
+										scaleFits = false;
 				
 										// shrink the size
 										sizeToTry--;
@@ -3108,7 +3108,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								}
 
 								// if we're here, all our text is good now
-								if (scaleNeedsShrinking)
+								if (scaleFits)
 								{
 									break;
 								}
