@@ -60,10 +60,10 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 				if (rectBounding.Height > rectBounding.Width)
 				{
-					fontTitle = new Font(fontNameTitle, (float)rectBounding.Width * fontSizeTitle / 525.0F, fontStyleTitle);
-					fontHeader = new Font(fontNameHeader, (float)rectBounding.Width * fontSizeHeader / 525.0F, fontStyleHeader);
-					fontScales = new Font(fontNameScale, (float)rectBounding.Width * fontSizeScale / 525.0F, fontStyleScale);
-					fontDates = new Font(fontNameDate, (float)rectBounding.Width * fontSizeDate / 525.0F, fontStyleDate);
+					fontTitle = new Font(fontNameTitle, rectBounding.Width * fontSizeTitle / 525.0F, fontStyleTitle);
+					fontHeader = new Font(fontNameHeader, rectBounding.Width * fontSizeHeader / 525.0F, fontStyleHeader);
+					fontScales = new Font(fontNameScale, rectBounding.Width * fontSizeScale / 525.0F, fontStyleScale);
+					fontDates = new Font(fontNameDate, rectBounding.Width * fontSizeDate / 525.0F, fontStyleDate);
 					
 					// Names in the employee-change band are two thirds of the header size, so they
 					// fit in the narrow band above the plot.
@@ -81,10 +81,10 @@ namespace Prisanor.RENNENEX.WindowsClient
 					}
 	
 
-					fontTitle = new Font(fontNameTitle, (float)rectBounding.Height * fontSizeTitle / 600.0F * fontMultiplier, fontStyleTitle);
-					fontHeader = new Font(fontNameHeader, (float)rectBounding.Height * fontSizeHeader / 600.0F * fontMultiplier, fontStyleHeader);
-					fontScales = new Font(fontNameScale, (float)rectBounding.Height * fontSizeScale / 600.0F * fontMultiplier, fontStyleScale);
-					fontDates = new Font(fontNameDate, (float)rectBounding.Height * fontSizeDate / 600.0F * fontMultiplier, fontStyleDate);
+					fontTitle = new Font(fontNameTitle, rectBounding.Height * fontSizeTitle / 600.0F * fontMultiplier, fontStyleTitle);
+					fontHeader = new Font(fontNameHeader, rectBounding.Height * fontSizeHeader / 600.0F * fontMultiplier, fontStyleHeader);
+					fontScales = new Font(fontNameScale, rectBounding.Height * fontSizeScale / 600.0F * fontMultiplier, fontStyleScale);
+					fontDates = new Font(fontNameDate, rectBounding.Height * fontSizeDate / 600.0F * fontMultiplier, fontStyleDate);
 
 					fontEmployeeChanges = new Font(fontHeader.FontFamily, fontHeader.Size * 0.667F, fontStyleHeader);
 				}
@@ -216,11 +216,11 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 						// The rotated date labels stand about as tall as their text is wide, so
 						// the date width is used as the bottom margin.
-						float axisBottomThird = (float)(sizeStringDate.Width + rectBounding.Height*0.008F);
+						float axisBottomThird = sizeStringDate.Width + rectBounding.Height*0.008F;
 						// With the header on top, the top border is the title height plus
 						// headerRectBottomDivider header lines. That factor is larger (3.5) when
 						// the company name adds a line.
-						borderTop = (float)(sizeStringTitle.Height + sizeStringHeader.Height * headerRectBottomDivider + rectBounding.Height*0.008F);
+						borderTop = sizeStringTitle.Height + sizeStringHeader.Height * headerRectBottomDivider + rectBounding.Height*0.008F;
 						
 						// Figure out the border rectangle
 						rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
@@ -280,8 +280,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// With the header at the bottom, the title and header block are added to
 						// the bottom margin, below the dates. The top keeps 1.5 header lines for
 						// the change band.
-						float axisBottomThird = (float)(sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + sizeStringDate.Width + rectBounding.Height*0.008F);
-						borderTop = (float)(sizeStringHeader.Height*1.5F + rectBounding.Height*0.008F);
+						float axisBottomThird = sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + sizeStringDate.Width + rectBounding.Height*0.008F;
+						borderTop = sizeStringHeader.Height*1.5F + rectBounding.Height*0.008F;
 						
 						// Figure out the border rectangle
 						rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
@@ -546,7 +546,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// Border Math
 							// ****************************************************************	
 							// Calculate borders
-							axisLeftThird = (float)(sizeStringScale.Width + rectBounding.Width*0.015F);
+							axisLeftThird = sizeStringScale.Width + rectBounding.Width*0.015F;
 
 							axis0 = axisLeftThird - rectBounding.Width*0.004F;
 
@@ -593,8 +593,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 								// dateRowCount + 0.9 rows of date text are kept under the plot.
 								// The halving reflects that rotated labels at −60° need about half
 								// their width in height.
-								borderBottom = (float)(sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F);
-								borderTop = (float)(sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + rectBounding.Height*0.01F);
+								borderBottom = sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F;
+								borderTop = sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + rectBounding.Height*0.01F;
 								theWidth = rectBounding.Width*0.48F;
 		
 								// Figure out the border rectangle
@@ -668,8 +668,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 									headerRectBottomDivider = 5.3F;
 								}
 
-								borderBottom = (float)(sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F);
-								borderTop = (float)(sizeStringTitle.Height + sizeStringHeader.Height * headerRectBottomDivider + rectBounding.Height*0.01F);
+								borderBottom = sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F;
+								borderTop = sizeStringTitle.Height + sizeStringHeader.Height * headerRectBottomDivider + rectBounding.Height*0.01F;
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
@@ -766,8 +766,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 									headerRectBottomDivider = 5.3F;
 								}
 
-								borderBottom = (float)(sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F);
-								borderTop = (float)(sizeStringTitle.Height + sizeStringHeader.Height * headerRectBottomDivider + rectBounding.Height*0.01F);
+								borderBottom = sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F;
+								borderTop = sizeStringTitle.Height + sizeStringHeader.Height * headerRectBottomDivider + rectBounding.Height*0.01F;
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
@@ -886,8 +886,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 									headerRectBottomDivider = 3.3F;
 								}
 
-								borderBottom = (float)(sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F);
-								borderTop = (float)(sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + rectBounding.Height*0.01F);
+								borderBottom = sizeStringDate.Width*(dateRowCount+0.9F)/2.0F + rectBounding.Height*0.01F;
+								borderTop = sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + rectBounding.Height*0.01F;
 
 								// Figure out the border rectangle
 								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
@@ -965,8 +965,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 								// The bottom margin holds the date rows (dateRowCount + 1.1) and
 								// the whole title and header block under them.
-								borderBottom = (float)(sizeStringDate.Width*(dateRowCount + 1.1F)/2.0F + rectBounding.Height*0.01F + sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider);
-								borderTop = (float)(sizeStringHeader.Height*1.25F + rectBounding.Height*0.01F);
+								borderBottom = sizeStringDate.Width*(dateRowCount + 1.1F)/2.0F + rectBounding.Height*0.01F + sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider;
+								borderTop = sizeStringHeader.Height*1.25F + rectBounding.Height*0.01F;
 								theWidth = rectBounding.Width*0.48F;
 		
 								// Figure out the border rectangle
@@ -1044,8 +1044,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 									titleStringTop = rectTitle.Top - 1.0F;
 								}
 
-								borderBottom = (float)(sizeStringDate.Width*(dateRowCount + 1.1F)/2.0F + rectBounding.Height*0.01F + sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider);
-								borderTop = (float)(sizeStringHeader.Height*1.25F + rectBounding.Height*0.01F);
+								borderBottom = sizeStringDate.Width*(dateRowCount + 1.1F)/2.0F + rectBounding.Height*0.01F + sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider;
+								borderTop = sizeStringHeader.Height*1.25F + rectBounding.Height*0.01F;
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
@@ -1146,8 +1146,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 									titleStringTop = rectTitle.Top - 1.0F;
 								}
 
-								borderBottom = (float)(sizeStringDate.Width*(dateRowCount + 1.1F)/2.0F + rectBounding.Height*0.01F + sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider);
-								borderTop = (float)(sizeStringHeader.Height*1.25F + rectBounding.Height*0.01F);
+								borderBottom = sizeStringDate.Width*(dateRowCount + 1.1F)/2.0F + rectBounding.Height*0.01F + sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider;
+								borderTop = sizeStringHeader.Height*1.25F + rectBounding.Height*0.01F;
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
@@ -1269,8 +1269,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 									titleStringTop = rectTitle.Top - 1.0F;
 								}
 
-								borderBottom = (float)(sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + sizeStringDate.Width + rectBounding.Height*0.01F);
-								borderTop = (float)(sizeStringHeader.Height*1.5F + rectBounding.Height*0.01F);
+								borderBottom = sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + sizeStringDate.Width + rectBounding.Height*0.01F;
+								borderTop = sizeStringHeader.Height*1.5F + rectBounding.Height*0.01F;
 
 								// Figure out the border rectangle
 								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
@@ -1332,37 +1332,37 @@ namespace Prisanor.RENNENEX.WindowsClient
 					// Line width is lineThickness thousandths of the shorter side plus 0.5. With
 					// autoShrinkLine it is capped at half a period, so adjacent segments do not
 					// merge.
-					if (autoShrinkLine && ((float)rectBounding.Width * (float)(lineThickness)/1000.0F + 0.5F > (float)(dx/2.0F)))
+					if (autoShrinkLine && (rectBounding.Width * lineThickness/1000.0F + 0.5F > dx/2.0F))
 					{
 						// Example: 600 high with thickness 5 gives 3.5. With dx = 4 the cap gives
 						// 2.
-						ptsBase = (float)(dx/2.0F);
+						ptsBase = dx/2.0F;
 					}
 					else
 					{
-						ptsBase = (float)rectBounding.Width * (float)(lineThickness)/1000.0F + 0.5F;
+						ptsBase = rectBounding.Width * lineThickness/1000.0F + 0.5F;
 					}
 	
 					// The border width is not capped by period width.
-					ptsBorder = (float)rectBounding.Width * (float)(borderThickness)/1000.0F + 0.5F;
+					ptsBorder = rectBounding.Width * borderThickness/1000.0F + 0.5F;
 				}
 				else
 				{
-					if (autoShrinkLine && ((float)rectBounding.Height * (float)(lineThickness)/1000.0F + 0.5F > (float)(dx/2.0F)))
+					if (autoShrinkLine && (rectBounding.Height * lineThickness/1000.0F + 0.5F > dx/2.0F))
 					{
-						ptsBase = (float)(dx/2.0F);
+						ptsBase = dx/2.0F;
 					}
 					else
 					{
-						ptsBase = (float)rectBounding.Height * (float)(lineThickness)/1000.0F + 0.5F;
+						ptsBase = rectBounding.Height * lineThickness/1000.0F + 0.5F;
 					}
 	
-					ptsBorder = (float)rectBounding.Height * (float)(borderThickness)/1000.0F + 0.5F;
+					ptsBorder = rectBounding.Height * borderThickness/1000.0F + 0.5F;
 				}
 
 				// The shadow is offset down and right by 40% of the line width, so for a 3.5 line
 				// it is offset by 1.4.
-				shadowOffset = (float)(ptsBase / 2.5F);
+				shadowOffset = ptsBase / 2.5F;
 
 				penBlack = new Pen(Color.Black, ptsBase);
 				penBlack.SetLineCap(LineCap.Round, LineCap.Round, DashCap.Round);
@@ -1401,7 +1401,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 				// dy0 is the height of one scale division. Scale labels and grid lines both step
 				// by it, so they stay aligned.
-				dy0 = (float)(rectBorder.Height / graphScaleSettings0.VerticalDivisions);
+				dy0 = rectBorder.Height / graphScaleSettings0.VerticalDivisions;
 
 
 				// Vertical steps of the other statistics in a combination graph
@@ -1409,9 +1409,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 				{
 					// In a combination each member has its own division count, so each gets its
 					// own vertical step for its scale labels.
-					if (comboStat1 != null) dy1 = (float)(rectBorder.Height / graphScaleSettings1.VerticalDivisions);
-					if (comboStat2 != null) dy2 = (float)(rectBorder.Height / graphScaleSettings2.VerticalDivisions);
-					if (comboStat3 != null) dy3 = (float)(rectBorder.Height / graphScaleSettings3.VerticalDivisions);
+					if (comboStat1 != null) dy1 = rectBorder.Height / graphScaleSettings1.VerticalDivisions;
+					if (comboStat2 != null) dy2 = rectBorder.Height / graphScaleSettings2.VerticalDivisions;
+					if (comboStat3 != null) dy3 = rectBorder.Height / graphScaleSettings3.VerticalDivisions;
 				}
 					
 
@@ -1477,17 +1477,17 @@ namespace Prisanor.RENNENEX.WindowsClient
 								// If we find one in the span, get its assigned and removed
 								if (pe.DateAssigned > startDate && pe.DateRemoved < endDate)
 								{
-									postedEmployeeStruct[j].floatAssignedX = (float)this.DateToXPixel(pe.DateAssigned, numOfPeriods, startDate, endDate);
-									postedEmployeeStruct[j].floatRemovedX = (float)this.DateToXPixel(pe.DateRemoved, numOfPeriods, startDate, endDate);
+									postedEmployeeStruct[j].floatAssignedX = this.DateToXPixel(pe.DateAssigned, numOfPeriods, startDate, endDate);
+									postedEmployeeStruct[j].floatRemovedX = this.DateToXPixel(pe.DateRemoved, numOfPeriods, startDate, endDate);
 									postedEmployeeStruct[j].strEmployee = pe.Employee.EmployeeName;
 
 									// store the bound areas for this text
-									postedEmployeeStruct[j].rectText.Y = rectEmployeeChangeArea.Top + (float)(rectEmployeeChangeArea.Height * 0.5F);
+									postedEmployeeStruct[j].rectText.Y = rectEmployeeChangeArea.Top + rectEmployeeChangeArea.Height * 0.5F;
 									// The name is centred between the two markers: midpoint minus
 									// half the text width.
-									postedEmployeeStruct[j].rectText.X = (float)(postedEmployeeStruct[j].floatAssignedX + (postedEmployeeStruct[j].floatRemovedX - postedEmployeeStruct[j].floatAssignedX)/2F - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width/2F);
-									postedEmployeeStruct[j].rectText.Width = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);
-									postedEmployeeStruct[j].rectText.Height = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Height);
+									postedEmployeeStruct[j].rectText.X = postedEmployeeStruct[j].floatAssignedX + (postedEmployeeStruct[j].floatRemovedX - postedEmployeeStruct[j].floatAssignedX)/2F - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width/2F;
+									postedEmployeeStruct[j].rectText.Width = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;
+									postedEmployeeStruct[j].rectText.Height = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Height;
 		
 									// Draw the line for assigned employee
 									g.DrawLine(penEmployeeChangeLine, postedEmployeeStruct[j].floatAssignedX, rectBorder.Top,
@@ -1510,13 +1510,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 								{
 									// this employee filled the start date
 									postedEmployeeStruct[j].floatAssignedX = -1;
-									postedEmployeeStruct[j].floatRemovedX = (float)this.DateToXPixel(pe.DateRemoved, numOfPeriods, startDate, endDate);
+									postedEmployeeStruct[j].floatRemovedX = this.DateToXPixel(pe.DateRemoved, numOfPeriods, startDate, endDate);
 									postedEmployeeStruct[j].strEmployee = pe.Employee.EmployeeName;
 		
-									postedEmployeeStruct[j].rectText.Y = rectEmployeeChangeArea.Top + (float)(rectEmployeeChangeArea.Height * 0.5F);
-									postedEmployeeStruct[j].rectText.X = (float)(postedEmployeeStruct[j].floatRemovedX - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);
-									postedEmployeeStruct[j].rectText.Width = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);
-									postedEmployeeStruct[j].rectText.Height = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Height);
+									postedEmployeeStruct[j].rectText.Y = rectEmployeeChangeArea.Top + rectEmployeeChangeArea.Height * 0.5F;
+									postedEmployeeStruct[j].rectText.X = postedEmployeeStruct[j].floatRemovedX - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;
+									postedEmployeeStruct[j].rectText.Width = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;
+									postedEmployeeStruct[j].rectText.Height = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Height;
 		
 									// Draw the line for removed employee
 									g.DrawLine(penEmployeeChangeLine, postedEmployeeStruct[j].floatRemovedX, rectBorder.Top,
@@ -1532,14 +1532,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 								// found one who was hired in time span.
 								else if (pe.DateAssigned > startDate && pe.DateAssigned < endDate && pe.DateRemoved >= endDate)
 								{
-									postedEmployeeStruct[j].floatAssignedX = (float)this.DateToXPixel(pe.DateAssigned, numOfPeriods, startDate, endDate);
+									postedEmployeeStruct[j].floatAssignedX = this.DateToXPixel(pe.DateAssigned, numOfPeriods, startDate, endDate);
 									postedEmployeeStruct[j].floatRemovedX = -1;
 									postedEmployeeStruct[j].strEmployee = pe.Employee.EmployeeName;
 		
-									postedEmployeeStruct[j].rectText.Y = rectEmployeeChangeArea.Top + (float)(rectEmployeeChangeArea.Height * 0.5F);
-									postedEmployeeStruct[j].rectText.X = (float)(postedEmployeeStruct[j].floatAssignedX);
-									postedEmployeeStruct[j].rectText.Width = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);
-									postedEmployeeStruct[j].rectText.Height = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Height);
+									postedEmployeeStruct[j].rectText.Y = rectEmployeeChangeArea.Top + rectEmployeeChangeArea.Height * 0.5F;
+									postedEmployeeStruct[j].rectText.X = postedEmployeeStruct[j].floatAssignedX;
+									postedEmployeeStruct[j].rectText.Width = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;
+									postedEmployeeStruct[j].rectText.Height = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Height;
 		
 									// Draw line for hiring employee
 									g.DrawLine(penEmployeeChangeLine, postedEmployeeStruct[j].floatAssignedX, rectBorder.Top,
@@ -2314,7 +2314,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// then placed again at the new width.
 							float sizeToTry;
 
-							sizeToTry = (float)fontEmployeeChanges.Size;
+							sizeToTry = fontEmployeeChanges.Size;
 				
 							while(needShrink)
 							{
@@ -2340,22 +2340,22 @@ namespace Prisanor.RENNENEX.WindowsClient
 												// edges.
 												if (postedEmployeeStruct[j].floatAssignedX == -1)
 												{
-													postedEmployeeStruct[j].rectText.X = (float)(postedEmployeeStruct[j].floatRemovedX - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);
-													postedEmployeeStruct[j].rectText.Width = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);	 
+													postedEmployeeStruct[j].rectText.X = postedEmployeeStruct[j].floatRemovedX - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;
+													postedEmployeeStruct[j].rectText.Width = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;	 
 													if (postedEmployeeStruct[j].rectText.X < rectBounding.Left)
 														postedEmployeeStruct[j].rectText.X = rectBounding.Left + rectBounding.Width*0.01F;
 												}
 												else if (postedEmployeeStruct[j].floatRemovedX == -1)
 												{
-													postedEmployeeStruct[j].rectText.X = (float)(postedEmployeeStruct[j].floatAssignedX);
-													postedEmployeeStruct[j].rectText.Width = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);
+													postedEmployeeStruct[j].rectText.X = postedEmployeeStruct[j].floatAssignedX;
+													postedEmployeeStruct[j].rectText.Width = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;
 													if (postedEmployeeStruct[j].rectText.Right > rectBounding.Right) 
 														postedEmployeeStruct[j].rectText.X = rectBounding.Right - postedEmployeeStruct[j].rectText.Width - rectBounding.Width*0.01F;
 												}
 												else
 												{
-													postedEmployeeStruct[j].rectText.X = (float)(postedEmployeeStruct[j].floatAssignedX + (postedEmployeeStruct[j].floatRemovedX - postedEmployeeStruct[j].floatAssignedX)/2F - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width/2F);
-													postedEmployeeStruct[j].rectText.Width = (float)(g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width);
+													postedEmployeeStruct[j].rectText.X = postedEmployeeStruct[j].floatAssignedX + (postedEmployeeStruct[j].floatRemovedX - postedEmployeeStruct[j].floatAssignedX)/2F - g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width/2F;
+													postedEmployeeStruct[j].rectText.Width = g.MeasureString(postedEmployeeStruct[j].strEmployee, fontEmployeeChanges).Width;
 												}
 											}
 										}
@@ -2400,8 +2400,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 						for(int i=0;i<postedEmployeeStruct.Length;i++)
 						{
 							g.DrawString(postedEmployeeStruct[i].strEmployee, fontEmployeeChanges, brushHeader,
-								(float)postedEmployeeStruct[i].rectText.X, 
-								(float)postedEmployeeStruct[i].rectText.Y);
+								postedEmployeeStruct[i].rectText.X, 
+								postedEmployeeStruct[i].rectText.Y);
 						}
 					}
 				}
@@ -2597,7 +2597,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								sizeString = g.MeasureString(scaleText, fontScales);
 			
 								// if we're really close to the the edge of the screen, and we haven't shrunk the text too much
-								if ((float)(axis0 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
+								if (axis0 - (sizeString.Width*1.02F) < rectBounding.Left && sizeToTry > 5F)
 								{
 									// This means we're too close to the edge
 									scaleFits = false;
@@ -2716,7 +2716,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									sizeString = g.MeasureString(scaleText, fontScales);
 			
 									// if we're really close to the the edge of the screen, and we haven't shrunk the text too much
-									if ((float)(axis3 + (sizeString.Width*1.02F)) > rectBounding.Right && sizeToTry > 5F)
+									if (axis3 + (sizeString.Width*1.02F) > rectBounding.Right && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
 										scaleFits = false;
@@ -2835,7 +2835,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									sizeString = g.MeasureString(scaleText, fontScales);
 			
 									// if we're really close to the the edge of the screen, and we haven't shrunk the text too much
-									if ((float)(axis2 + (sizeString.Width*1.02F)) > rectBounding.Right && sizeToTry > 5F)
+									if (axis2 + (sizeString.Width*1.02F) > rectBounding.Right && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
 										scaleFits = false;
@@ -2960,7 +2960,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									sizeString = g.MeasureString(scaleText, fontScales);
 			
 									// if we're really close to the the edge of the screen, and we haven't shrunk the text too much
-									if ((float)(axis1 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
+									if (axis1 - (sizeString.Width*1.02F) < rectBounding.Left && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
 										scaleFits = false;
@@ -3084,7 +3084,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									sizeString = g.MeasureString(scaleText, fontScales);
 			
 									// if we're really close to the the edge of the screen, and we haven't shrunk the text too much
-									if ((float)(axis0 - (sizeString.Width*1.02F)) < rectBounding.Left && sizeToTry > 5F)
+									if (axis0 - (sizeString.Width*1.02F) < rectBounding.Left && sizeToTry > 5F)
 									{
 										// This means we're too close to the edge
 										scaleFits = false;
@@ -3164,7 +3164,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// used to auto-shrink the dates on the x-axis
 						string tempString = testStringDate;
 						SizeF testSize;
-						float sizeToTry = (float)fontDates.Size;
+						float sizeToTry = fontDates.Size;
 
 						// shrink until we find one that matches, and won't shrink too much
 						while(true)
@@ -3390,7 +3390,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 					if  (fontAutoShrinkDate)
 					{
 						SizeF testSize;
-						float sizeToTry = (float)fontDates.Size;
+						float sizeToTry = fontDates.Size;
 
 						// shrink until we find one that matches, and won't shrink too much
 						while(true)
@@ -3563,9 +3563,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 							penBlack.Width = ptsBase * 0.45F;
 							penBlack.DashStyle = dashStyle0;
 							g.DrawLine(penBlack, rectBounding.Left + rectBounding.Width*0.01F, 
-								rectBorder.Bottom + (float)(sizeStringDate.Height*1.5F), 
-								rectBounding.Left + (float)shiftLeft, 
-								rectBorder.Bottom + (float)(sizeStringDate.Height*1.5F));
+								rectBorder.Bottom + sizeStringDate.Height*1.5F, 
+								rectBounding.Left + shiftLeft, 
+								rectBorder.Bottom + sizeStringDate.Height*1.5F);
 						}
 					}
 		
@@ -3706,9 +3706,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 						penBlack.Width = ptsBase * 0.45F;
 						penBlack.DashStyle = dashStyle1;
 						g.DrawLine(penBlack, rectBounding.Left + rectBounding.Width*0.01F, 
-							rectBorder.Bottom + (float)(sizeStringDate.Height*3F), 
-							rectBounding.Left + (float)shiftLeft, 
-							rectBorder.Bottom + (float)(sizeStringDate.Height*3F));
+							rectBorder.Bottom + sizeStringDate.Height*3F, 
+							rectBounding.Left + shiftLeft, 
+							rectBorder.Bottom + sizeStringDate.Height*3F);
 					}
 					
 					// now for the third stat, draw it like the above two
@@ -3847,9 +3847,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 						penBlack.Width = ptsBase * 0.45F;
 						penBlack.DashStyle = dashStyle2;
 						g.DrawLine(penBlack, rectBounding.Left + rectBounding.Width*0.01F, 
-							rectBorder.Bottom + (float)(sizeStringDate.Height*4.5F), 
-							rectBounding.Left + (float)shiftLeft, 
-							rectBorder.Bottom + (float)(sizeStringDate.Height*4.5F));
+							rectBorder.Bottom + sizeStringDate.Height*4.5F, 
+							rectBounding.Left + shiftLeft, 
+							rectBorder.Bottom + sizeStringDate.Height*4.5F);
 					}
 
 					// and finally for the 4th row
@@ -3987,9 +3987,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 						penBlack.Width = ptsBase * 0.45F;
 						penBlack.DashStyle = dashStyle3;
 						g.DrawLine(penBlack, rectBounding.Left + rectBounding.Width*0.01F, 
-							rectBorder.Bottom + (float)(sizeStringDate.Height*6F), 
-							rectBounding.Left + (float)shiftLeft, 
-							rectBorder.Bottom + (float)(sizeStringDate.Height*6F));
+							rectBorder.Bottom + sizeStringDate.Height*6F, 
+							rectBounding.Left + shiftLeft, 
+							rectBorder.Bottom + sizeStringDate.Height*6F);
 					}
 				}
 
@@ -4008,11 +4008,11 @@ namespace Prisanor.RENNENEX.WindowsClient
 						{
 							// Value labels start from the shorter side scaled against 700 and the
 							// same multiplier as the other fonts.
-							theHeight = (float)rectBounding.Width * fontSizeValue / 700.0F * fontMultiplier;
+							theHeight = rectBounding.Width * fontSizeValue / 700.0F * fontMultiplier;
 						} 
 						else
 						{
-							theHeight = (float)rectBounding.Height * fontSizeValue / 700.0F * fontMultiplier;
+							theHeight = rectBounding.Height * fontSizeValue / 700.0F * fontMultiplier;
 						}
 
 						// The widest formatted value decides the fit. The sample string is used as
@@ -4034,7 +4034,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							sizeStringValue = g.MeasureString(testStringValue, fontValues);
 							// Rotated value labels must fit 80% of a period across and 28% of the
 							// plot height along. The size drops by 0.25 pt per step, down to 3 pt.
-							if ( (sizeStringValue.Height > (float)(dx*0.8F) || sizeStringValue.Width > rectBorder.Height*0.28) && theHeight > 3)
+							if ( (sizeStringValue.Height > dx*0.8F || sizeStringValue.Width > rectBorder.Height*0.28) && theHeight > 3)
 							{
 								// The loop's next pass makes the font in the smaller size.
 								theHeight = theHeight - 0.25F;
@@ -4050,11 +4050,11 @@ namespace Prisanor.RENNENEX.WindowsClient
 					{
 						if (rectBounding.Height > rectBounding.Width)
 						{
-							fontValues = new Font(fontNameValue, (float)rectBounding.Width * fontSizeValue / 700.0F, fontStyleValue);
+							fontValues = new Font(fontNameValue, rectBounding.Width * fontSizeValue / 700.0F, fontStyleValue);
 						} 
 						else
 						{
-							fontValues = new Font(fontNameValue, (float)rectBounding.Height * fontSizeValue / 700.0F, fontStyleValue);
+							fontValues = new Font(fontNameValue, rectBounding.Height * fontSizeValue / 700.0F, fontStyleValue);
 						}
 					}
 
@@ -4076,14 +4076,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// if we're not on the first box, use a smart rotation method
 							if (i > 0)
 							{
-								transformXDates = (float)(graphPoint0[i].X - sizeText.Height*0.8F);
+								transformXDates = graphPoint0[i].X - sizeText.Height*0.8F;
 								// default is y + text.height / 3, this value adjusts that
 
 								if (i==numOfPeriods || graphY0[i + 1] == null)
 								{
 									if (graphY0[i - 1] == null)
 									{
-										transformYDates = (float)(graphPoint0[i].Y - sizeText.Height*0.6F);
+										transformYDates = graphPoint0[i].Y - sizeText.Height*0.6F;
 
 										if (transformYDates - sizeText.Width <= rectBorder.Top)
 										{
@@ -4205,7 +4205,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 									// bottom right
 									if (graphPoint0[i].Y > graphPoint0[i+1].Y)
 									{
-										transformYDates = (float)(graphPoint0[i].Y - sizeText.Height*0.6F);
+										transformYDates = graphPoint0[i].Y - sizeText.Height*0.6F;
 										if (transformYDates - sizeText.Width - sizeText.Height*0.5F <= rectBorder.Top)
 										{
 											valueOffset = System.Math.Abs(graphPoint0[i].Y - graphPoint0[i + 1].Y) / (dx-ptsBase) * 0.2F;
@@ -4473,7 +4473,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 								if (graphY0[i + 1] == null)
 								{
 									// Put the item on the same altitude as the first point
-									transformYDates = (float)(graphPoint0[i].Y - sizeText.Height * 0.6F);
+									transformYDates = graphPoint0[i].Y - sizeText.Height * 0.6F;
 
 									// If it is out of bounds, put in bounds
 									if (transformYDates <= rectBorder.Top + 25F)
@@ -4629,14 +4629,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 								}
 							}
 
-							newRect.X = (float)0.0F;
-							newRect.Y = (float)0.0F;
-							newRect.Width = (float)(sizeText.Width + sizeText.Height*0.1F);
-							newRect.Height = (float)(sizeText.Height);
+							newRect.X = 0.0F;
+							newRect.Y = 0.0F;
+							newRect.Width = sizeText.Width + sizeText.Height*0.1F;
+							newRect.Height = sizeText.Height;
 
 
 							// Rotate and translate to the new location
-							g.TranslateTransform((float)transformXDates, (float)transformYDates);
+							g.TranslateTransform(transformXDates, transformYDates);
 							g.RotateTransform(rotateAngle);
 
 							// Draw the String
@@ -4671,9 +4671,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 							{	
 								// this draws lines down from text to starting point of square
 								if (transformYDates < graphPoint0[i].Y)
-									g.DrawLine(penValueLine, graphPoint0[i].X, (float)transformYDates - sizeText.Width, graphPoint0[i].X, endPoint  );
+									g.DrawLine(penValueLine, graphPoint0[i].X, transformYDates - sizeText.Width, graphPoint0[i].X, endPoint  );
 								else
-									g.DrawLine(penValueLine, graphPoint0[i].X, (float)transformYDates   , graphPoint0[i].X, endPoint  );
+									g.DrawLine(penValueLine, graphPoint0[i].X, transformYDates   , graphPoint0[i].X, endPoint  );
 							}
 							else
 							{
@@ -4681,37 +4681,37 @@ namespace Prisanor.RENNENEX.WindowsClient
 								// to its point with a bent line
 								if  (transformYDates < endPoint)
 								{
-									g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, (float)transformYDates - sizeText.Width  , 
-										transformXDates + sizeText.Height*0.85F, (float)transformYDates);
+									g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, transformYDates - sizeText.Width  , 
+										transformXDates + sizeText.Height*0.85F, transformYDates);
 
 									// For the first value the leader runs right from the label to
 									// the point's X, and then vertically to the point when the two
 									// are more than 0.85 label heights apart.
 									if (endPoint - transformYDates < sizeText.Height*0.85F)
 									{
-										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, (float)transformYDates  , 
+										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, transformYDates  , 
 											graphPoint0[i].X, endPoint) ;
 									} 
 									else
 									{
-										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, (float)transformYDates  , 
+										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, transformYDates  , 
 											graphPoint0[i].X, transformYDates + sizeText.Height*0.85F) ;
 										g.DrawLine(penValueLine, graphPoint0[i].X, transformYDates + sizeText.Height*0.85F, graphPoint0[i].X, endPoint) ;
 									}
 								} 
 								else
 								{
-									g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, (float)transformYDates - sizeText.Width  , 
-										transformXDates + sizeText.Height*0.85F, (float)transformYDates);
+									g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, transformYDates - sizeText.Width  , 
+										transformXDates + sizeText.Height*0.85F, transformYDates);
 
 									if (transformYDates - sizeText.Width - endPoint < sizeText.Height*0.85F)
 									{
-										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, (float)transformYDates - sizeText.Width  , 
+										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, transformYDates - sizeText.Width  , 
 											graphPoint0[i].X, endPoint) ;
 									} 
 									else
 									{
-										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, (float)transformYDates - sizeText.Width  , 
+										g.DrawLine(penValueLine, transformXDates + sizeText.Height*0.85F, transformYDates - sizeText.Width  , 
 											graphPoint0[i].X, transformYDates - sizeText.Width - sizeText.Height*0.85F) ;
 										g.DrawLine(penValueLine, graphPoint0[i].X, transformYDates - sizeText.Width - sizeText.Height*0.85F, graphPoint0[i].X, endPoint) ;
 									}
@@ -4741,8 +4741,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 								// Values inside the scale get a filled dot a quarter of the line
 								// width across, centred on the point.
 								g.FillEllipse(brushValue, graphPoint0[i].X - (float)(ptsBase/4.0), endPoint - (float)(ptsBase/4.0),
-									(float)(ptsBase / 2.0F),
-									(float)(ptsBase / 2.0F));
+									ptsBase / 2.0F,
+									ptsBase / 2.0F);
 							}
 						}
 					}
