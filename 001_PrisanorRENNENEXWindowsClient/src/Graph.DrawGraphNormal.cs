@@ -2550,7 +2550,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 					decimal c = graphScaleSettings0.VerticalDivisions;
 
 					// Public divider for the development text
-					decimal divideBy = (decimal)((graphScaleSettings0.Top - graphScaleSettings0.Bottom)/c);
+					decimal divideBy = (graphScaleSettings0.Top - graphScaleSettings0.Bottom)/c;
 
 					// start multiplier, increment it up to a maximum of 10,000
 					decimal mult = ComputeMultiplier(graphScaleSettings0, ref strMul);
@@ -2614,9 +2614,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								{
 									// Increment the graph by the divider
 									if (!m_statistic.UpsideDown)
-										theGraphStepUpDown -= (decimal)(divideBy/mult);
+										theGraphStepUpDown -= divideBy/mult;
 									else
-										theGraphStepUpDown += (decimal)(divideBy/mult);
+										theGraphStepUpDown += divideBy/mult;
 								}
 							}
 
@@ -2655,9 +2655,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 						// Increment the graph by the divider
 						if (!m_statistic.UpsideDown)
-							theGraphStepUpDown -= (decimal)(divideBy/mult);
+							theGraphStepUpDown -= divideBy/mult;
 						else
-							theGraphStepUpDown += (decimal)(divideBy/mult);
+							theGraphStepUpDown += divideBy/mult;
 					}
 				}
 				// This is the scale for Combination Graph
@@ -2673,7 +2673,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 						decimal c = gssp.VerticalDivisions;
 
 						// Public divider for the development text
-						decimal divideBy = (decimal)((gssp.Top - gssp.Bottom)/c);
+						decimal divideBy = (gssp.Top - gssp.Bottom)/c;
 
 						// start multiplier, increment it up to a maximum of 10,000
 						decimal mult = ComputeMultiplier(gssp, ref strMul);
@@ -2733,9 +2733,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 									{
 										// Increment the graph by the divider
 										if (!comboStat3.UpsideDown)
-											theGraphStepUpDown -= (decimal)(divideBy/mult);
+											theGraphStepUpDown -= divideBy/mult;
 										else
-											theGraphStepUpDown += (decimal)(divideBy/mult);
+											theGraphStepUpDown += divideBy/mult;
 									}
 								}
 
@@ -2775,9 +2775,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 							// Increment the graph by the divider
 							if (!comboStat3.UpsideDown)
-								theGraphStepUpDown -= (decimal)(divideBy/mult);
+								theGraphStepUpDown -= divideBy/mult;
 							else
-								theGraphStepUpDown += (decimal)(divideBy/mult);
+								theGraphStepUpDown += divideBy/mult;
 						}
 
 
@@ -2793,7 +2793,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 						decimal c = gssp.VerticalDivisions;
 
 						// Public divider for the development text
-						decimal divideBy = (decimal)((gssp.Top - gssp.Bottom)/c);
+						decimal divideBy = (gssp.Top - gssp.Bottom)/c;
 
 						// start multiplier, increment it up to a maximum of 10,000
 						decimal mult = ComputeMultiplier(gssp, ref strMul);
@@ -2852,9 +2852,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 									{
 										// Increment the graph by the divider
 										if (!comboStat2.UpsideDown)
-											theGraphStepUpDown -= (decimal)(divideBy/mult);
+											theGraphStepUpDown -= divideBy/mult;
 										else
-											theGraphStepUpDown += (decimal)(divideBy/mult);
+											theGraphStepUpDown += divideBy/mult;
 									}
 								}
 
@@ -2894,9 +2894,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 							// Increment the graph by the divider
 							if (!comboStat2.UpsideDown)
-								theGraphStepUpDown -= (decimal)(divideBy/mult);
+								theGraphStepUpDown -= divideBy/mult;
 							else
-								theGraphStepUpDown += (decimal)(divideBy/mult);
+								theGraphStepUpDown += divideBy/mult;
 						}
 					}
 
@@ -2909,7 +2909,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 						decimal c = gssp.VerticalDivisions;
 
 						// Public divider for the development text
-						decimal divideBy = (decimal)((gssp.Top - gssp.Bottom)/c);
+						decimal divideBy = (gssp.Top - gssp.Bottom)/c;
 
 						// start multiplier, increment it up to a maximum of 10,000
 						decimal mult = ComputeMultiplier(gssp, ref strMul);
@@ -2977,9 +2977,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 									{
 										// Increment the graph by the divider
 										if (!comboStat1.UpsideDown)
-											theGraphStepUpDown -= (decimal)(divideBy/mult);
+											theGraphStepUpDown -= divideBy/mult;
 										else
-											theGraphStepUpDown += (decimal)(divideBy/mult);
+											theGraphStepUpDown += divideBy/mult;
 									}
 								}
 
@@ -3022,9 +3022,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 							// Increment the graph by the divider
 							if (!comboStat1.UpsideDown)
-								theGraphStepUpDown -= (decimal)(divideBy/mult);
+								theGraphStepUpDown -= divideBy/mult;
 							else
-								theGraphStepUpDown += (decimal)(divideBy/mult);
+								theGraphStepUpDown += divideBy/mult;
 						}
 					}
 
@@ -3042,7 +3042,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 						decimal c = gssp.VerticalDivisions;
 
 						// Public divider for the development text
-						decimal divideBy = (decimal)((gssp.Top - gssp.Bottom)/c);
+						decimal divideBy = (gssp.Top - gssp.Bottom)/c;
 
 						// start multiplier, increment it up to a maximum of 10,000
 						decimal mult = ComputeMultiplier(gssp, ref strMul);
@@ -3101,9 +3101,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 									{
 										// Increment the graph by the divider
 										if (!comboStat0.UpsideDown)
-											theGraphStepUpDown -= (decimal)(divideBy/mult);
+											theGraphStepUpDown -= divideBy/mult;
 										else
-											theGraphStepUpDown += (decimal)(divideBy/mult);
+											theGraphStepUpDown += divideBy/mult;
 									}
 								}
 
@@ -3143,9 +3143,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 							// Increment the graph by the divider
 							if (!comboStat0.UpsideDown)
-								theGraphStepUpDown -= (decimal)(divideBy/mult);
+								theGraphStepUpDown -= divideBy/mult;
 							else
-								theGraphStepUpDown += (decimal)(divideBy/mult);
+								theGraphStepUpDown += divideBy/mult;
 						}
 					}
 				}
