@@ -3162,14 +3162,13 @@ namespace Prisanor.RENNENEX.WindowsClient
 					if  (fontAutoShrinkDate)
 					{
 						// used to auto-shrink the dates on the x-axis
-						string tempString = testStringDate;
 						SizeF testSize;
 						float sizeToTry = fontDates.Size;
 
 						// shrink until we find one that matches, and won't shrink too much
 						while(true)
 						{
-							testSize = g.MeasureString(tempString, fontDates);
+							testSize = g.MeasureString(testStringDate, fontDates);
 							// The date font shrinks by 0.5 pt until three quarters of a label's
 							// height fits in one label step, down to 2 pt.
 							if (testSize.Height*0.75F > dx*dateStep && sizeToTry > 2F )
@@ -3376,12 +3375,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 				}
 				else
 				{
-					// used to auto-shrink the dates on the x-axis
-					string tempString = testStringDate;
-
 					// Determine if there are enough rows for them shift to the right
 					// by this much
-					float shiftLeft = rectBorder.Left - rectBounding.Left - g.MeasureString(tempString, fontDates).Width*0.9F;
+					float shiftLeft = rectBorder.Left - rectBounding.Left - g.MeasureString(testStringDate, fontDates).Width*0.9F;
 
 					// Only every so many periods get a date, so that the dates don't overlap
 					dateStep = (int)System.Math.Round(g.MeasureString("My", fontDates).Height/dx*1.3F);
@@ -3395,7 +3391,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// shrink until we find one that matches, and won't shrink too much
 						while(true)
 						{
-							testSize = g.MeasureString(tempString, fontDates);
+							testSize = g.MeasureString(testStringDate, fontDates);
 							if (testSize.Height*0.75F > dx/2*dateStep && sizeToTry > 6F )
 							{
 								sizeToTry = sizeToTry - 0.5F;
@@ -4063,7 +4059,6 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 					// Values are written vertically (−90°), so each label runs up from
 					// transformYDates along its point's X.
-					StringFormat strFormat = new StringFormat(StringFormatFlags.DirectionRightToLeft | StringFormatFlags.DirectionVertical);
 					rotateAngle = -90.0F;
 
 					for(int i=0;i<=numOfPeriods;i++)
