@@ -4733,7 +4733,7 @@ namespace Prisanor.RENNENEX.WindowsClient
 							}
 							else
 							{
-								// Values inside the scale get a filled dot a quarter of the line
+								// Values inside the scale get a filled dot half the line
 								// width across, centred on the point.
 								g.FillEllipse(brushValue, graphPoint0[i].X - (float)(ptsBase/4.0), endPoint - (float)(ptsBase/4.0),
 									ptsBase / 2.0F,
