@@ -31,8 +31,8 @@ namespace Prisanor.RENNENEX.WindowsClient
 				float axis2 = 0;
 				float axis3 = 0;
 				float fontMultiplier = 1.0F;
-				float axisLeftThird;
-				float axisRightThird;
+				float leftMargin;
+				float rightMargin;
 				float borderTop;
 				float borderBottom;
 
@@ -188,11 +188,11 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 					// The left margin is the width of the widest scale label plus 1.5% padding.
 					// axis0 is the x where scale labels end, just left of the plot.
-					axisLeftThird = (float)(sizeStringScale.Width + rectBounding.Width*0.015);
-					axis0 = rectBounding.Left + (float)(axisLeftThird - (rectBounding.Width*0.004));	
+					leftMargin = (float)(sizeStringScale.Width + rectBounding.Width*0.015);
+					axis0 = rectBounding.Left + (float)(leftMargin - (rectBounding.Width*0.004));	
 					// The right margin only needs room for testStringNoScale, because a single
 					// graph has no right-hand scale.
-					axisRightThird = g.MeasureString(testStringNoScale, fontScales).Width;
+					rightMargin = g.MeasureString(testStringNoScale, fontScales).Width;
 	
 
 					sizeStringTitle = g.MeasureString("TyÅǚΉ̃", fontTitle);
@@ -216,17 +216,17 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 						// The rotated date labels stand about as tall as their text is wide, so
 						// the date width is used as the bottom margin.
-						float axisBottomThird = sizeStringDate.Width + rectBounding.Height*0.008F;
+						float bottomMargin = sizeStringDate.Width + rectBounding.Height*0.008F;
 						// With the header on top, the top border is the title height plus
 						// headerRectBottomDivider header lines. That factor is larger (3.5) when
 						// the company name adds a line.
 						borderTop = sizeStringTitle.Height + sizeStringHeader.Height * headerRectBottomDivider + rectBounding.Height*0.008F;
 						
 						// Figure out the border rectangle
-						rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+						rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 							rectBounding.Top + borderTop, 
-							rectBounding.Width - axisRightThird - axisLeftThird, 
-							rectBounding.Height - axisBottomThird - borderTop);
+							rectBounding.Width - rightMargin - leftMargin, 
+							rectBounding.Height - bottomMargin - borderTop);
 		
 		
 						if (mShowCompanyName)
@@ -280,14 +280,14 @@ namespace Prisanor.RENNENEX.WindowsClient
 						// With the header at the bottom, the title and header block are added to
 						// the bottom margin, below the dates. The top keeps 1.5 header lines for
 						// the change band.
-						float axisBottomThird = sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + sizeStringDate.Width + rectBounding.Height*0.008F;
+						float bottomMargin = sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + sizeStringDate.Width + rectBounding.Height*0.008F;
 						borderTop = sizeStringHeader.Height*1.5F + rectBounding.Height*0.008F;
 						
 						// Figure out the border rectangle
-						rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+						rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 							rectBounding.Top + borderTop, 
-							rectBounding.Width - axisRightThird - axisLeftThird, 
-							rectBounding.Height - axisBottomThird - borderTop);
+							rectBounding.Width - rightMargin - leftMargin, 
+							rectBounding.Height - bottomMargin - borderTop);
 		
 		
 						if (mShowCompanyName)
@@ -445,16 +445,16 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// Border Math
 							// ****************************************************************	
 							// Calculate borders
-							axisLeftThird = (sizeStringScale.Width + rectBounding.Width*0.008F);
+							leftMargin = (sizeStringScale.Width + rectBounding.Width*0.008F);
 
 							// axis0 is the right edge of the left labels, 0.4% of the width inside
 							// the margin, where the labels end just before the plot.
-							axis0 = axisLeftThird - rectBounding.Width*0.004F;
+							axis0 = leftMargin - rectBounding.Width*0.004F;
 
-							axisRightThird = (sizeStringScale.Width + rectBounding.Width*0.008F);
+							rightMargin = (sizeStringScale.Width + rectBounding.Width*0.008F);
 							// axis1 is the left edge of the right labels, just past the plot's
 							// right edge.
-							axis1 = rectBounding.Width - axisRightThird + rectBounding.Width*0.004F;
+							axis1 = rectBounding.Width - rightMargin + rectBounding.Width*0.004F;
 							break;
 
 						// Three scales: two are stacked in the left margin and one in the right.
@@ -478,18 +478,18 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// Border Math
 							// ****************************************************************	
 							// Calculate borders
-							axisLeftThird = (sizeStringScale.Width * 1.8F + rectBounding.Width*0.006F);
+							leftMargin = (sizeStringScale.Width * 1.8F + rectBounding.Width*0.006F);
 
 							// The outer left scale ends about one label width left of the inner
 							// one (axis1), so the two columns of labels do not overlap.
-							axis0 = axisLeftThird - sizeStringScale.Width*0.9F - rectBounding.Width*0.003F ;
+							axis0 = leftMargin - sizeStringScale.Width*0.9F - rectBounding.Width*0.003F ;
 
-							axisRightThird = (sizeStringScale.Width + rectBounding.Width*0.006F);
+							rightMargin = (sizeStringScale.Width + rectBounding.Width*0.006F);
 
-							axis1 = axisLeftThird - rectBounding.Width*0.003F;
+							axis1 = leftMargin - rectBounding.Width*0.003F;
 
 							// axis2 is the start of the single right-hand scale.
-							axis2 = rectBounding.Width - axisRightThird + rectBounding.Width*0.003F;
+							axis2 = rectBounding.Width - rightMargin + rectBounding.Width*0.003F;
 							break;
 
 						// Four scales: two columns left (axis0, axis1) and two right (axis2,
@@ -513,17 +513,17 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// Border Math
 							// ****************************************************************	
 							// Calculate borders
-							axisLeftThird = (sizeStringScale.Width * 1.8F + rectBounding.Width*0.006F);
+							leftMargin = (sizeStringScale.Width * 1.8F + rectBounding.Width*0.006F);
 
-							axis0 = axisLeftThird - sizeStringScale.Width*0.9F  - rectBounding.Width*0.003F ;
+							axis0 = leftMargin - sizeStringScale.Width*0.9F  - rectBounding.Width*0.003F ;
 
-							axisRightThird = (sizeStringScale.Width * 1.8F + rectBounding.Width*0.006F);
+							rightMargin = (sizeStringScale.Width * 1.8F + rectBounding.Width*0.006F);
 
-							axis1 = axisLeftThird - rectBounding.Width*0.004F;
+							axis1 = leftMargin - rectBounding.Width*0.004F;
 
-							axis2 = rectBounding.Width - axisRightThird + rectBounding.Width*0.003F;
+							axis2 = rectBounding.Width - rightMargin + rectBounding.Width*0.003F;
 							// axis3 is the outer right column, about one label width beyond axis2.
-							axis3 = rectBounding.Width - axisRightThird + sizeStringScale.Width*0.9F  + rectBounding.Width*0.003F;
+							axis3 = rectBounding.Width - rightMargin + sizeStringScale.Width*0.9F  + rectBounding.Width*0.003F;
 							break;
 
 						// One scale (matched scales or a single member) is laid out like a
@@ -546,11 +546,11 @@ namespace Prisanor.RENNENEX.WindowsClient
 							// Border Math
 							// ****************************************************************	
 							// Calculate borders
-							axisLeftThird = sizeStringScale.Width + rectBounding.Width*0.015F;
+							leftMargin = sizeStringScale.Width + rectBounding.Width*0.015F;
 
-							axis0 = axisLeftThird - rectBounding.Width*0.004F;
+							axis0 = leftMargin - rectBounding.Width*0.004F;
 
-							axisRightThird = g.MeasureString(testStringNoScale, fontScales).Width + rectBounding.Width * 0.004F;
+							rightMargin = g.MeasureString(testStringNoScale, fontScales).Width + rectBounding.Width * 0.004F;
 							break;
 					}
 		
@@ -598,9 +598,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								theWidth = rectBounding.Width*0.48F;
 		
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 						
 								if (mShowCompanyName)
@@ -673,9 +673,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 						
 								if (mShowCompanyName)
@@ -771,9 +771,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 						
 								if (mShowCompanyName)
@@ -890,9 +890,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								borderTop = sizeStringTitle.Height + sizeStringHeader.Height*headerRectBottomDivider + rectBounding.Height*0.01F;
 
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 						
 								if (mShowCompanyName)
@@ -970,9 +970,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								theWidth = rectBounding.Width*0.48F;
 		
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 
 								if (mShowCompanyName)
@@ -1049,9 +1049,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 
 								if (mShowCompanyName)
@@ -1151,9 +1151,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								theWidth = rectBounding.Width*0.235F;
 		
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 
 								if (mShowCompanyName)
@@ -1273,9 +1273,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 								borderTop = sizeStringHeader.Height*1.5F + rectBounding.Height*0.01F;
 
 								// Figure out the border rectangle
-								rectBorder = new RectangleF(rectBounding.Left + axisLeftThird, 
+								rectBorder = new RectangleF(rectBounding.Left + leftMargin, 
 									rectBounding.Top + borderTop, 
-									rectBounding.Width - axisRightThird - axisLeftThird, 
+									rectBounding.Width - rightMargin - leftMargin, 
 									rectBounding.Height - borderTop - borderBottom);
 		
 								if (mShowCompanyName)
@@ -1439,9 +1439,9 @@ namespace Prisanor.RENNENEX.WindowsClient
 					// half a margin beyond the plot on each side.
 					pen = new Pen(Color.FromArgb(128, fontColorHeader), 0.5F);
 					pen.SetLineCap(LineCap.Round, LineCap.Round, DashCap.Round);
-					g.DrawLine(pen, rectBorder.Left-axisLeftThird/2,
+					g.DrawLine(pen, rectBorder.Left-leftMargin/2,
 						titleStringTop,
-						rectBorder.Right+axisRightThird/2,
+						rectBorder.Right+rightMargin/2,
 						titleStringTop);
 					pen.Dispose();
 				}
