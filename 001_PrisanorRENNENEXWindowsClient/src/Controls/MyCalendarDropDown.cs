@@ -190,7 +190,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 							boolPeriodEndDateChanged = true;
 						}
 						mValue = dtmNewPeriodEndDate;
-						HilightCalendarRange();
+						HighlightCalendarRange();
 						if (boolPeriodEndDateChanged) 
 						{
 							OnValueChanged();
@@ -311,7 +311,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 						mStartDate = mValue;
 					}
 
-                    HilightCalendarRange();
+                    HighlightCalendarRange();
 					if (boolPeriodEndDateChanged) 
 					{ OnValueChanged(); }
 					mboolMidValueUpdate = false;
@@ -331,7 +331,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 				else return mValue.ToShortDateString();
 			}
 		}
-		private void HilightCalendarRange()
+		private void HighlightCalendarRange()
 		{
 			DateTime[] dtmPeriodEndDates = null;
 			// A value at or before the not-set date is not highlighted. Without calendars the
@@ -416,7 +416,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
 					// forward. The new value is stored so that the next click compares against it.
 					mPreviousUpDownValue = integerUpDown1.Value;
 					calendarCombo1.Value = mValue;
-					HilightCalendarRange();
+					HighlightCalendarRange();
 					if (boolPeriodEndDateChanged) { OnValueChanged(); }
 				}
 				mboolMidValueUpdate = false;
@@ -449,7 +449,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Controls
                     mStartDate = mValue;
 					boolPeriodEndDateChanged = true;
 				}
-				HilightCalendarRange();
+				HighlightCalendarRange();
 				if (boolPeriodEndDateChanged) { OnValueChanged(); }
 				mboolMidValueUpdate = false;
 			}

@@ -12,7 +12,7 @@ namespace Prisanor.RENNENEX.WindowsClient.Dialogs
 {
 	public partial class frmBattleplanWizard : System.Windows.Forms.Form
 	{
-		#region my modified methods
+		#region Copy-source grids
 		private void SetupPastConditionsListGrid()
 		{
 			gridPastConditionsList.DataSource = null;
