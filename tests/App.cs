@@ -71,4 +71,12 @@ static class App
 			code();
 		}
 	}
+
+	/// <summary>Runs the code; true when it showed the error dialog, which is closed.</summary>
+	public static bool ShowsError(Action code)
+	{
+		bool shown = false;
+		Answer<frmException>(dialog => { shown = true; dialog.Close(); }, code);
+		return shown;
+	}
 }

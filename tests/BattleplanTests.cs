@@ -41,9 +41,7 @@ public class BattleplanTests
 			// A row added with no section yet is passed over by a rename; deleting a section no target is in removes none.
 			((IBindingList)targets).AddNew();
 			((Control)Field(wizard, "editBoxSectionName")).Text = "Hiring";
-			bool failed = false;
-			Answer<frmException>(dialog => { failed = true; dialog.Close(); }, () => Click(wizard, "editBoxSectionName_Leave"));
-			Assert.False(failed);
+			Assert.False(ShowsError(() => Click(wizard, "editBoxSectionName_Leave")));
 			targets.GetType().GetMethod("DeleteSection").Invoke(targets, new object[] { "Stale" });
 			Assert.Equal(2, targets.Count);
 			Click(wizard, "uiFinish_Click");

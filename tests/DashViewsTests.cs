@@ -85,10 +85,8 @@ public class DashViewsTests
 	/// <summary>Pastes the text with the view's paste command; true when the paste failed with an error dialog.</summary>
 	private static bool Paste(StatisticEntryView view, string text)
 	{
-		bool failed = false;
 		Clipboard.SetText(text);
-		Answer<frmException>(dialog => { failed = true; dialog.Close(); }, () => Field<Button>(view, "btnPaste").PerformClick());
-		return failed;
+		return ShowsError(() => Field<Button>(view, "btnPaste").PerformClick());
 	}
 
 	[Fact]

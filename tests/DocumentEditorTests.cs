@@ -78,7 +78,7 @@ public class DocumentEditorTests
 			Action<Color> colour = c =>
 			{
 				Field<UIButton>(editor, "uiColorFore").ForeColor = c;
-				Answer<frmException>(error => { failed = true; error.Close(); }, () => Answer<Form>(dialog => dialog.DialogResult = DialogResult.OK, Field<UIButton>(editor, "uiColorFore").PerformClick));
+				failed |= ShowsError(() => Answer<Form>(dialog => dialog.DialogResult = DialogResult.OK, Field<UIButton>(editor, "uiColorFore").PerformClick));
 			};
 			// Twice on the left half of "world"'s first letter.
 			Point before = text.GetPositionFromCharIndex(6) + new Size(1, 4);
