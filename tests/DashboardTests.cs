@@ -72,6 +72,20 @@ public class DashboardTests
 	}
 
 	[Fact]
+	public void ReturnInTheCompanySelectorKeepsTheCompanyForTheLists()
+	{
+		OnDashboard((form, admin, company, stat) =>
+		{
+			// Return's key press, as the window system hands it to the editable selector.
+			UIComboBox combo = Get<UIComboBox>(form, "uicomboDashboardCompanies");
+			Call(combo, "WndProc", Message.Create(combo.Handle, 0x102, (IntPtr)'\r', IntPtr.Zero));
+			Assert.Equal(company.Name, combo.SelectedItem?.Text);
+			Get<UIRadioButton>(form, "uiradioDashboardAllEmployees").Checked = true;
+			Assert.Equal(new[] { "Ann Admin" }, Rows(form, "gridAllEmployeesList"));
+		});
+	}
+
+	[Fact]
 	public void PrintWritesTheReportWithItsRowsToThePdfPrinter()
 	{
 		OnDashboard((form, admin, company, stat) =>
