@@ -51,6 +51,14 @@ public class DashboardTests
 		}
 	}
 
+	/// <summary>Adds the statistics Row10 up to before the end to the statistic's post, and refreshes the dashboard.</summary>
+	static void AddRows(frmMain form, User admin, Statistic stat, int end)
+	{
+		for (int n = 10; n < end; n++)
+			new Statistic { CompanyID = stat.CompanyID, PostID = stat.PostID, Name = "Row" + n }.Save(admin);
+		Call(form, "cmdRefresh_Click", form, null);
+	}
+
 	[Fact]
 	public void ChoosingTheCompanyFillsTheListsAndSelectingAStatisticGraphsIt()
 	{
@@ -86,14 +94,27 @@ public class DashboardTests
 	}
 
 	[Fact]
+	public void GraphTilesPastThePanelsEdgeAreReachedByScrolling()
+	{
+		OnDashboard((form, admin, company, stat) =>
+		{
+			AddRows(form, admin, stat, 25);
+			Get<UIRadioButton>(form, "uiradioDashboardMyJuniors").Checked = true;
+			Graphs graphs = Get<Graphs>(Get<GraphsView>(form, "graphsViewDashboard"), "mGraphs");
+			Control last = graphs.Controls[graphs.Controls.Count - 1];
+			Assert.False(graphs.ClientRectangle.Contains(last.Bounds));
+			graphs.ScrollControlIntoView(last);
+			Assert.True(graphs.ClientRectangle.Contains(last.Bounds));
+		});
+	}
+
+	[Fact]
 	public void PrintWritesTheReportWithItsRowsToThePdfPrinter()
 	{
 		OnDashboard((form, admin, company, stat) =>
 		{
 			// Rows enough for a second page.
-			for (int n = 10; n < 100; n++)
-				new Statistic { CompanyID = company.CompanyID, PostID = stat.PostID, Name = "Row" + n }.Save(admin);
-			Call(form, "cmdRefresh_Click", form, null);
+			AddRows(form, admin, stat, 100);
 			Get<UIRadioButton>(form, "uiradioDashboardAllStatistics").Checked = true;
 			Call(form, "SelectCentrePanel", Get<Janus.Windows.UI.Dock.UIPanel>(form, "uipanelDashboardReports"));
 			string folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF"), text = "";

@@ -51,13 +51,16 @@ namespace Prisanor.RENNENEX.WindowsClient
 
 		protected override void OnLayout(LayoutEventArgs e)
 		{
-			base.OnLayout(e);
 			int n = Controls.Count;
-			if (n == 0) return;
-			int columns = (int)Math.Ceiling(Math.Sqrt(n)), rows = (n + columns - 1) / columns;
-			int width = Math.Max(ClientSize.Width / columns, 240), height = Math.Max(ClientSize.Height / rows, 180);
-			for (int i = 0; i < n; i++)
-				Controls[i].SetBounds(AutoScrollPosition.X + i % columns * width, AutoScrollPosition.Y + i / columns * height, width, height);
+			if (n > 0)
+			{
+				int columns = (int)Math.Ceiling(Math.Sqrt(n)), rows = (n + columns - 1) / columns;
+				int width = Math.Max(ClientSize.Width / columns, 240), height = Math.Max(ClientSize.Height / rows, 180);
+				for (int i = 0; i < n; i++)
+					Controls[i].SetBounds(AutoScrollPosition.X + i % columns * width, AutoScrollPosition.Y + i / columns * height, width, height);
+			}
+			// The scroll area is measured from the tiles' bounds, so they are placed first.
+			base.OnLayout(e);
 		}
 	}
 }
