@@ -19,6 +19,10 @@ static class App
 	public static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, Any).GetValue(o); }
 	public static void Call(object o, string name, params object[] args) { o.GetType().GetMethod(name, Any).Invoke(o, args); }
 
+	/// <summary>Hands the control a mouse or key message as the window system does (button down 0x201, up 0x202, key down 0x100,
+	/// character 0x102), w its wParam and at the point in its lParam.</summary>
+	public static void Send(Control control, int message, int w, System.Drawing.Point at = default) { Call(control, "WndProc", Message.Create(control.Handle, message, (IntPtr)w, (IntPtr)(at.Y << 16 | at.X))); }
+
 	/// <summary>Starts the main window as Program.Main does, against the test database, with nobody signed in.</summary>
 	public static frmMain Start()
 	{

@@ -86,7 +86,7 @@ public class DashboardTests
 		{
 			// Return's key press, as the window system hands it to the editable selector.
 			UIComboBox combo = Get<UIComboBox>(form, "uicomboDashboardCompanies");
-			Call(combo, "WndProc", Message.Create(combo.Handle, 0x102, (IntPtr)'\r', IntPtr.Zero));
+			Send(combo, 0x102, '\r');
 			Assert.Equal(company.Name, combo.SelectedItem?.Text);
 			Get<UIRadioButton>(form, "uiradioDashboardAllEmployees").Checked = true;
 			Assert.Equal(new[] { "Ann Admin" }, Rows(form, "gridAllEmployeesList"));

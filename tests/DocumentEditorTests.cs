@@ -62,17 +62,14 @@ public class DocumentEditorTests
 			TextControl text = Field<TextControl>(editor, "textDocument");
 			text.Text = "Hello world";
 			Application.DoEvents();
-			// Mouse and keys as the window system hands them to the text box (button down 0x201, up 0x202, key down 0x100, character 0x102).
-			MethodInfo wndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-			Action<int, int, Point> send = (message, w, at) => wndProc.Invoke(text, new object[] { Message.Create(text.Handle, message, (IntPtr)w, (IntPtr)(at.Y << 16 | at.X)) });
 			bool failed = false;
 			// A click with nothing selected (later than a double click would come), then the colour dialog answered with the colour it offers
 			// (the button's); an error dialog fails the test.
 			Action<Point> click = at =>
 			{
 				System.Threading.Thread.Sleep(SystemInformation.DoubleClickTime + 1);
-				send(0x201, 1, at);
-				send(0x202, 0, at);
+				Send(text, 0x201, 1, at);
+				Send(text, 0x202, 0, at);
 				Assert.Equal(0, text.SelectionLength);
 			};
 			Action<Color> colour = c =>
@@ -89,12 +86,12 @@ public class DocumentEditorTests
 				colour(Color.Red);
 			}
 			Assert.False(failed);
-			foreach (char c in "big ") send(0x102, c, Point.Empty);
+			foreach (char c in "big ") Send(text, 0x102, c, Point.Empty);
 			// At the line's end each typed character takes the colour, not the last one alone.
 			Point end = new Point(text.ClientSize.Width - 4, before.Y);
 			click(end);
 			colour(Color.Blue);
-			foreach (char c in "xyz") send(0x102, c, Point.Empty);
+			foreach (char c in "xyz") Send(text, 0x102, c, Point.Empty);
 			editor.Document.Name = "Colours";
 			Run(editor, "btncmdSaveDocument");
 			// Colours at three carets, the last at the line's end twice; then the whole line deleted and the text box painted.
@@ -105,7 +102,7 @@ public class DocumentEditorTests
 				colour(Color.Green);
 			}
 			text.SelectAll();
-			send(0x100, (int)Keys.Delete, Point.Empty);
+			Send(text, 0x100, (int)Keys.Delete, Point.Empty);
 			// An error in the paint would otherwise open Mono's own error dialog.
 			System.Threading.ThreadExceptionEventHandler paintError = (s, e) => failed = true;
 			Application.ThreadException += paintError;
