@@ -80,13 +80,13 @@ public class DashboardTests
 	}
 
 	[Fact]
-	public void ReturnInTheCompanySelectorKeepsTheCompanyForTheLists()
+	public void ReturnAndEscapeInTheCompanySelectorKeepTheCompanyForTheLists()
 	{
 		OnDashboard((form, admin, company, stat) =>
 		{
-			// Return's key press, as the window system hands it to the editable selector.
+			// Return's and Escape's key presses, as the window system hands them to the editable selector.
 			UIComboBox combo = Get<UIComboBox>(form, "uicomboDashboardCompanies");
-			Send(combo, 0x102, '\r');
+			foreach (char key in "\r\x1b") Send(combo, 0x102, key);
 			Assert.Equal(company.Name, combo.SelectedItem?.Text);
 			Get<UIRadioButton>(form, "uiradioDashboardAllEmployees").Checked = true;
 			Assert.Equal(new[] { "Ann Admin" }, Rows(form, "gridAllEmployeesList"));

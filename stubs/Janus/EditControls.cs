@@ -117,9 +117,9 @@ namespace Janus.Windows.EditControls
 			set { SelectedIndex = Items.IndexOf(Items.FirstOrDefault(i => Equals(i.Value, value))); }
 		}
 		internal void SelectionCleared() { Text = ""; OnSelectedIndexChanged(EventArgs.Empty); }
-		// Mono's editable combo box passes Return's key press on to its text box, which drops the selection as if a character
-		// were typed, while the text still shows the item; Return chooses, it types nothing.
-		protected override void OnKeyPress(KeyPressEventArgs e) { if (e.KeyChar == '\r') e.Handled = true; base.OnKeyPress(e); }
+		// Mono's editable combo box passes every key press on to its text box, which drops the selection as if a character
+		// were typed, while the text still shows the item; keys that type nothing, as Return and Escape, keep it.
+		protected override void OnKeyPress(KeyPressEventArgs e) { if (char.IsControl(e.KeyChar) && e.KeyChar != '\b') e.Handled = true; base.OnKeyPress(e); }
 		internal void Refresh(UIComboBoxItem item) { int i = Items.IndexOf(item); if (i >= 0) RefreshItem(i); }
 	}
 }
