@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Prisanor.RENNENEX.DataAccess;
@@ -12,11 +11,6 @@ using static App;
 
 public class DashViewsTests
 {
-	private static T Field<T>(object view, string name)
-	{
-		return (T)view.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
-	}
-
 	private static DataGridViewRow Row(GridEX grid, int row)
 	{
 		return ((DataGridView)grid.Controls[0]).Rows[row];
@@ -36,7 +30,7 @@ public class DashViewsTests
 		using (ReportsView view = new ReportsView { User = user })
 		{
 			view.Post = post;
-			GridEX grid = Field<GridEX>(view, "gridReport");
+			GridEX grid = Get<GridEX>(view, "gridReport");
 			Assert.Equal(1, grid.RowCount);
 			object[] cells = new object[6];
 			for (int i = 0; i < 6; i++) cells[i] = Row(grid, 0).Cells[i].Value;
@@ -54,7 +48,7 @@ public class DashViewsTests
 		using (BattlePlanView view = new BattlePlanView { User = user, Company = company })
 		{
 			view.Post = post;
-			GridEX grid = Field<GridEX>(view, "gridBattlePlans");
+			GridEX grid = Get<GridEX>(view, "gridBattlePlans");
 			Assert.Equal(1, grid.RowCount);
 			Assert.Equal("Clear the backlog", Row(grid, 0).Cells[0].Value);
 			Assert.Equal(new DateTime(2024, 3, 7).ToShortDateString(), Row(grid, 0).Cells[1].Value);
@@ -72,11 +66,11 @@ public class DashViewsTests
 		DateTime end;
 		using (StatisticEntryView view = new StatisticEntryView { User = user, Company = company })
 		{
-			GridEX grid = Field<GridEX>(view, "gridEntries");
+			GridEX grid = Get<GridEX>(view, "gridEntries");
 			Assert.Equal("Letters out", Row(grid, 0).Cells[0].Value);
 			Row(grid, 0).Cells[1].Value = "42";
-			Field<Button>(view, "btnSave").PerformClick();
-			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
+			Get<Button>(view, "btnSave").PerformClick();
+			end = Get<MyCalendarDropDown>(view, "calEntryDate").Value;
 		}
 		Assert.Equal(new Calendars().ThisPeriodEndDate(DateTime.Today, stat.Period), end);
 		Assert.Equal(42m, Provider.ExecuteScalar("SELECT value FROM entries WHERE statistic_id = @p0 AND entry_date = @p1", stat.StatisticID, end));
@@ -86,7 +80,7 @@ public class DashViewsTests
 	private static bool Paste(StatisticEntryView view, string text)
 	{
 		Clipboard.SetText(text);
-		return ShowsError(() => Field<Button>(view, "btnPaste").PerformClick());
+		return ShowsError(() => Get<Button>(view, "btnPaste").PerformClick());
 	}
 
 	[Fact]
@@ -102,17 +96,17 @@ public class DashViewsTests
 		using (StatisticEntryView view = new StatisticEntryView { User = user, Company = company })
 		{
 			Clipboard.SetText("cm\t9\tpasted\r\n");
-			Field<Button>(view, "btnPaste").PerformClick();
-			Assert.Equal("9", Row(Field<GridEX>(view, "gridEntries"), 0).Cells[1].Value);
-			Field<Button>(view, "btnSave").PerformClick();
-			end = Field<MyCalendarDropDown>(view, "calEntryDate").Value;
+			Get<Button>(view, "btnPaste").PerformClick();
+			Assert.Equal("9", Row(Get<GridEX>(view, "gridEntries"), 0).Cells[1].Value);
+			Get<Button>(view, "btnSave").PerformClick();
+			end = Get<MyCalendarDropDown>(view, "calEntryDate").Value;
 
 			// Realtime: an interval value that cannot be read is reported and its row skipped.
-			Field<TabControl>(view, "tabEntries").SelectedTab = Field<TabPage>(view, "tabRealtime");
+			Get<TabControl>(view, "tabEntries").SelectedTab = Get<TabPage>(view, "tabRealtime");
 			bool told = false;
 			Answer<frmMessageBox>(box => { told = true; box.DialogResult = DialogResult.OK; }, () => Assert.False(Paste(view, "hw\tlater\tnote\r\ncm\t5")));
 			Assert.True(told);
-			GridEX realtime = Field<GridEX>(view, "gridRealtime");
+			GridEX realtime = Get<GridEX>(view, "gridRealtime");
 			Assert.Equal(1, realtime.RowCount);
 			Assert.Equal(new object[] { "Calls made", "5" }, new[] { Row(realtime, 0).Cells[1].Value, Row(realtime, 0).Cells[2].Value });
 		}

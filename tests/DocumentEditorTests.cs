@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using System.Reflection;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.Ribbon;
@@ -13,14 +12,9 @@ using static App;
 
 public class DocumentEditorTests
 {
-	private static T Field<T>(frmDocumentEditor editor, string name)
-	{
-		return (T)typeof(frmDocumentEditor).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(editor);
-	}
-
 	private static void Run(frmDocumentEditor editor, string command)
 	{
-		typeof(frmDocumentEditor).GetMethod("RunCommand", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(editor, new object[] { Field<CommandBase>(editor, command) });
+		Call(editor, "RunCommand", Get<CommandBase>(editor, command));
 	}
 
 	[Fact]
@@ -30,7 +24,7 @@ public class DocumentEditorTests
 		Post post = NewPost(user, out Company company);
 		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, null))
 		{
-			TextControl text = Field<TextControl>(editor, "textDocument");
+			TextControl text = Get<TextControl>(editor, "textDocument");
 			text.Text = "Hello world";
 			text.Select(0, 5);
 			Run(editor, "btncmdBold");
@@ -42,7 +36,7 @@ public class DocumentEditorTests
 		Assert.Equal("Letter", Assert.Single(documents).Name);
 		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, documents[0]))
 		{
-			TextControl text = Field<TextControl>(editor, "textDocument");
+			TextControl text = Get<TextControl>(editor, "textDocument");
 			Assert.Equal("Hello world", text.Text.TrimEnd('\n'));
 			text.Select(1, 1);
 			Assert.True(text.SelectionFont.Bold);
@@ -59,7 +53,7 @@ public class DocumentEditorTests
 		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, null))
 		{
 			editor.Show();
-			TextControl text = Field<TextControl>(editor, "textDocument");
+			TextControl text = Get<TextControl>(editor, "textDocument");
 			text.Text = "Hello world";
 			Application.DoEvents();
 			bool failed = false;
@@ -74,8 +68,8 @@ public class DocumentEditorTests
 			};
 			Action<Color> colour = c =>
 			{
-				Field<UIButton>(editor, "uiColorFore").ForeColor = c;
-				failed |= ShowsError(() => Answer<Form>(dialog => dialog.DialogResult = DialogResult.OK, Field<UIButton>(editor, "uiColorFore").PerformClick));
+				Get<UIButton>(editor, "uiColorFore").ForeColor = c;
+				failed |= ShowsError(() => Answer<Form>(dialog => dialog.DialogResult = DialogResult.OK, Get<UIButton>(editor, "uiColorFore").PerformClick));
 			};
 			// Twice on the left half of "world"'s first letter.
 			Point before = text.GetPositionFromCharIndex(6) + new Size(1, 4);
@@ -116,7 +110,7 @@ public class DocumentEditorTests
 		documents.Load(user, post);
 		using (frmDocumentEditor editor = new frmDocumentEditor(user, post, Assert.Single(documents)))
 		{
-			TextControl text = Field<TextControl>(editor, "textDocument");
+			TextControl text = Get<TextControl>(editor, "textDocument");
 			Assert.Equal("Hello big worldxyz", text.Text.TrimEnd('\n'));
 			text.Select(6, 3);
 			Assert.Equal(Color.Red.ToArgb(), text.SelectionColor.ToArgb());
@@ -133,15 +127,15 @@ public class DocumentEditorTests
 		string a5, custom;
 		using (frmDocumentEditor editor = new frmDocumentEditor(null, null, null))
 		{
-			UIComboBox combo = Field<UIComboBox>(editor, "uiComboPaperSize");
+			UIComboBox combo = Get<UIComboBox>(editor, "uiComboPaperSize");
 			combo.SelectedItem = combo.Items[2];
-			a5 = Field<TextControl>(editor, "textDocument").DocumentRtf;
-			Field<TextControl>(editor, "textDocument").PageSize = new Size(900, 1200);
-			custom = Field<TextControl>(editor, "textDocument").DocumentRtf;
+			a5 = Get<TextControl>(editor, "textDocument").DocumentRtf;
+			Get<TextControl>(editor, "textDocument").PageSize = new Size(900, 1200);
+			custom = Get<TextControl>(editor, "textDocument").DocumentRtf;
 		}
 		using (frmDocumentEditor editor = new frmDocumentEditor(null, null, new Document { Content = a5 }))
-			Assert.Same(Field<UIComboBox>(editor, "uiComboPaperSize").Items[2], Field<UIComboBox>(editor, "uiComboPaperSize").SelectedItem);
+			Assert.Same(Get<UIComboBox>(editor, "uiComboPaperSize").Items[2], Get<UIComboBox>(editor, "uiComboPaperSize").SelectedItem);
 		using (frmDocumentEditor editor = new frmDocumentEditor(null, null, new Document { Content = custom }))
-			Assert.EndsWith("(9\" x 12\")", Field<UIComboBox>(editor, "uiComboPaperSize").SelectedItem.Text);
+			Assert.EndsWith("(9\" x 12\")", Get<UIComboBox>(editor, "uiComboPaperSize").SelectedItem.Text);
 	}
 }
